@@ -106,7 +106,7 @@ namespace RadioManager
             this.ChannelNumber = -1;
         }
 
-        public Frequency(ref double t, ref double r, ref BANDWIDTHTYPES b, ref int ch)
+        public Frequency(double t, double r, BANDWIDTHTYPES b, int ch)
         {
             this.ChannelNumber = 0;
             this.Description = "";

@@ -42,7 +42,7 @@ namespace RadioManager
             {
             }
         }
-        public BinMaskedSetting(string Cmd, int DefVal, bool Exprt, ref string ver)
+        public BinMaskedSetting(string Cmd, int DefVal, bool Exprt, string ver)
         {
             try
             {

@@ -53,6 +53,24 @@ namespace RadioManager
             PortClosed = 6
         }
 
+        // Operation codes kept in CurrentOperation (the same numbers as OperatorActions)
+        public static class Ops
+        {
+            public const int NONE = 0;
+            public const int UPDATE = 1;
+            public const int FIRMWAREUPDATE = 7;
+        }
+
+        public static class OPERATIONTYPE
+        {
+            public const int READ = 3;
+        }
+
+        public enum OperationSTATES
+        {
+            OP_PUTINOFF = 5
+        }
+
         /// <summary>
         /// One slot of CommandQueue. EntryInQueue marks the slot as used.
         /// </summary>
@@ -321,4 +339,18 @@ namespace RadioManager
         }
     }
 
+
+    public enum BOOTLOADERS
+    {
+        BOOT_NONE = 0,
+        BOOT_2012
+    }
+
+    public enum BITFUNCTION
+    {
+        NOTUSED = 0,
+        ACTIVEHIGH = 1,
+        ACTIVELOW = 2,
+        EXCEPTION = 3
+    }
 }

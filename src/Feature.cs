@@ -31,7 +31,7 @@ namespace RadioManager
             MinValue = 0.0;
             MinVersion = "";
         }
-        public Feature(string Cmd, int val, bool exp, string Descr, ref string version)
+        public Feature(string Cmd, int val, bool exp, string Descr, string version)
         {
             Command = "";
             Value = "";
@@ -69,7 +69,7 @@ namespace RadioManager
 
 
         }
-        public Feature(string Cmd, int val, bool exp, string Descr, ref double Min, ref double Max)
+        public Feature(string Cmd, int val, bool exp, string Descr, double Min, double Max)
         {
             Command = "";
             Value = "";
@@ -88,7 +88,7 @@ namespace RadioManager
 
         }
 
-        public Feature(string Cmd, int val, bool exp, string Descr, ref double Min, ref double Max, ref string version)
+        public Feature(string Cmd, int val, bool exp, string Descr, double Min, double Max, string version)
         {
             Command = "";
             Value = "";

@@ -61,7 +61,7 @@ namespace RadioManager
         /// minv and maxv are only copied into MinValue and MaxValue; nothing in this class checks
         /// Value against them.
         /// </summary>
-        public FeatureSetting(string Cmd, string DefVal, bool Exprt, ref double minv, ref double maxv)
+        public FeatureSetting(string Cmd, string DefVal, bool Exprt, double minv, double maxv)
         {
             try
             {

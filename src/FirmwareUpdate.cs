@@ -37,6 +37,10 @@ namespace RadioManager
 			}
 		}
 
+		private void Timer1_Tick(object sender, EventArgs e)
+		{
+		}
+
 		private void FirmwareUpdate_Load(object sender, EventArgs e)
 		{
 			try

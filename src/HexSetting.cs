@@ -47,7 +47,7 @@ namespace RadioManager
 
 
         }
-        public HexSetting(string Cmd, string val, bool exp, string Descr, ref string ver)
+        public HexSetting(string Cmd, string val, bool exp, string Descr, string ver)
         {
             Command = "";
             Value = "";

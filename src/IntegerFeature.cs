@@ -45,7 +45,7 @@ namespace RadioManager
 
 
         }
-        public IntegerFeature(string Cmd, int val, bool exp, string Descr, ref string ver)
+        public IntegerFeature(string Cmd, int val, bool exp, string Descr, string ver)
         {
             Command = "";
             Value = 0;
@@ -85,7 +85,7 @@ namespace RadioManager
         /// <summary>
         /// MinVersion is left empty with this overload.
         /// </summary>
-        public IntegerFeature(string Cmd, int val, bool exp, string Descr, ref int Min, ref int Max)
+        public IntegerFeature(string Cmd, int val, bool exp, string Descr, int Min, int Max)
         {
             Command = "";
             Value = 0;
@@ -105,7 +105,7 @@ namespace RadioManager
 
         }
 
-        public IntegerFeature(string Cmd, int val, bool exp, string Descr, ref int Min, ref int Max, ref string ver)
+        public IntegerFeature(string Cmd, int val, bool exp, string Descr, int Min, int Max, string ver)
         {
             Command = "";
             Value = 0;

@@ -1027,7 +1027,7 @@ namespace RadioManager
                 NoFactorySettings();
                 // The ports box is filled here so that the port check in the next block can match
                 // against it.
-                Communications.LoadComPortBox(ComPortList, 32);
+                RadioManager.Communications.LoadComPortBox(ComPortList, 32);
 
                 try
                 {

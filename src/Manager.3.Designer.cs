@@ -5,7 +5,6 @@ using System.Runtime.CompilerServices;
 
 namespace RadioManager
 {
-	[global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
 	public partial class Manager : System.Windows.Forms.Form
 	{
         private NumericUpDown _SlotTimeBox;

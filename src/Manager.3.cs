@@ -10,7 +10,6 @@ using System.Windows.Forms;
 
 namespace RadioManager
 {
-    [DesignerGenerated()]
     public partial class Manager : System.Windows.Forms.Form
     {
         /// <summary>
@@ -830,7 +829,7 @@ namespace RadioManager
                 {
                     // Only an explicit Yes writes frequencies that are out of band. No or Cancel
                     // skips just this group, and the other groups still go ahead.
-                    if (Interaction.MsgBox("Warning: Configured frequencies are outside this model's band range. Continue to update? ",
+                    if (Microsoft.VisualBasic.Interaction.MsgBox("Warning: Configured frequencies are outside this model's band range. Continue to update? ",
                         MsgBoxStyle.YesNoCancel, null) == MsgBoxResult.Yes)
                     {
                         Declarations.CurrentOperation = 1; // write
@@ -946,7 +945,7 @@ namespace RadioManager
             // written to firmware older than B16. Newer firmware is not sent it here.
             if (Updated == false)
             {
-                Interaction.MsgBox("Nothing was selected for update. Click the UPDATE box or edit a parameter.");
+                Microsoft.VisualBasic.Interaction.MsgBox("Nothing was selected for update. Click the UPDATE box or edit a parameter.");
                 Declarations.CurrentOperation = 0;
             }
             else if (ver16error == true)

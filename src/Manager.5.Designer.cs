@@ -319,7 +319,7 @@ namespace RadioManager
                                                        Strings.Trim(KeyPhrase.Text)
                                                       );
                             else
-                                Interaction.MsgBox(
+                                Microsoft.VisualBasic.Interaction.MsgBox(
                                                    "Invalid Keyphrase. It must be " + Declarations.CurrentRadio.Crypto.MinValue.ToString() + "-" + Declarations.CurrentRadio.Crypto.MaxValue.ToString() + " characters.",
                                                    MsgBoxStyle.OkOnly
                                                   );
@@ -339,7 +339,7 @@ namespace RadioManager
                                                        Strings.Trim(KeyPhrase.Text)
                                                       );
                                 else
-                                    Interaction.MsgBox(
+                                    Microsoft.VisualBasic.Interaction.MsgBox(
                                                        "Invalid Keyphrase. It must be " + Declarations.CurrentRadio.Crypto.MinValue.ToString() + "-" + Declarations.CurrentRadio.Crypto.MaxValue.ToString() + " characters.",
                                                        MsgBoxStyle.OkOnly
                                                       );
@@ -741,7 +741,7 @@ namespace RadioManager
                 ValidateSettings();
                 if (TXrateUD.Value < FrameTime.Value & TXrateUD.Value != 0m)
                 {
-                    Interaction.MsgBox("TX Rate cannot be less than the TDMA Frame Time.\rDecrease Frame Time or increase TX Rate");
+                    Microsoft.VisualBasic.Interaction.MsgBox("TX Rate cannot be less than the TDMA Frame Time.\rDecrease Frame Time or increase TX Rate");
                 }
             }
             catch (Exception ex)

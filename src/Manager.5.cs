@@ -744,7 +744,7 @@ namespace RadioManager
 				// state machine on the next tick.
 				byte[] bytes = this.MyCommPipe.GetComDataStream (ref dataCount);
 				if (dataCount > 0)
-				    Communications.ProcessNewData(bytes);
+				    RadioManager.Communications.ProcessNewData(bytes);
 				this.MyCommPipe.DoOutput();
 			}
 			ClearUpdates.Enabled = Update1.Checked | Update2.Checked | Update3.Checked | Update4.Checked |

@@ -85,7 +85,7 @@ namespace RadioManager
 
         private void AboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Interaction.MsgBox("Radio Manager.  Version " + this.ProductVersion);
+            Microsoft.VisualBasic.Interaction.MsgBox("Radio Manager.  Version " + this.ProductVersion);
         }
 
         private void PowerOutputSetting_ValueChanged(object sender, EventArgs e)

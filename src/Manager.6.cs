@@ -237,5 +237,134 @@ namespace RadioManager
         private void TextBoxCommchars_TextChanged(object sender, EventArgs e)
         {
         }
+    
+        private readonly System.Diagnostics.Stopwatch TickWatch = System.Diagnostics.Stopwatch.StartNew();
+
+        /// <summary>
+        /// Drives the connection state machine. ComTimer counts the seconds that really passed,
+        /// since the state machine changes the interval as it goes.
+        /// </summary>
+        private void Timer1_Tick(object sender, EventArgs e)
+        {
+            Declarations.ComTimer += (float)TickWatch.Elapsed.TotalSeconds;
+            TickWatch.Restart();
+            RunCommStateMachine();
+            TimeLabel.Text = DateTime.Now.ToLongTimeString();
+        }
+
+        /// <summary>
+        /// The Discover Radio button: enters command mode, or leaves it when the radio is on line.
+        /// </summary>
+        private void Button3_Click(object sender, EventArgs e)
+        {
+            if (Declarations.ConnectedInCommandMode || DiscoverButton.Text == "Disconnect")
+            {
+                Subs.FlushQueue();
+                Subs.PutInCommandQueue("EXIT", "");
+                Declarations.ConnectedInCommandMode = false;
+                Declarations.CurrentOperation = 5;
+                return;
+            }
+            Declarations.CommandModeTries = 0;
+            Declarations.BaudTries = 0;
+            Declarations.DataBitTries = 0;
+            Declarations.CurrentOperation = 4;
+            if (!MyCommPipe.Connected())
+            {
+                MyCommPipe.HostIP = Declarations.HostIPaddress;
+                MyCommPipe.HostPort = Declarations.HostPortNumber;
+                MyCommPipe.ConnectPipe();
+            }
+            Declarations.ComState = MyCommPipe.Connected() ? Declarations.csSTATE.SEND_PLUSPLUSPLUS : Declarations.csSTATE.WAITING_TO_CONNECT;
+        }
+
+        private void COMBaudBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            string baudText = COMBaudBox.Text;
+            MyCommPipe.COMbaud = Subs.StringToInt(ref baudText);
+        }
+
+        private void COMBaudBox_MouseDown(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void COMBaudBox_MouseClick(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void COMBaudBox_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void FileToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void Label6_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void Label8_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void ExitToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        /// <summary>
+        /// Each key typed in the terminal goes to the radio; what shows is what comes back.
+        /// </summary>
+        private void TerminalWindow_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            char c = e.KeyChar;
+            MyCommPipe.Write(ref c);
+            e.Handled = true;
+        }
+
+        private void TerminalWindow_KeyDown(object sender, KeyEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Hands the reply to the last command to ProcessACommand: the last line that is neither
+        /// the echoed command nor OK is the value. A set answered only by OK has nothing to apply.
+        /// Lines and Response stay as they are for the callers that read them afterwards.
+        /// </summary>
+        private void ProcessRadioReponses()
+        {
+            string cmd = Declarations.NewComms.CommandSent ?? "";
+            string value = null;
+            for (int i = 1; i <= Declarations.NewComms.TotalLines; i++)
+            {
+                string line = (Declarations.Lines[i] ?? "").Trim();
+                if (line.Length == 0 || line == "OK")
+                    continue;
+                if (cmd.Trim().Length > 0 && line.ToUpper().StartsWith(cmd.Trim().ToUpper()))
+                    continue;
+                value = line;
+            }
+            if (value == null && (Declarations.NewComms.ParameterSent ?? "").Trim().Length > 0)
+                return;
+            ProcessACommand(ModelNumBox.SelectedIndex, cmd, value ?? "");
+        }
+
+        /// <summary>
+        /// An ERROR reply: shown to the user; false tells the caller the operation failed.
+        /// </summary>
+        private bool ProcessRadioErrors()
+        {
+            StatusTextTop.Text = "Error response to: " + Declarations.NewComms.CommandSent;
+            return false;
+        }
+
+        /// <summary>
+        /// Sends text to the radio; FileTransmit calls it from its worker thread.
+        /// </summary>
+        public void SendString(ref string s)
+        {
+            MyCommPipe.Write(ref s);
+        }
     }
 }

@@ -195,7 +195,7 @@ namespace RadioManager
                 foreach (object tempstring in interfaceList)
                     prints = prints + Conversions.ToString(tempstring) + "\r\n";
 
-                Interaction.MsgBox(prints);
+                Microsoft.VisualBasic.Interaction.MsgBox(prints);
             }
             catch (Exception ex)
             {
@@ -437,7 +437,7 @@ namespace RadioManager
             }
             catch (Exception ex)
             {
-                Interaction.MsgBox("Error thrown 344: " + ex.ToString());
+                Microsoft.VisualBasic.Interaction.MsgBox("Error thrown 344: " + ex.ToString());
                 
             }
         }
@@ -452,7 +452,7 @@ namespace RadioManager
                 {
                     if (Declarations.CurrentRadio.BootLoader == BOOTLOADERS.BOOT_NONE)
                     {
-                        if (Interaction.MsgBox("Sorry. This model does not support firmware updating \r\n via RadioManager.  Click Cancel to cancel/stop.", MsgBoxStyle.RetryCancel) == MsgBoxResult.Retry)
+                        if (Microsoft.VisualBasic.Interaction.MsgBox("Sorry. This model does not support firmware updating \r\n via RadioManager.  Click Cancel to cancel/stop.", MsgBoxStyle.RetryCancel) == MsgBoxResult.Retry)
                             BADflag = true;
                     }
                     else if (Subs.VersionIsAtLeast(ref Declarations.CurrentRadio.FirmwareVersion.Value, ref Declarations.CurrentRadio.MinBootRev) & Declarations.CurrentRadio.FirmwareVersion.Value.Trim().Count() > 0)
@@ -461,10 +461,10 @@ namespace RadioManager
                     }
                     else if (Operators.CompareString(Declarations.CurrentRadio.FirmwareVersion.Value, "", false) != 0)
                     {
-                        if (Interaction.MsgBox("Error.  Cannot update firmware. \r\nDevices must have firmware version " + Declarations.CurrentRadio.MinBootRev + " or later to upload. \r\n Your product has firmare version " + Declarations.CurrentRadio.FirmwareVersion.Value, MsgBoxStyle.RetryCancel) == MsgBoxResult.Retry)
+                        if (Microsoft.VisualBasic.Interaction.MsgBox("Error.  Cannot update firmware. \r\nDevices must have firmware version " + Declarations.CurrentRadio.MinBootRev + " or later to upload. \r\n Your product has firmare version " + Declarations.CurrentRadio.FirmwareVersion.Value, MsgBoxStyle.RetryCancel) == MsgBoxResult.Retry)
                             BADflag = true;
                     }
-                    else if (Interaction.MsgBox("Error. You must discover radio and read firmware version first.", MsgBoxStyle.RetryCancel) == MsgBoxResult.Retry)
+                    else if (Microsoft.VisualBasic.Interaction.MsgBox("Error. You must discover radio and read firmware version first.", MsgBoxStyle.RetryCancel) == MsgBoxResult.Retry)
                     {
                         BADflag = true;
                     }

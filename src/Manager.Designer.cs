@@ -9,6 +9,8 @@ namespace RadioManager {
     using O = global::System.Object;
 
     public partial class Manager : Form {
+        private StaticLocalInitFlag cj, cl, co;
+
         public Manager() : base() {
             this.MouseDoubleClick += this.Manager_MouseDoubleClick;
             this.FormClosed += this.ManagerClosed;

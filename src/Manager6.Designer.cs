@@ -5,7 +5,6 @@ using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 namespace RadioManager
 {
-    [global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
     public partial class Manager : System.Windows.Forms.Form
     {
         private System.Windows.Forms.ToolStripMenuItem _UpdateFirmwareToolStripMenuItem;

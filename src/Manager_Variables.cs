@@ -5,7 +5,6 @@ using UILibrary;
 
 namespace RadioManager
 {
-    [Microsoft.VisualBasic.CompilerServices.DesignerGenerated]
     public partial class Manager : System.Windows.Forms.Form
     {
         /// <summary>
@@ -142,110 +141,48 @@ namespace RadioManager
         private GroupBox _GB_TDMAsettings;
         [AccessedThroughProperty("Label17")]
         private Label _Label17;
-        [AccessedThroughProperty("SlotTimeBox")]
-        private NumericUpDown _SlotTimeBox;
         [AccessedThroughProperty("TDMAtimeLabel")]
         private Label _TDMAtimeLabel;
-        [AccessedThroughProperty("FrameTime")]
-        private NumericUpDown _FrameTime;
         [AccessedThroughProperty("Label19")]
         private Label _Label19;
-        [AccessedThroughProperty("TXrateUD")]
-        private NumericUpDown _TXrateUD;
         [AccessedThroughProperty("AddrMaskLabel")]
         private Label _AddrMaskLabel;
-        [AccessedThroughProperty("AddrMask")]
-        private MaskedTextBox _AddrMask;
         [AccessedThroughProperty("Update4")]
         private CheckBox _Update4;
-        [AccessedThroughProperty("Update6")]
-        private CheckBox _Update6;
-        [AccessedThroughProperty("StoreAllBut")]
-        private Button _StoreAllBut;
-        [AccessedThroughProperty("GB_PositionGroup")]
-        private GroupBox _GB_PositionGroup;
         [AccessedThroughProperty("Label23")]
         private Label _Label23;
-        [AccessedThroughProperty("IdleRate")]
-        private NumericUpDown _IdleRate;
         [AccessedThroughProperty("Update8")]
         private CheckBox _Update8;
         [AccessedThroughProperty("Label25")]
         private Label _Label25;
-        [AccessedThroughProperty("TrigSpeedUD")]
-        private NumericUpDown _TrigSpeedUD;
         [AccessedThroughProperty("Label24")]
         private Label _Label24;
-        [AccessedThroughProperty("TrigDXbox")]
-        private NumericUpDown _TrigDXbox;
         [AccessedThroughProperty("Label26")]
         private Label _Label26;
-        [AccessedThroughProperty("ProxTrigger")]
-        private NumericUpDown _ProxTrigger;
         [AccessedThroughProperty("DigInBox")]
         private GroupBox _DigInBox;
-        [AccessedThroughProperty("In0List")]
-        private CheckedListBox _In0List;
         [AccessedThroughProperty("TrigBitLbl")]
         private Label _TrigBitLbl;
-        [AccessedThroughProperty("NumDataBits")]
-        private NumericUpDown _NumDataBits;
-        [AccessedThroughProperty("COMbits")]
-        private NumericUpDown _COMbits;
         [AccessedThroughProperty("Label30")]
         private Label _Label30;
-        [AccessedThroughProperty("SaveRadioSetupToolStripMenuItem")]
-        private ToolStripMenuItem _SaveRadioSetupToolStripMenuItem;
         [AccessedThroughProperty("OpenFileDialog1")]
         private OpenFileDialog _OpenFileDialog1;
         [AccessedThroughProperty("SaveDialog1")]
         private SaveFileDialog _SaveDialog1;
         [AccessedThroughProperty("LoadRadioSetupToolStripMenuItem")]
         private ToolStripMenuItem _LoadRadioSetupToolStripMenuItem;
-        [AccessedThroughProperty("OB_OTABaudList")]
-        private ComboBox _OB_OTABaudList;
         [AccessedThroughProperty("SlotQtyCaption")]
         private Label _SlotQtyCaption;
-        [AccessedThroughProperty("SlotQty")]
-        private NumericUpDown _SlotQty;
         [AccessedThroughProperty("GroupLabel")]
         private Label _GroupLabel;
-        [AccessedThroughProperty("GroupNum")]
-        private NumericUpDown _GroupNum;
-        [AccessedThroughProperty("GB_RepeaterGroup")]
-        private GroupBox _GB_RepeaterGroup;
-        [AccessedThroughProperty("RepeatEnable")]
-        private CheckBox _RepeatEnable;
-        [AccessedThroughProperty("DataMuteCheck")]
-        private CheckBox _DataMuteCheck;
-        [AccessedThroughProperty("RepeaterGrid")]
-        private DataGridView _RepeaterGrid;
-        [AccessedThroughProperty("InteractionTab")]
-        private TabPage _InteractionTab;
         [AccessedThroughProperty("RetrieveGroup")]
         private GroupBox _RetrieveGroup;
-        [AccessedThroughProperty("Button4")]
-        private Button _Button4;
-        [AccessedThroughProperty("Button2")]
-        private Button _Button2;
-        [AccessedThroughProperty("Button1")]
-        private Button _Button1;
         [AccessedThroughProperty("SerTimeoutUnits")]
         private Label _SerTimeoutUnits;
-        [AccessedThroughProperty("Button5")]
-        private Button _Button5;
-        [AccessedThroughProperty("Update9")]
-        private CheckBox _Update9;
-        [AccessedThroughProperty("StopBitsUD")]
-        private NumericUpDown _StopBitsUD;
         [AccessedThroughProperty("AutoDetect")]
         private CheckBox _AutoDetect;
         [AccessedThroughProperty("RadioStatus")]
         private Label _RadioStatus;
-        [AccessedThroughProperty("AdvancedLabel")]
-        private Label _AdvancedLabel;
-        [AccessedThroughProperty("ClearUpdates")]
-        private Button _ClearUpdates;
         [AccessedThroughProperty("RepeatCaption")]
         private Label _RepeatCaption;
         [AccessedThroughProperty("SourceID")]
@@ -258,18 +195,6 @@ namespace RadioManager
         private Label _BandLabel;
         [AccessedThroughProperty("BandBox")]
         private TextBox _BandBox;
-        [AccessedThroughProperty("FactoryBox")]
-        private GroupBox _FactoryBox;
-        [AccessedThroughProperty("TXsquarebutton")]
-        private Button _TXsquarebutton;
-        [AccessedThroughProperty("CWbutton")]
-        private Button _CWbutton;
-        [AccessedThroughProperty("Button3")]
-        private Button _Button3;
-        [AccessedThroughProperty("UnkeyButton")]
-        private Button _UnkeyButton;
-        [AccessedThroughProperty("GroupBox1")]
-        private GroupBox _GroupBox1;
         [AccessedThroughProperty("TXfreq")]
         private Label _TXfreq;
         [AccessedThroughProperty("TestChannel")]
@@ -420,18 +345,12 @@ namespace RadioManager
         private Label _BandFreqLabel;
         [AccessedThroughProperty("MyIPAddressToolStripMenuItem")]
         private ToolStripMenuItem _MyIPAddressToolStripMenuItem;
-        [AccessedThroughProperty("UpdateFirmwareToolStripMenuItem")]
-        private ToolStripMenuItem _UpdateFirmwareToolStripMenuItem;
         [AccessedThroughProperty("GB_GPSfunctionGroup")]
         private GroupBox _GB_GPSfunctionGroup;
         [AccessedThroughProperty("NMEAmessageLabel")]
         private Label _NMEAmessageLabel;
-        [AccessedThroughProperty("NMEArateUD")]
-        private NumericUpDown _NMEArateUD;
         [AccessedThroughProperty("Label22")]
         private Label _Label22;
-        [AccessedThroughProperty("WPLPrefix")]
-        private TextBox _WPLPrefix;
         [AccessedThroughProperty("Update5")]
         private CheckBox _Update5;
         [AccessedThroughProperty("SecurityTab")]
@@ -442,18 +361,8 @@ namespace RadioManager
         private CheckBox _Update7;
         [AccessedThroughProperty("Label21")]
         private Label _Label21;
-        [AccessedThroughProperty("KeyPhrase")]
-        private TextBox _KeyPhrase;
-        [AccessedThroughProperty("NMEAListBox")]
-        private CheckedListBox _NMEAListBox;
-        [AccessedThroughProperty("CB_SleepModeListBox")]
-        private ComboBox _CB_SleepModeListBox;
-        [AccessedThroughProperty("LEDcombo")]
-        private ComboBox _LEDcombo;
         [AccessedThroughProperty("ListenIDlabel")]
         private Label _ListenIDlabel;
-        [AccessedThroughProperty("TB_ListenAddr")]
-        private MaskedTextBox _TB_ListenAddr;
         [AccessedThroughProperty("MaxPacketLabel")]
         private Label _MaxPacketLabel;
         [AccessedThroughProperty("OTAlabel")]
@@ -462,64 +371,24 @@ namespace RadioManager
         private Label _LEDlabel;
         [AccessedThroughProperty("SleepModeLabel")]
         private Label _SleepModeLabel;
-        [AccessedThroughProperty("CarrDetectLevel")]
-        private NumericUpDown _CarrDetectLevel;
         [AccessedThroughProperty("CarrDetLabel")]
         private Label _CarrDetLabel;
         [AccessedThroughProperty("CharEcho")]
         private CheckBox _CharEcho;
-        [AccessedThroughProperty("SingleHopCB")]
-        private CheckBox _SingleHopCB;
-        [AccessedThroughProperty("CDoperationCombo")]
-        private ComboBox _CDoperationCombo;
         [AccessedThroughProperty("CDoperationLabel")]
         private Label _CDoperationLabel;
-        [AccessedThroughProperty("RepeaterDelayUD")]
-        private NumericUpDown _RepeaterDelayUD;
         [AccessedThroughProperty("RptDelayLabel")]
         private Label _RptDelayLabel;
-        [AccessedThroughProperty("MenuStrip2")]
-        private MenuStrip _MenuStrip2;
-        [AccessedThroughProperty("ToolStripMenuItem1")]
-        private ToolStripMenuItem _ToolStripMenuItem1;
-        [AccessedThroughProperty("ToolStripMenuItem2")]
-        private ToolStripMenuItem _ToolStripMenuItem2;
-        [AccessedThroughProperty("ToolStripMenuItem3")]
-        private ToolStripMenuItem _ToolStripMenuItem3;
-        [AccessedThroughProperty("WMXMenuItem")]
-        private ToolStripMenuItem _WMXMenuItem;
-        [AccessedThroughProperty("ToolStripMenuItem5")]
-        private ToolStripMenuItem _ToolStripMenuItem5;
-        [AccessedThroughProperty("ToolStripMenuItem6")]
-        private ToolStripMenuItem _ToolStripMenuItem6;
-        [AccessedThroughProperty("ViewMenuItem")]
-        private ToolStripMenuItem _ViewMenuItem;
-        [AccessedThroughProperty("ToolStripMenuItem8")]
-        private ToolStripMenuItem _ToolStripMenuItem8;
-        [AccessedThroughProperty("ToolStripMenuItem9")]
-        private ToolStripMenuItem _ToolStripMenuItem9;
-        [AccessedThroughProperty("ToolStripMenuItem10")]
-        private ToolStripMenuItem _ToolStripMenuItem10;
         [AccessedThroughProperty("ToolStripMenuItem11")]
         private ToolStripMenuItem _ToolStripMenuItem11;
         [AccessedThroughProperty("HelpContentsMenuItem")]
         private ToolStripMenuItem _HelpContentsMenuItem;
         [AccessedThroughProperty("ToolStripSeparator1")]
         private ToolStripSeparator _ToolStripSeparator1;
-        [AccessedThroughProperty("ToolStripMenuItem14")]
-        private ToolStripMenuItem _ToolStripMenuItem14;
         [AccessedThroughProperty("SaveFileDialog1")]
         private SaveFileDialog _SaveFileDialog1;
-        [AccessedThroughProperty("OFFbutton")]
-        private Button _OFFbutton;
         [AccessedThroughProperty("Label8")]
         private Label _Label8;
-        [AccessedThroughProperty("StopUD")]
-        private NumericUpDown _StopUD;
-        [AccessedThroughProperty("ParityCombo")]
-        private ComboBox _ParityCombo;
-        [AccessedThroughProperty("Trig1CLB")]
-        private CheckedListBox _Trig1CLB;
         [AccessedThroughProperty("Trig2CLB")]
         private CheckedListBox _Trig2CLB;
         [AccessedThroughProperty("In2Text")]
@@ -528,8 +397,6 @@ namespace RadioManager
         private Label _In1text;
         [AccessedThroughProperty("EncryptionLabel")]
         private Label _EncryptionLabel;
-        [AccessedThroughProperty("EncryptionDD")]
-        private ComboBox _EncryptionDD;
         [AccessedThroughProperty("CTSthrLabel")]
         private Label _CTSthrLabel;
         [AccessedThroughProperty("Label13")]
@@ -538,18 +405,12 @@ namespace RadioManager
         private NumericUpDown _CTSthresholdUD;
         [AccessedThroughProperty("RepeaterWarningBox")]
         private TextBox _RepeaterWarningBox;
-        [AccessedThroughProperty("DisplayParserTSMI")]
-        private ToolStripMenuItem _DisplayParserTSMI;
         [AccessedThroughProperty("TB_IO_CD")]
         private Label _TB_IO_CD;
         [AccessedThroughProperty("TB_IO_CTS")]
         private Label _TB_IO_CTS;
         [AccessedThroughProperty("TB_IO_DSR")]
         private Label _TB_IO_DSR;
-        [AccessedThroughProperty("CB_DTROn")]
-        private CheckBox _CB_DTROn;
-        [AccessedThroughProperty("CB_RTSOn")]
-        private CheckBox _CB_RTSOn;
         /// <summary>
         /// ShellControl comes from UILibrary, not from Windows Forms. It is declared through the
         /// property pattern like the standard controls.

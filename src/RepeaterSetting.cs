@@ -37,7 +37,7 @@ namespace RadioManager
         /// Builds a table for a model whose entry command is cmd. en gives the starting enabled
         /// state.
         /// </summary>
-        public RepeaterSetting(ref string cmd, ref bool en)
+        public RepeaterSetting(string cmd, bool en = false)
         {
             this.Command = "";
             this.CommandReadAll = "ATX";

@@ -61,7 +61,7 @@ namespace RadioManager
             this.GPSmode = -1;
         }
 
-        public PersonalLocator(ref int g)
+        public PersonalLocator(int g)
         {
             this.GPSmode = -1;
             this.GPSmode = g;

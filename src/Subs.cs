@@ -9,6 +9,7 @@ namespace RadioManager
 {
     internal static class Subs
     {
+        private static RadioManager.My.MyProject.MyForms Forms => RadioManager.My.MyProject.Forms;
 
 public static void ReadAllSettings(int TheModelNumber)
 {
@@ -880,6 +881,108 @@ public static void InitializeTextBox(ref TextBox mtb, ref Feature fl)
     { }
 }
 
+// The setting each list control is bound to, so that rebinding detaches the old one.
+private static readonly Dictionary<Control, object> BoundSettings = new Dictionary<Control, object>();
+
+/// <summary>
+/// Fills the combo with the setting's choices, selects the one holding its value and lets a new
+/// choice flow back into the setting. Returns whether the combo (and so its label) is shown.
+/// </summary>
+public static bool InitializeDropCombo(ref ComboBox cb, ref FeatureSetting fs)
+{
+    try
+    {
+        if (BoundSettings.TryGetValue(cb, out object old) && old is FeatureSetting oldfs)
+        {
+            cb.SelectedIndexChanged -= oldfs.ComboBox_SelectedIndexChanged;
+            BoundSettings.Remove(cb);
+        }
+
+        if (fs == null || fs.Command == null || fs.Command.Trim().Length == 0)
+        {
+            cb.Visible = false;
+            cb.Enabled = false;
+            return false;
+        }
+
+        cb.DataSource = null;
+        cb.DisplayMember = "ListedText";
+        cb.DataSource = fs.FeatureList;
+        cb.SelectedIndex = -1;
+        for (int i = 0; i < fs.FeatureList.Count; i++)
+        {
+            if (fs.FeatureList[i].Value.ToUpper().Trim() == fs.Value.ToUpper().Trim())
+            {
+                cb.SelectedIndex = i;
+                break;
+            }
+        }
+
+        cb.SelectedIndexChanged += fs.ComboBox_SelectedIndexChanged;
+        BoundSettings[cb] = fs;
+
+        cb.Enabled = fs.MinVersion.Trim().Length == 0 || VersionIsAtLeast(fs.MinVersion);
+
+        if (fs.Expert == false)
+        {
+            cb.Visible = true;
+            return true;
+        }
+        cb.Visible = Manager.MyAppSettings.ViewMode == Manager.viewMODES.EXPERT;
+        return cb.Visible;
+    }
+    catch (Exception exc)
+    { }
+
+    return false;
+}
+
+/// <summary>
+/// Lists the bits of the mask, ticked from their values; ticking a bit updates the mask.
+/// </summary>
+public static bool InitializeCheckedListFeatures(ref CheckedListBox clb, ref BinMaskedSetting bm)
+{
+    try
+    {
+        if (BoundSettings.TryGetValue(clb, out object old) && old is BinMaskedSetting oldbm)
+        {
+            clb.SelectedValueChanged -= oldbm.SelectedValueChanged;
+            BoundSettings.Remove(clb);
+        }
+
+        clb.Items.Clear();
+        if (bm == null || bm.Command == null || bm.Command.Trim().Length == 0)
+        {
+            clb.Visible = false;
+            clb.Enabled = false;
+            return false;
+        }
+
+        clb.DisplayMember = "ListedText";
+        foreach (BinaryFeature bf in bm.BitList)
+        {
+            clb.Items.Add(bf, bf.Value);
+        }
+        bm.MyCheckListbox = clb;
+        clb.SelectedValueChanged += bm.SelectedValueChanged;
+        BoundSettings[clb] = bm;
+
+        clb.Enabled = bm.MinVersion.Trim().Length == 0 || VersionIsAtLeast(bm.MinVersion);
+
+        if (bm.Expert == false)
+        {
+            clb.Visible = true;
+            return true;
+        }
+        clb.Visible = Manager.MyAppSettings.ViewMode == Manager.viewMODES.EXPERT;
+        return clb.Visible;
+    }
+    catch (Exception exc)
+    { }
+
+    return false;
+}
+
 /// <summary>
 /// Out-of-range values are clamped to Minimum or Maximum instead of letting the Value setter throw.
 /// </summary>
@@ -987,7 +1090,7 @@ public static void ReplaceControl(ref string V, string cS, int B)
 /// Queue slots run from index 1; index 0 is never used. The scan takes the first slot whose
 /// EntryInQueue is false and stops at 200, so slot 200 is written whatever its state.
 /// </summary>
-public static void PutInCommandQueue(string Comd, string Parm)
+public static void PutInCommandQueue(string Comd, string Parm = "")
 {
     int c = 1;
 

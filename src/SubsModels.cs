@@ -103,6 +103,11 @@ namespace RadioManager
         }
     } // ends model specific subs module
 
+    internal static class MainSubs
+    {
+        public static TornetoModel GetRadioModel(ref string m) => RadioConfigurations.FindRadioModel(ref m);
+    }
+
 
 
 }

@@ -267,11 +267,11 @@ namespace RadioManager
             RichTextBox1.Clear();
         }
 
-        public void ConnectedLook(bool conn)
+        public void ConnectedLook(bool connected)
         {
             try
             {
-                if (conn == false)
+                if (connected == false)
                 {
                     RichTextBox1.BackColor = Color.Gainsboro;
                 }

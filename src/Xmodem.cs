@@ -529,7 +529,7 @@ namespace RadioManager
 	private bool check(bool isCRC, byte[] buf, int index, int sz)
 	{
 	if (isCRC) {
-	ushort num = CRC16.CRC16_ccitt(buf, index, sz);
+	ushort num = (ushort)CRC16A(buf, index, sz);
 	ushort num2 = unchecked((ushort)((buf[checked(sz + index)] << 8) + buf[checked(sz + index + 1)]));
 	if (num == num2)
 	return true;
@@ -678,7 +678,7 @@ namespace RadioManager
 	xbuff[checked(3 + c)] = CTRLZ;
 	}
 	if (UseCRC == 1) {
-	ushort num3 = CRC16.CRC16_ccitt(xbuff, 3, bufsz);
+	ushort num3 = (ushort)CRC16A(xbuff, 3, bufsz);
 	xbuff[unchecked(checked(bufsz + 3))] = unchecked((byte)(unchecked((ushort)(num3 >> 8)) & 0xFF));
 	xbuff[unchecked(checked(bufsz + 4))] = unchecked((byte)(num3 & 0xFF));
 	} else {

@@ -416,6 +416,33 @@ namespace RadioManager.My {
             }
             
             [DebuggerHidden()]
+            private static T Create__Instance__<T>(T Instance) where T : Form, new() {
+                if (((Instance == null) || Instance.IsDisposed)) {
+                    if ((m_FormBeingCreated != null)) {
+                        if (m_FormBeingCreated.ContainsKey(typeof(T))) {
+                            throw new System.InvalidOperationException("The form referred to itself during construction from a default instance, which led to infinite recursion.");
+                        }
+                    }
+                    else {
+                        m_FormBeingCreated = new Hashtable();
+                    }
+                    m_FormBeingCreated.Add(typeof(T), null);
+                    try {
+                        return new T();
+                    }
+                    catch (System.Reflection.TargetInvocationException ex) when (ex.InnerException != null) {
+                        throw new System.InvalidOperationException("An error occurred creating the form.", ex.InnerException);
+                    }
+                    finally {
+                        m_FormBeingCreated.Remove(typeof(T));
+                    }
+                }
+                else {
+                    return Instance;
+                }
+            }
+            
+            [DebuggerHidden()]
             private void Dispose__Instance__<T>(ref T instance) where T : Form {
                 instance.Dispose();
                 instance = null;
