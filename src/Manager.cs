@@ -321,6 +321,9 @@ namespace RadioManager
             this.TechTableToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolStripMenuItem11 = new System.Windows.Forms.ToolStripMenuItem();
             this.HelpContentsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.LoadConfigurationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.SettingComparisonMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ShowSerialViewerToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.ToolStripMenuItem14 = new System.Windows.Forms.ToolStripMenuItem();
             this.TimeLabel = new System.Windows.Forms.ToolStripTextBox();
@@ -3337,6 +3340,7 @@ namespace RadioManager
             this.ToolStripMenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
                 this.ToolStripMenuItem2,
                 this.ToolStripMenuItem3,
+                this.LoadConfigurationToolStripMenuItem,
                 this.WMXMenuItem,
                 this.ToolStripMenuItem5,
                 this.LogFileManagerToolStripMenuItem,
@@ -3356,6 +3360,13 @@ namespace RadioManager
             this.ToolStripMenuItem3.Name = "ToolStripMenuItem3";
             this.ToolStripMenuItem3.Size = new System.Drawing.Size(166, 22);
             this.ToolStripMenuItem3.Text = "Save Radio Setup";
+            //
+            // LoadConfigurationToolStripMenuItem
+            //
+            this.LoadConfigurationToolStripMenuItem.Name = "LoadConfigurationToolStripMenuItem";
+            this.LoadConfigurationToolStripMenuItem.Size = new System.Drawing.Size(166, 22);
+            this.LoadConfigurationToolStripMenuItem.Text = "Load Configuration";
+            this.LoadConfigurationToolStripMenuItem.Click += new System.EventHandler(this.LoadConfigurationToolStripMenuItem_Click);
             //
             // WMXMenuItem
             //
@@ -3389,7 +3400,9 @@ namespace RadioManager
                 this.ToolStripMenuItem10,
                 this.DisplayParserTSMI,
                 this.BERTToolStripMenuItem,
-                this.TechTableToolStripMenuItem});
+                this.TechTableToolStripMenuItem,
+                this.SettingComparisonMenuItem,
+                this.ShowSerialViewerToolStripMenuItem});
             this.ViewMenuItem.Name = "ViewMenuItem";
             this.ViewMenuItem.Size = new System.Drawing.Size(44, 20);
             this.ViewMenuItem.Text = "View";
@@ -3430,6 +3443,20 @@ namespace RadioManager
             this.TechTableToolStripMenuItem.Size = new System.Drawing.Size(149, 22);
             this.TechTableToolStripMenuItem.Text = "Tech Table";
             //
+            // SettingComparisonMenuItem
+            //
+            this.SettingComparisonMenuItem.Name = "SettingComparisonMenuItem";
+            this.SettingComparisonMenuItem.Size = new System.Drawing.Size(149, 22);
+            this.SettingComparisonMenuItem.Text = "Settings Comparison";
+            this.SettingComparisonMenuItem.Click += new System.EventHandler(this.settingComparisonMenuItem_Click);
+            //
+            // ShowSerialViewerToolStripMenuItem
+            //
+            this.ShowSerialViewerToolStripMenuItem.Name = "ShowSerialViewerToolStripMenuItem";
+            this.ShowSerialViewerToolStripMenuItem.Size = new System.Drawing.Size(149, 22);
+            this.ShowSerialViewerToolStripMenuItem.Text = "Serial Viewer";
+            this.ShowSerialViewerToolStripMenuItem.Click += new System.EventHandler(this.ShowSerialViewerToolStripMenuItem_Click);
+            //
             // ToolStripMenuItem11
             //
             this.ToolStripMenuItem11.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -3445,6 +3472,7 @@ namespace RadioManager
             this.HelpContentsMenuItem.Name = "HelpContentsMenuItem";
             this.HelpContentsMenuItem.Size = new System.Drawing.Size(122, 22);
             this.HelpContentsMenuItem.Text = "&Contents";
+            this.HelpContentsMenuItem.Click += new System.EventHandler(this.ContentsToolStripMenuItem_Click);
             //
             // ToolStripSeparator1
             //

@@ -383,6 +383,9 @@ namespace RadioManager
         private ToolStripMenuItem _ToolStripMenuItem11;
         [AccessedThroughProperty("HelpContentsMenuItem")]
         private ToolStripMenuItem _HelpContentsMenuItem;
+        internal ToolStripMenuItem LoadConfigurationToolStripMenuItem;
+        internal ToolStripMenuItem SettingComparisonMenuItem;
+        internal ToolStripMenuItem ShowSerialViewerToolStripMenuItem;
         [AccessedThroughProperty("ToolStripSeparator1")]
         private ToolStripSeparator _ToolStripSeparator1;
         [AccessedThroughProperty("SaveFileDialog1")]
