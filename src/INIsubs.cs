@@ -38,7 +38,9 @@ namespace RadioManager
             try
             {
                 // File number 2 is shared with LoadConfig; the close in the catch releases it if
-                // any write fails partway.
+                // any write fails partway. The folder is made first: where "My Documents" under
+                // USERPROFILE is not a real folder (Mono), nothing else creates it.
+                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(ConfigFile));
                 FileSystem.FileOpen(2, ConfigFile, OpenMode.Output, OpenAccess.Default, OpenShare.Default, -1);
                 FileSystem.PrintLine(2, "MANAGER Configuration file");
                 FileSystem.PrintLine(2, "SavedOn, " + DateAndTime.DateString + ", " + DateAndTime.TimeString);
@@ -102,8 +104,9 @@ namespace RadioManager
             }
             else if (Operators.CompareString(ALuc, Strings.UCase("SerBaud"), false) == 0)
             {
-                // The baud is read as an integer and used to select the matching entry in the baud
-                // combo; the MyCommPipe baud is not set here.
+                // The baud is read as an integer into the pipe, which start-up and COMportMode
+                // position the baud combo from, and the combo is positioned on it now.
+                My.MyProject.Forms.Manager.MyCommPipe.COMbaud = checked((int)GetCSInt(AL, 2));
                 Subs.PositionCombo(My.MyProject.Forms.Manager.COMBaudBox, Conversions.ToString(GetCSInt(AL, 2)));
             }
             else if (Operators.CompareString(ALuc, Strings.UCase("AutoDetectRadio"), false) == 0)
@@ -291,6 +294,12 @@ namespace RadioManager
         {
             s = Strings.Trim(s);
             string temp = "";
+            // The separator is chosen with ',' first, then '=', then ':', then space, so a value
+            // holding a drive letter or a time ("C:\", "10:37:00") stays whole after its comma.
+            if (Strings.InStr(s, ":", CompareMethod.Binary) > 0)
+            {
+                temp = ":";
+            }
             if (Strings.InStr(s, "=", CompareMethod.Binary) > 0)
             {
                 temp = "=";
@@ -298,13 +307,6 @@ namespace RadioManager
             if (Strings.InStr(s, ",", CompareMethod.Binary) > 0)
             {
                 temp = ",";
-            }
-            // The separator is chosen with ':' first, then ',', then '=', then space; CountCSWords
-            // knows nothing of ':', so a line holding both ':' and ',' is split on ':' but counted
-            // by commas.
-            if (Strings.InStr(s, ":", CompareMethod.Binary) > 0)
-            {
-                temp = ":";
             }
             if (Operators.CompareString(temp, "", false) == 0)
             {

@@ -458,6 +458,7 @@ namespace RadioManager
 								ClearUpdateChecks();
 						    break;
 							case 2:
+								SettingCompare.RadioRead(Declarations.CurrentRadio);
 								Declarations.CurrentOperation = Declarations.Ops.NONE;
 								ProgressBar2.Value = 0;
 								ProgressBar2.Enabled = false;

@@ -280,6 +280,7 @@ namespace RadioManager
             {
                 return;
             }
+            Declarations.ManagerIOport = Conversions.ToString(ComPortList.SelectedItem);
             if (Conversions.ToString(ComPortList.SelectedItem) == "TCP Client")
             {
                 MyCommPipe.SetCommMethod(CommunicationPipe.CommunicationMethod.TCPclient);
@@ -298,7 +299,6 @@ namespace RadioManager
                 bool wasConnected = MyCommPipe.Connected();
                 MyCommPipe.SetCommMethod(CommunicationPipe.CommunicationMethod.COMport);
                 COMportMode();
-                Declarations.ManagerIOport = Conversions.ToString(ComPortList.SelectedItem);
                 string baudText = COMBaudBox.Text;
                 MyCommPipe.COMbaud = Subs.StringToInt(ref baudText);
                 COMBaudBox.Text = baudText;

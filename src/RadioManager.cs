@@ -609,7 +609,8 @@ namespace RadioManager
         private System.Windows.Forms.Button _loadFileSettingsButton;
         private OpenFileDialog openFileDialog;
         private TornetoModel fileSettings;
-        internal TornetoModel radioSettings;
+        // What the last Read got from the radio (see RadioRead); kept while the window is closed.
+        internal static TornetoModel radioSettings;
         private List<Type> settingsClasses;
         /// <summary>
         /// The list must be filled before InitializeComponent and before any scan, since
@@ -623,6 +624,32 @@ namespace RadioManager
             list.Add(typeof(FeatureSetting));
             form.settingsClasses = list;
             InitializeComponent();
+            recheckSettings();
+        }
+        /// <summary>
+        /// Called when a Read of the radio ends: keeps a copy of what was read (as a setup file
+        /// would hold it) for the radio column, and refreshes the window if it is open.
+        /// </summary>
+        internal static void RadioRead(TornetoModel rd)
+        {
+            try
+            {
+                System.Xml.Serialization.XmlSerializer xs = new System.Xml.Serialization.XmlSerializer(typeof(TornetoModel));
+                System.IO.MemoryStream ms = new System.IO.MemoryStream();
+                xs.Serialize(ms, rd);
+                ms.Position = 0;
+                radioSettings = (TornetoModel)xs.Deserialize(ms);
+                SettingCompare w = RadioManager.My.MyProject.Forms.m_SettingCompare;
+                if (w != null && !w.IsDisposed)
+                {
+                    w.recheckSettings();
+                }
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                ProjectData.ClearProjectError();
+            }
         }
         private void loadFileSettingsButton_Click(object sender, EventArgs e)
         {
@@ -647,29 +674,29 @@ namespace RadioManager
                 saver.RestoreXMLobject(fileName, ref obj);
                 fileSettings = (TornetoModel)obj;
             }
-            // Runs even when the dialog is cancelled, and then rescans the previously loaded file,
-            // which adds duplicate rows.
+            // Runs even when the dialog is cancelled, and then shows the previously loaded file again.
             recheckSettings();
         }
         /// <summary>
-        /// The grid is never cleared, so each successful load adds another full set of rows above
-        /// the earlier ones. The radio column is not filled here.
+        /// Refills the grid from the loaded file and from what the last Read got from the radio.
         /// </summary>
         private void recheckSettings()
         {
-            if (fileSettings == null)
+            settingCompareGridView.Rows.Clear();
+            if (fileSettings == null && radioSettings == null)
             {
                 return;
             }
-            ScanForSettings(fileSettings, 0);
+            ScanForSettings(fileSettings, radioSettings, 0);
         }
         /// <summary>
-        /// Walks the public fields of Val. A field whose declared type is exactly Feature or
-        /// FeatureSetting becomes a grid row, and any other non-null field is searched in turn.
-        /// Subclasses do not match, because the check is on exact type. The depth limit of 5 stops
-        /// cycles from recursing forever.
+        /// Walks the public fields of Val (the file side) and RadioVal (the radio side) together;
+        /// either may be null. A field whose declared type is exactly Feature or FeatureSetting
+        /// becomes a grid row, and any other non-null field is searched in turn. Subclasses do not
+        /// match, because the check is on exact type. The depth limit of 5 stops cycles from
+        /// recursing forever.
         /// </summary>
-        private void ScanForSettings(object Val, int Level)
+        private void ScanForSettings(object Val, object RadioVal, int Level)
         {
             checked
             {
@@ -678,14 +705,15 @@ namespace RadioManager
                     return;
                 }
                 // Only fields are read. The properties collected on the next line are never used.
-                FieldInfo[] fields = Val.GetType().GetFields();
-                PropertyInfo[] customattrs = Val.GetType().GetProperties();
-                List<object> subsettings = new List<object>();
+                FieldInfo[] fields = (Val ?? RadioVal).GetType().GetFields();
+                PropertyInfo[] customattrs = (Val ?? RadioVal).GetType().GetProperties();
+                List<object[]> subsettings = new List<object[]>();
                 FieldInfo[] array = fields;
                 for (int i = 0; i < array.Length; i++)
                 {
                     FieldInfo field = array[i];
-                    object Val2 = field.GetValue(Val);
+                    object Val2 = Val == null ? null : field.GetValue(Val);
+                    object Radio2 = RadioVal == null ? null : field.GetValue(RadioVal);
                     if (settingsClasses.Contains(field.FieldType))
                     {
                         // Each row is inserted at the top, so the grid lists settings in reverse
@@ -700,22 +728,35 @@ namespace RadioManager
                         }
                         else
                         {
-                            r.Cells["fileSetting"].Value = Val2.ToString();
+                            r.Cells["fileSetting"].Value = SettingValue(Val2);
+                        }
+                        if (Radio2 == null)
+                        {
+                            r.Cells["radioSetting"].Style.BackColor = Color.Gray;
+                        }
+                        else
+                        {
+                            r.Cells["radioSetting"].Value = SettingValue(Radio2);
                         }
                     }
                     else
                     {
-                        if (Val2 != null)
+                        if (Val2 != null || Radio2 != null)
                         {
-                            subsettings.Add(Val2);
+                            subsettings.Add(new object[] { Val2, Radio2 });
                         }
                     }
                 }
-                foreach (object subsetting in subsettings)
+                foreach (object[] subsetting in subsettings)
                 {
-                    ScanForSettings(RuntimeHelpers.GetObjectValue(subsetting), Level + 1);
+                    ScanForSettings(subsetting[0], subsetting[1], Level + 1);
                 }
             }
+        }
+        // Feature and FeatureSetting both keep their text in a public Value field.
+        private static string SettingValue(object setting)
+        {
+            return Convert.ToString(setting.GetType().GetField("Value").GetValue(setting));
         }
     }
 }

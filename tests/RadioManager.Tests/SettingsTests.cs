@@ -1,0 +1,256 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using RadioManager.My;
+using Xunit;
+
+namespace RadioManager.Tests
+{
+    /// <summary>
+    /// Radio setups (.rdax), manager.ini, RadioManagerApp.xml, the view modes and the settings
+    /// comparison. "Next start" tests run a second copy of the program in its own AppDomain (its
+    /// own statics), started as Main does, with USERPROFILE and the working folder set to a folder
+    /// the test keeps, so the copy's exit and the following start share their files.
+    /// </summary>
+    public class SettingsTests
+    {
+        private static Manager M => ProgramHost.Manager;
+
+        // Job 2 and 6: manager.ini, written when the window closes, is what the next start loads.
+        [Fact]
+        public void ManagerIniWrittenWhenTheWindowClosesIsLoadedByTheNextStart()
+        {
+            string home = NewHome();
+            using (var a = new NextStart(home))
+            {
+                // The first start wrote manager.ini under USERPROFILE\My Documents\...: a real file.
+                string ini = a.P.Ui(m => Declarations.ManagerConfigFile);
+                Assert.StartsWith(home, ini);
+                Assert.True(File.Exists(ini.Replace('\\', '/')), ini);
+                a.P.Ui(m =>
+                {
+                    HostIPBox(m).Text = "127.0.0.1";
+                    PortBox(m).Value = 4321;
+                    m.ComPortList.SelectedItem = "TCP Server";
+                    m.AutoDetect.Checked = true;
+                    m.MyCommPipe.COMbaud = 19200;           // as the COM baud combo sets it
+                    Declarations.FactoryFunctions = true;    // as Ctrl+double-click on the Interaction tab sets it
+                    m.FactoryBox.Visible = true;
+                    FirmwareUpdate.DirectoryName = @"C:\Firmware\";
+                    m.ModelNumBox.SelectedItem = "RV-M8T";
+                    return "";
+                });
+                a.P.Close(byExitMenu: false);
+            }
+            using (var b = new NextStart(home))
+            {
+                Assert.Equal("TCP Server|127.0.0.1|4321|True|19200|True|True|C:\\Firmware\\|RV-M8T|RV-M8T",
+                    b.P.Ui(m => string.Join("|", m.ComPortList.Text, Declarations.HostIPaddress, m.MyCommPipe.HostPort, m.AutoDetect.Checked,
+                        m.MyCommPipe.COMbaud, Declarations.FactoryFunctions, ShownOnItsTab(m, m.FactoryBox), FirmwareUpdate.DirectoryName,
+                        m.ModelNumBox.Text, Declarations.CurrentRadio.ModelNumber.Value)));
+            }
+        }
+
+        // Job 4 and 6: View > Expert shows the expert menus and features, File > Exit keeps the
+        // choice in RadioManagerApp.xml for the next start, View > Basic hides them again.
+        [Fact]
+        public void ExpertViewShowsExpertItemsAndFileExitKeepsItForTheNextStart()
+        {
+            string home = NewHome();
+            using (var a = new NextStart(home))
+            {
+                Assert.Equal("False False False False False", a.P.Ui(m => ExpertItems(m)));
+                Assert.Equal("True True True True True", a.P.Ui(m => { m.ToolStripMenuItem9.PerformClick(); return ExpertItems(m); }));
+                a.P.Close(byExitMenu: true);
+            }
+            using (var b = new NextStart(home))
+            {
+                Assert.Equal("True True True True True", b.P.Ui(m => ExpertItems(m)));
+                Assert.Equal("False False False False False", b.P.Ui(m => { m.ToolStripMenuItem8.PerformClick(); return ExpertItems(m); }));
+            }
+        }
+
+        // The rule IniParse reads values by: a comma separates the key, so a value holding ':' stays whole.
+        [Fact]
+        public void IniWordsSplitOnCommaBeforeEqualsAndColon()
+        {
+            Assert.Equal(@"C:\Firmware\", INIsubs.GetCSWord(@"FirmwareLocation, C:\Firmware\", 2));
+            Assert.Equal("10:50:13", INIsubs.GetCSWord("SavedOn, 12-13-2026, 10:50:13", 3));
+            Assert.Equal("fe80::1", INIsubs.GetCSWord("HostIP, fe80::1", 2));
+            Assert.Equal("4321", INIsubs.GetCSWord("HostPort=4321", 2));
+            Assert.Equal("RV-M7", INIsubs.GetCSWord("MODEL: RV-M7", 2));
+        }
+
+        // A RadioManagerApp.xml that cannot be read leaves the program in the basic view.
+        [Fact]
+        public void UnreadableAppSettingsFileStartsInBasicView()
+        {
+            string home = NewHome();
+            File.WriteAllText(Path.Combine(home, "RadioManagerApp.xml"), "<AppSettings><ViewMode>EXP");
+            using (var b = new NextStart(home))
+                Assert.Equal("BASIC False False False False False", b.P.Ui(m => Manager.MyAppSettings.ViewMode + " " + ExpertItems(m)));
+        }
+
+        // Update Firmware and WMX (File), Display Parser and BERT (View), the address mask (a tab),
+        // with the settings groups shown as after a Read.
+        internal static string ExpertItems(Manager m)
+        {
+            SubsModels.ShowSettingsGroupBoxs(true);
+            m.ToolStripMenuItem1.ShowDropDown();
+            m.ToolStripMenuItem1.HideDropDown();
+            m.ViewMenuItem.ShowDropDown();
+            m.ViewMenuItem.HideDropDown();
+            return string.Join(" ", m.ToolStripMenuItem5.Available, m.WMXMenuItem.Available, m.DisplayParserTSMI.Available,
+                m.BERTToolStripMenuItem.Available, ShownOnItsTab(m, m.AddrMask));
+        }
+
+        internal static bool ShownOnItsTab(Manager m, Control c)
+        {
+            var page = c.Parent;
+            while (!(page is TabPage))
+                page = page.Parent;
+            var before = m.Interaction.SelectedTab;
+            m.Interaction.SelectedTab = (TabPage)page;
+            bool shown = c.Visible;
+            m.Interaction.SelectedTab = before;
+            return shown;
+        }
+
+        // ---------- helpers ----------
+
+        // The TCP host and port boxes are private properties of the Manager (made by TelnetMode).
+        internal static TextBox HostIPBox(Manager m) => (TextBox)typeof(Manager).GetProperty("TCPhostIP", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(m);
+        internal static NumericUpDown PortBox(Manager m) => (NumericUpDown)typeof(Manager).GetProperty("TCPportNumBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(m);
+
+        internal static string NewHome()
+        {
+            string home = Path.Combine(Path.GetTempPath(), "rm-settings-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(home);
+            return home;
+        }
+
+        /// <summary>Answers the program's open/save file dialog: types the path and presses Open/Save, or Cancel when path is null.</summary>
+        internal static bool AnswerFileDialog(Control ui, string path, int ms = 10000)
+        {
+            var until = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < until)
+            {
+                bool done = (bool)ui.Invoke((Func<bool>)(() =>
+                {
+                    var dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().FullName.Contains("CommonDialog") && f.Visible);
+                    if (dlg == null)
+                        return false;
+                    var buttons = dlg.Controls.OfType<Button>().Where(b => b.Visible).ToList();
+                    if (path == null)
+                    {
+                        buttons.First(b => b.Text == "Cancel").PerformClick();
+                        return true;
+                    }
+                    dlg.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList).Text = path;
+                    buttons.First(b => b.Text != "Cancel" && b.Text != "Help").PerformClick();
+                    return true;
+                }));
+                if (done)
+                    return true;
+                Thread.Sleep(50);
+            }
+            return false;
+        }
+    }
+
+    /// <summary>
+    /// One more start of the program, in its own AppDomain, with USERPROFILE and the working folder
+    /// set to the given folder (process-wide: restored by Dispose).
+    /// </summary>
+    internal sealed class NextStart : IDisposable
+    {
+        private readonly string home;
+        private readonly string oldCwd = Environment.CurrentDirectory;
+        private readonly string oldProfile = Environment.GetEnvironmentVariable("USERPROFILE");
+        private AppDomain domain;
+        public Program P { get; private set; }
+
+        public NextStart(string home)
+        {
+            this.home = home;
+            Environment.SetEnvironmentVariable("USERPROFILE", home);
+            Environment.CurrentDirectory = home;
+            domain = AppDomain.CreateDomain("NextStart", null, new AppDomainSetup
+            {
+                ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
+                ConfigurationFile = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile
+            });
+            P = (Program)domain.CreateInstanceAndUnwrap(typeof(Program).Assembly.FullName, typeof(Program).FullName);
+            P.Start();
+        }
+
+        public void Dispose()
+        {
+            try
+            {
+                if (P != null && P.Running)
+                    P.Close(false);
+                AppDomain.Unload(domain);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = oldCwd;
+                Environment.SetEnvironmentVariable("USERPROFILE", oldProfile);
+            }
+        }
+
+        public sealed class Program : MarshalByRefObject
+        {
+            private Manager manager;
+            private Thread ui;
+
+            public bool Running => ui != null && ui.IsAlive;
+
+            public void Start()
+            {
+                // The resource reader named in the embedded resources is found by the default
+                // domain's loader; a new domain needs it pointed at the same assembly.
+                AppDomain.CurrentDomain.AssemblyResolve += (o, e) =>
+                    e.Name.StartsWith("System.Resources.Extensions,") ? Assembly.Load("System.Resources.Extensions") : null;
+                var ready = new ManualResetEvent(false);
+                ui = new Thread(() =>
+                {
+                    Application.Idle += (s, e) =>
+                    {
+                        if (manager == null && MyProject.Forms.m_Manager != null && MyProject.Forms.m_Manager.IsHandleCreated)
+                        {
+                            manager = MyProject.Forms.m_Manager;
+                            ready.Set();
+                        }
+                    };
+                    new MyApplication().Run(new string[0]);
+                });
+                ui.SetApartmentState(ApartmentState.STA);
+                ui.IsBackground = true;
+                ui.Start();
+                if (!ready.WaitOne(60000))
+                    throw new TimeoutException("The Manager window did not open.");
+            }
+
+            /// <summary>Runs f on this copy's UI thread (f must capture nothing: it crosses domains).</summary>
+            public string Ui(Func<Manager, string> f) => (string)manager.Invoke((Func<string>)(() => f(manager)));
+
+            /// <summary>File > Exit (menu) or closing the window; waits until the program has ended.</summary>
+            public void Close(bool byExitMenu)
+            {
+                if (byExitMenu)
+                    manager.BeginInvoke((Action)(() => manager.ToolStripMenuItem6.PerformClick()));
+                else
+                    manager.BeginInvoke((Action)(() => manager.Close()));
+                if (!ui.Join(20000))
+                    throw new TimeoutException("The program did not end.");
+            }
+
+            public bool AnswerFileDialog(string path) => SettingsTests.AnswerFileDialog(manager, path);
+        }
+    }
+}
