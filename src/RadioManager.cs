@@ -286,9 +286,9 @@ namespace RadioManager
             PagingProtocol = "3";
         }
         /// <summary>
-        /// Unlike GPSparamters.Copy, this assigns references, so both objects then share the same
-        /// feature instances. Only fields that are non-null here are replaced, and a null tdp
-        /// throws and is swallowed.
+        /// Like GPSparamters.Copy, this copies the values into this object's own features, which
+        /// keep their lists of choices (a setup file does not hold them). Only fields that are
+        /// non-null here are copied, and a null tdp throws and is swallowed.
         /// </summary>
         public void Copy(ref PagingRxParmameters tdp)
         {
@@ -296,23 +296,23 @@ namespace RadioManager
             {
                 if (OTAbaud != null)
                 {
-                    OTAbaud = tdp.OTAbaud;
+                    OTAbaud.Copy(ref tdp.OTAbaud);
                 }
                 if (DataFormat != null)
                 {
-                    DataFormat = tdp.DataFormat;
+                    DataFormat.Copy(ref tdp.DataFormat);
                 }
                 if (Promiscuous != null)
                 {
-                    Promiscuous = tdp.Promiscuous;
+                    Promiscuous.Copy(ref tdp.Promiscuous);
                 }
                 if (CapCode1 != null)
                 {
-                    CapCode1 = tdp.CapCode1;
+                    CapCode1.Copy(ref tdp.CapCode1);
                 }
                 if (CapCode2 != null)
                 {
-                    CapCode2 = tdp.CapCode2;
+                    CapCode2.Copy(ref tdp.CapCode2);
                 }
             }
             catch (Exception ex)

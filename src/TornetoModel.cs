@@ -310,6 +310,10 @@ namespace RadioManager
             {
                 this.GPSfeatures.Copy(ref rm.GPSfeatures);
             }
+            if ((rm.PagingRx != null) & (this.PagingRx != null))
+            {
+                this.PagingRx.Copy(ref rm.PagingRx);
+            }
             if ((rm.PersonalLocFeatures != null) & (this.PersonalLocFeatures != null))
             {
                 this.PersonalLocFeatures.Copy(ref rm.PersonalLocFeatures);

@@ -120,6 +120,121 @@ namespace RadioManager.Tests
             return shown;
         }
 
+        // Job 1: a setup read from the radio, saved by File > Save Radio Setup, and loaded by
+        // File > Load Radio Setup into a new start shows the same values.
+        [Fact]
+        public void SetupReadFromTheRadioSavedAndLoadedIntoANewStartShowsTheSameValues()
+        {
+            var m = M;
+            string home = NewHome();
+            string file = Path.Combine(home, "read.rdax");
+            string[] read;
+            using (var radio = new RadioStandIn.RadioServer("RV-M8T"))
+            {
+                radio.Start();
+                foreach (var kv in new[] { "ATBD=5", "ATPO=50", "ATCD=-100", "ATBC=1", "ATE=1", "ATR3=33", "ATNS=2", "ATCH=1", "ATGP=7" })
+                    radio.Set(kv.Split('=')[0], kv.Split('=')[1]);
+                try
+                {
+                    ProgramHost.Ui(() => m.ModelNumBox.SelectedItem = "RV-M8T");
+                    ConnectAndRead(radio.Port);
+                    read = ProgramHost.Ui(() => Snapshot(m));
+                    Assert.Contains("PowerOutputSetting=50", read);
+                    m.BeginInvoke((Action)(() => m.ToolStripMenuItem3.PerformClick()));
+                    Assert.True(AnswerFileDialog(m, file));
+                    Assert.True(ProgramHost.WaitFor(() => File.Exists(file), 5000));
+                }
+                finally
+                {
+                    Disconnect();
+                    ResetRadio(m);
+                }
+            }
+            using (var b = new NextStart(home))
+            {
+                Assert.Equal("RV-M7", b.P.Ui(n => n.ModelNumBox.Text));
+                b.P.Ui(n => { n.BeginInvoke((Action)(() => n.ToolStripMenuItem2.PerformClick())); return ""; });
+                Assert.True(b.P.AnswerFileDialog(file));
+                Thread.Sleep(500);
+                var loaded = b.P.Ui(n => string.Join("\n", Snapshot(n))).Split('\n');
+                Assert.Equal("RV-M8T read.rdax", b.P.Ui(n => n.ModelNumBox.Text + " " + Path.GetFileName(n.ConfigFileText.Text)));
+                // The Update boxes mark the groups a Write will send: after a load all are marked.
+                Assert.Equal(read.Where(v => !v.StartsWith("Update")), loaded.Where(v => !v.StartsWith("Update")));
+            }
+        }
+
+        /// <summary>Back to the models as the start built them (a Read changes the current model's values).</summary>
+        internal static void ResetRadio(Manager m)
+        {
+            ProgramHost.Ui(() =>
+            {
+                m.InitializeRadioList();
+                string model = Convert.ToString(m.ModelNumBox.Items[0]);
+                m.ChangeRadioModel(ref model);
+                m.BuildFeatureTabs(Declarations.CurrentRadio);
+                m.ClearUpdateChecks();
+                SubsModels.ShowSettingsGroupBoxs(false);
+            });
+        }
+
+        /// <summary>Points the program at the stand-in (TCP Client), discovers the radio and reads all its settings.</summary>
+        internal static void ConnectAndRead(int port)
+        {
+            var m = M;
+            ProgramHost.Ui(() =>
+            {
+                m.ComPortList.SelectedItem = "TCP Client";
+                HostIPBox(m).Text = "127.0.0.1";
+                PortBox(m).Value = port;
+                m.OnLineButton.PerformClick();
+            });
+            Assert.True(ProgramHost.WaitFor(() => Declarations.ComState == Declarations.csSTATE.COMOPEN_BUT_OFFLINE, 10000), "not connected");
+            ProgramHost.Ui(() => m.DiscoverButton.PerformClick());
+            bool cm = ProgramHost.WaitFor(() => Declarations.ConnectedInCommandMode, 15000);
+            File.AppendAllText("/tmp/explore.txt", "state: " + ProgramHost.Ui(() => Declarations.ComState + " conn=" + m.MyCommPipe.Connected() + " " + m.MyCommPipe.StatusText + " host=" + m.MyCommPipe.HostIP + ":" + m.MyCommPipe.HostPort + " " + m.StatusTextTop.Text + " op=" + Declarations.CurrentOperation + " method=" + m.MyCommPipe.MyCommMethod) + "\n");
+            Assert.True(cm, "no command mode");
+            ProgramHost.Ui(() => m.ReadButton.PerformClick());
+            Assert.True(ProgramHost.WaitFor(() => m.StatusTextTop.Text.StartsWith("Radio Read"), 60000), "read did not end");
+        }
+
+        /// <summary>Leaves command mode and closes the link, back to IDLE.</summary>
+        internal static void Disconnect()
+        {
+            var m = M;
+            ProgramHost.Ui(() => { if (Declarations.ConnectedInCommandMode) m.DiscoverButton.PerformClick(); });
+            ProgramHost.WaitFor(() => !Declarations.ConnectedInCommandMode && Declarations.ComState == Declarations.csSTATE.IDLE, 10000);
+            ProgramHost.Ui(() => { if (m.MyCommPipe.Connected()) m.OnLineButton.PerformClick(); });
+            ProgramHost.WaitFor(() => !m.MyCommPipe.Connected() && Declarations.ComState == Declarations.csSTATE.IDLE, 10000);
+            // The TCP client's worker thread runs until the program's exit (ManagerClosed) stops
+            // it; the shared test program never exits, so it must not hold the test run open.
+            ProgramHost.Ui(() => { var t = m.MyCommPipe.MyTelnetClient?.ClientSub; if (t != null) t.IsBackground = true; });
+        }
+
+        /// <summary>What the settings tabs show: name=value of each value control.</summary>
+        internal static string[] Snapshot(Manager m)
+        {
+            var list = new List<string>();
+            void Walk(Control c)
+            {
+                string v = null;
+                if (c is ComboBox cb) v = cb.Text;
+                else if (c is NumericUpDown ud) v = ud.Value.ToString();
+                else if (c is TextBoxBase tb) v = tb.Text;
+                else if (c is CheckBox ck) v = ck.Checked.ToString();
+                else if (c is RadioButton rb) v = rb.Checked.ToString();
+                else if (c is TreeView tv) v = string.Join(",", tv.Nodes.Cast<TreeNode>().Select(n => n.Text + "[" + string.Join(",", n.Nodes.Cast<TreeNode>().Select(k => k.Text)) + "]"));
+                if (v != null && c.Name.Length > 0)
+                    list.Add(c.Name + "=" + v);
+                if (!(c is NumericUpDown) && !(c is ComboBox))
+                    foreach (Control k in c.Controls)
+                        Walk(k);
+            }
+            foreach (TabPage p in m.Interaction.TabPages)
+                if (p != m.TerminalTab)
+                    Walk(p);
+            return list.ToArray();
+        }
+
         // ---------- helpers ----------
 
         // The TCP host and port boxes are private properties of the Manager (made by TelnetMode).
