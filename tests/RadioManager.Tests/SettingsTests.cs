@@ -155,12 +155,149 @@ namespace RadioManager.Tests
                 Assert.Equal("RV-M7", b.P.Ui(n => n.ModelNumBox.Text));
                 b.P.Ui(n => { n.BeginInvoke((Action)(() => n.ToolStripMenuItem2.PerformClick())); return ""; });
                 Assert.True(b.P.AnswerFileDialog(file));
-                Thread.Sleep(500);
                 var loaded = b.P.Ui(n => string.Join("\n", Snapshot(n))).Split('\n');
                 Assert.Equal("RV-M8T read.rdax", b.P.Ui(n => n.ModelNumBox.Text + " " + Path.GetFileName(n.ConfigFileText.Text)));
                 // The Update boxes mark the groups a Write will send: after a load all are marked.
                 Assert.Equal(read.Where(v => !v.StartsWith("Update")), loaded.Where(v => !v.StartsWith("Update")));
             }
+        }
+
+        // Job 5: View > Settings Comparison compares a setup file with what the last Read got
+        // from the radio.
+        [Fact]
+        public void SettingsComparisonShowsTheFileAndWhatTheRadioHolds()
+        {
+            var m = M;
+            string file = Path.Combine(NewHome(), "default.rdax");
+            using (var radio = new RadioStandIn.RadioServer("RV-M7"))
+            {
+                radio.Start();
+                radio.Set("ATBC", "1");
+                try
+                {
+                    ProgramHost.Ui(() => m.ModelNumBox.SelectedItem = "RV-M7");
+                    ProgramHost.Ui(() => INIsubs.SaveRadioData(file, ref Declarations.CurrentRadio));
+                    ConnectAndRead(radio.Port);
+                    ProgramHost.Ui(() => m.SettingComparisonMenuItem.PerformClick());
+                    // My.Forms belongs to each thread: the window is the UI thread's.
+                    var compare = ProgramHost.Ui(() => MyProject.Forms.m_SettingCompare);
+                    Assert.True(ProgramHost.WaitFor(() => compare.Visible, 5000));
+                    compare.BeginInvoke((Action)(() => compare.loadFileSettingsButton.PerformClick()));
+                    Assert.True(AnswerFileDialog(m, file));
+                    // Until the file is read the rows hold the radio column only.
+                    Assert.True(ProgramHost.WaitFor(() => Row(compare, "ModelNumber") == "RV-M7|RV-M7", 5000));
+                    Assert.Equal("0|1", ProgramHost.Ui(() => Row(compare, "BusyChanLock")));
+                    Assert.Equal("|100123", ProgramHost.Ui(() => Row(compare, "SerialNumber")));
+                }
+                finally
+                {
+                    ProgramHost.Ui(() => { MyProject.Forms.m_SettingCompare?.Close(); SettingCompare.radioSettings = null; });
+                    Disconnect();
+                    ResetRadio(m);
+                }
+            }
+        }
+
+        private static string Row(SettingCompare c, string setting)
+        {
+            var r = c.settingCompareGridView.Rows.Cast<DataGridViewRow>().FirstOrDefault(x => Convert.ToString(x.Cells["settingName"].Value) == setting);
+            return r == null ? null : r.Cells["fileSetting"].Value + "|" + r.Cells["radioSetting"].Value;
+        }
+
+        // Job 3: File > Load Configuration loads the chosen manager .ini.
+        [Fact]
+        public void FileLoadConfigurationAppliesTheChosenIni()
+        {
+            var m = M;
+            string file = Path.Combine(NewHome(), "other.ini");
+            File.WriteAllText(file, "HostIP, 127.0.0.9\r\nHostPort, 2345\r\nFactoryFunctions, 1\r\nFirmwareLocation, C:\\fw\\\r\n");
+            var saved = ProgramHost.Ui(() => new object[] { Declarations.HostIPaddress, Declarations.HostPortNumber, m.MyCommPipe.HostIP, m.MyCommPipe.HostPort,
+                Declarations.FactoryFunctions, m.FactoryBox.Visible, FirmwareUpdate.DirectoryName });
+            try
+            {
+                m.BeginInvoke((Action)(() => m.LoadConfigurationToolStripMenuItem.PerformClick()));
+                Assert.True(AnswerFileDialog(m, file));
+                Assert.True(ProgramHost.WaitFor(() => Declarations.FactoryFunctions, 5000));
+                Assert.Equal("127.0.0.9|127.0.0.9|2345|True|C:\\fw\\", ProgramHost.Ui(() => string.Join("|", Declarations.HostIPaddress, m.MyCommPipe.HostIP,
+                    m.MyCommPipe.HostPort, ShownOnItsTab(m, m.FactoryBox), FirmwareUpdate.DirectoryName)));
+            }
+            finally
+            {
+                ProgramHost.Ui(() =>
+                {
+                    Declarations.HostIPaddress = (string)saved[0];
+                    Declarations.HostPortNumber = (int)saved[1];
+                    m.MyCommPipe.HostIP = (string)saved[2];
+                    m.MyCommPipe.HostPort = (int)saved[3];
+                    Declarations.FactoryFunctions = (bool)saved[4];
+                    m.FactoryBox.Visible = (bool)saved[5];
+                    FirmwareUpdate.DirectoryName = (string)saved[6];
+                });
+            }
+        }
+
+        // A configuration the reader cannot take ends in the program's own question, and Yes
+        // writes a good file in its place.
+        [Fact]
+        public void CorruptConfigurationIsReportedAndRecreated()
+        {
+            var m = M;
+            string file = Path.Combine(NewHome(), "corrupt.ini");
+            File.WriteAllText(file, "HostPort, 99999999999\r\n");
+            int port = ProgramHost.Ui(() => Declarations.HostPortNumber);
+            m.BeginInvoke((Action)(() => m.LoadConfigurationToolStripMenuItem.PerformClick()));
+            Assert.True(AnswerFileDialog(m, file));
+            string text = AnswerMessageBox("Yes");
+            Assert.Contains("Manager.ini file is corrupt or missing", text);
+            Assert.True(ProgramHost.WaitFor(() => File.ReadAllText(file).StartsWith("MANAGER Configuration file"), 5000));
+            Assert.Equal(port, ProgramHost.Ui(() => Declarations.HostPortNumber));
+        }
+
+        // Load Radio Setup: a cancelled dialog or a file that is no setup leaves the setup as it was.
+        [Fact]
+        public void LoadRadioSetupCancelledOrNotASetupLeavesTheSetupAsItWas()
+        {
+            var m = M;
+            string file = Path.Combine(NewHome(), "notasetup.rdax");
+            File.WriteAllText(file, "this is not a setup");
+            var before = ProgramHost.Ui(() => Snapshot(m));
+            string model = ProgramHost.Ui(() => m.ModelNumBox.Text);
+            try
+            {
+                m.BeginInvoke((Action)(() => m.ToolStripMenuItem2.PerformClick()));
+                Assert.True(AnswerFileDialog(m, null), "cancel");
+                m.BeginInvoke((Action)(() => m.ToolStripMenuItem2.PerformClick()));
+                Assert.True(AnswerFileDialog(m, file), "open");
+                Assert.True(ProgramHost.WaitFor(() => m.ConfigFileText.Text.EndsWith("notasetup.rdax"), 5000));
+                Assert.Equal(model, ProgramHost.Ui(() => m.ModelNumBox.Text));
+                Assert.Equal(before, ProgramHost.Ui(() => Snapshot(m)));
+                Assert.False(ProgramHost.Ui(() => m.GB_OTAgroup.Visible));
+            }
+            finally
+            {
+                ProgramHost.Ui(() => m.ConfigFileText.Text = "None");
+            }
+        }
+
+        /// <summary>Presses the named button of the program's message box and returns the box's text.</summary>
+        private static string AnswerMessageBox(string button)
+        {
+            string text = null;
+            Assert.True(ProgramHost.WaitFor(() =>
+            {
+                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
+                if (box == null)
+                    return false;
+                var all = new List<Control>();
+                void Walk(Control c) { all.Add(c); foreach (Control k in c.Controls) Walk(k); }
+                Walk(box);
+                // Mono's message box draws its text itself: it is kept in a field, not a control.
+                text = string.Join(" ", all.Select(c => c.Text).Concat(box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box))).Where(t => !string.IsNullOrEmpty(t)));
+                all.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
+                return true;
+            }, 10000), "no message box");
+            return text;
         }
 
         /// <summary>Back to the models as the start built them (a Read changes the current model's values).</summary>
@@ -183,6 +320,7 @@ namespace RadioManager.Tests
             var m = M;
             ProgramHost.Ui(() =>
             {
+                before = new object[] { m.ComPortList.SelectedItem, Declarations.HostIPaddress, Declarations.HostPortNumber };
                 m.ComPortList.SelectedItem = "TCP Client";
                 HostIPBox(m).Text = "127.0.0.1";
                 PortBox(m).Value = port;
@@ -190,9 +328,7 @@ namespace RadioManager.Tests
             });
             Assert.True(ProgramHost.WaitFor(() => Declarations.ComState == Declarations.csSTATE.COMOPEN_BUT_OFFLINE, 10000), "not connected");
             ProgramHost.Ui(() => m.DiscoverButton.PerformClick());
-            bool cm = ProgramHost.WaitFor(() => Declarations.ConnectedInCommandMode, 15000);
-            File.AppendAllText("/tmp/explore.txt", "state: " + ProgramHost.Ui(() => Declarations.ComState + " conn=" + m.MyCommPipe.Connected() + " " + m.MyCommPipe.StatusText + " host=" + m.MyCommPipe.HostIP + ":" + m.MyCommPipe.HostPort + " " + m.StatusTextTop.Text + " op=" + Declarations.CurrentOperation + " method=" + m.MyCommPipe.MyCommMethod) + "\n");
-            Assert.True(cm, "no command mode");
+            Assert.True(ProgramHost.WaitFor(() => Declarations.ConnectedInCommandMode, 15000), "no command mode");
             ProgramHost.Ui(() => m.ReadButton.PerformClick());
             Assert.True(ProgramHost.WaitFor(() => m.StatusTextTop.Text.StartsWith("Radio Read"), 60000), "read did not end");
         }
@@ -208,7 +344,19 @@ namespace RadioManager.Tests
             // The TCP client's worker thread runs until the program's exit (ManagerClosed) stops
             // it; the shared test program never exits, so it must not hold the test run open.
             ProgramHost.Ui(() => { var t = m.MyCommPipe.MyTelnetClient?.ClientSub; if (t != null) t.IsBackground = true; });
+            ProgramHost.Ui(() =>
+            {
+                if (before == null)
+                    return;
+                HostIPBox(m).Text = (string)before[1];
+                PortBox(m).Value = (int)before[2];
+                m.ComPortList.SelectedItem = before[0];
+                before = null;
+            });
         }
+
+        // Connection choice, host and port before ConnectAndRead.
+        private static object[] before;
 
         /// <summary>What the settings tabs show: name=value of each value control.</summary>
         internal static string[] Snapshot(Manager m)
@@ -270,7 +418,12 @@ namespace RadioManager.Tests
                     return true;
                 }));
                 if (done)
+                {
+                    // Let the dialog close and the handler go on before the caller looks.
+                    while (DateTime.Now < until && (bool)ui.Invoke((Func<bool>)(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().FullName.Contains("CommonDialog") && f.Visible))))
+                        Thread.Sleep(50);
                     return true;
+                }
                 Thread.Sleep(50);
             }
             return false;
@@ -283,7 +436,6 @@ namespace RadioManager.Tests
     /// </summary>
     internal sealed class NextStart : IDisposable
     {
-        private readonly string home;
         private readonly string oldCwd = Environment.CurrentDirectory;
         private readonly string oldProfile = Environment.GetEnvironmentVariable("USERPROFILE");
         private AppDomain domain;
@@ -291,7 +443,6 @@ namespace RadioManager.Tests
 
         public NextStart(string home)
         {
-            this.home = home;
             Environment.SetEnvironmentVariable("USERPROFILE", home);
             Environment.CurrentDirectory = home;
             domain = AppDomain.CreateDomain("NextStart", null, new AppDomainSetup
