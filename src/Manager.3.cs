@@ -750,7 +750,11 @@ namespace RadioManager
 
             if (MyCommPipe.Connected())
             {
-                Subs.PutInCommandQueue("EXIT", "");
+                // Outside command mode there is nothing to leave, so the link is closed at once.
+                if (!Declarations.ConnectedInCommandMode)
+                    Declarations.ComState = Declarations.csSTATE.IDLE;
+                else
+                    Subs.PutInCommandQueue("EXIT", "");
                 Declarations.ConnectedInCommandMode = false;
                 Declarations.CurrentOperation = 5; // go to cmd mode
                 // stop link test if running

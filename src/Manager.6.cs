@@ -259,10 +259,7 @@ namespace RadioManager
         {
             if (Declarations.ConnectedInCommandMode || DiscoverButton.Text == "Disconnect")
             {
-                Subs.FlushQueue();
-                Subs.PutInCommandQueue("EXIT", "");
-                Declarations.ConnectedInCommandMode = false;
-                Declarations.CurrentOperation = 5;
+                ConnectComms(false);
                 return;
             }
             Declarations.CommandModeTries = 0;

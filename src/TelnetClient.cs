@@ -356,6 +356,16 @@ namespace RadioManager
                                     {
                                         if (ClientSocket.Connected == true)
                                         {
+                                            // What was written before Close still goes out, so a
+                                            // closing EXIT reaches the radio on this connection.
+                                            lock (OutQ.SyncRoot)
+                                            {
+                                                while (OutQ.Count > 0)
+                                                {
+                                                    byte[] b = (byte[])OutQ.Dequeue();
+                                                    ClientStream.Write(b, 0, b.Length);
+                                                }
+                                            }
                                             ClientSocket.Close();
                                         }
                                     }

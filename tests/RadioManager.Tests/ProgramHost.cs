@@ -78,6 +78,57 @@ namespace RadioManager.Tests
             return Ui(condition);
         }
 
+        /// <summary>
+        /// Points the program at 127.0.0.1:port in TCP Client mode through its connection fields, as a
+        /// user does, and presses Connect; returns once the link is open (data mode).
+        /// </summary>
+        public static void Connect(int port)
+        {
+            Ui(() =>
+            {
+                Manager.ComPortList.SelectedItem = "TCP Client";
+                Member<TextBox>(Manager, "TCPhostIP").Text = "127.0.0.1";
+                Member<NumericUpDown>(Manager, "TCPportNumBox").Value = port;
+                Manager.OnLineButton.PerformClick();
+            });
+            Assert.True(WaitFor(() => Declarations.ComState == Declarations.csSTATE.COMOPEN_BUT_OFFLINE && Manager.OnLineButton.Text == "Disconnect"), "link did not open");
+        }
+
+        /// <summary>Presses Discover Radio and returns once the radio is on line with its queue empty.</summary>
+        public static void Discover()
+        {
+            Ui(() => Manager.DiscoverButton.PerformClick());
+            Assert.True(WaitFor(() => Declarations.ComState == Declarations.csSTATE.READY4COMMAND
+                && !Declarations.CommandQueue[1].EntryInQueue && Manager.VersionBox.Text.Length > 0), "radio not discovered");
+        }
+
+        /// <summary>Waits until the queued commands have gone out and been answered.</summary>
+        public static bool WaitForQueue(int ms = 30000) => WaitFor(() => Declarations.ComState == Declarations.csSTATE.READY4COMMAND
+            && !Declarations.CommandQueue[1].EntryInQueue && Declarations.CurrentOperation == Declarations.Ops.NONE, ms);
+
+        /// <summary>Leaves command mode and closes the link, as the Disconnect buttons do.</summary>
+        public static void Disconnect()
+        {
+            Ui(() =>
+            {
+                if (Declarations.ConnectedInCommandMode)
+                    Manager.DiscoverButton.PerformClick();
+                else if (Manager.MyCommPipe.Connected())
+                    Manager.OnLineButton.PerformClick();
+            });
+            Assert.True(WaitFor(() => Declarations.ComState == Declarations.csSTATE.IDLE && !Manager.MyCommPipe.Connected()), "link did not close");
+        }
+
+        /// <summary>A control or field the form keeps private (such as the TCP fields built at run time).</summary>
+        public static T Member<T>(object owner, string name)
+        {
+            const System.Reflection.BindingFlags all = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static
+                | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic;
+            var type = owner.GetType();
+            var p = type.GetProperty(name, all);
+            return (T)(p != null ? p.GetValue(owner) : type.GetField(name, all).GetValue(owner));
+        }
+
         /// <summary>Closes the message box the program shows and returns its text, or null if none shows.</summary>
         public static string CloseMessageBox(int ms = 5000)
         {
