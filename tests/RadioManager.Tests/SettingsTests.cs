@@ -155,10 +155,17 @@ namespace RadioManager.Tests
                 Assert.Equal("RV-M7", b.P.Ui(n => n.ModelNumBox.Text));
                 b.P.Ui(n => { n.BeginInvoke((Action)(() => n.ToolStripMenuItem2.PerformClick())); return ""; });
                 Assert.True(b.P.AnswerFileDialog(file));
-                var loaded = b.P.Ui(n => string.Join("\n", Snapshot(n))).Split('\n');
-                Assert.Equal("RV-M8T read.rdax", b.P.Ui(n => n.ModelNumBox.Text + " " + Path.GetFileName(n.ConfigFileText.Text)));
                 // The Update boxes mark the groups a Write will send: after a load all are marked.
-                Assert.Equal(read.Where(v => !v.StartsWith("Update")), loaded.Where(v => !v.StartsWith("Update")));
+                var expected = read.Where(v => !v.StartsWith("Update")).ToArray();
+                string[] loaded = null;
+                for (var until = DateTime.Now.AddSeconds(10); DateTime.Now < until; Thread.Sleep(100))
+                {
+                    loaded = b.P.Ui(n => string.Join("\n", Snapshot(n))).Split('\n').Where(v => !v.StartsWith("Update")).ToArray();
+                    if (loaded.SequenceEqual(expected))
+                        break;
+                }
+                Assert.Equal("RV-M8T read.rdax", b.P.Ui(n => n.ModelNumBox.Text + " " + Path.GetFileName(n.ConfigFileText.Text)));
+                Assert.Equal(expected, loaded);
             }
         }
 
@@ -175,7 +182,7 @@ namespace RadioManager.Tests
                 radio.Set("ATBC", "1");
                 try
                 {
-                    ProgramHost.Ui(() => m.ModelNumBox.SelectedItem = "RV-M7");
+                    ResetRadio(m);  // the file: the model's settings as the start built them
                     ProgramHost.Ui(() => INIsubs.SaveRadioData(file, ref Declarations.CurrentRadio));
                     ConnectAndRead(radio.Port);
                     ProgramHost.Ui(() => m.SettingComparisonMenuItem.PerformClick());
@@ -314,33 +321,22 @@ namespace RadioManager.Tests
             });
         }
 
-        /// <summary>Points the program at the stand-in (TCP Client), discovers the radio and reads all its settings.</summary>
+        /// <summary>Connects to the stand-in, discovers the radio and reads all its settings (Read button).</summary>
         internal static void ConnectAndRead(int port)
         {
             var m = M;
-            ProgramHost.Ui(() =>
-            {
-                before = new object[] { m.ComPortList.SelectedItem, Declarations.HostIPaddress, Declarations.HostPortNumber };
-                m.ComPortList.SelectedItem = "TCP Client";
-                HostIPBox(m).Text = "127.0.0.1";
-                PortBox(m).Value = port;
-                m.OnLineButton.PerformClick();
-            });
-            Assert.True(ProgramHost.WaitFor(() => Declarations.ComState == Declarations.csSTATE.COMOPEN_BUT_OFFLINE, 10000), "not connected");
-            ProgramHost.Ui(() => m.DiscoverButton.PerformClick());
-            Assert.True(ProgramHost.WaitFor(() => Declarations.ConnectedInCommandMode, 15000), "no command mode");
+            before = ProgramHost.Ui(() => new object[] { m.ComPortList.SelectedItem, Declarations.HostIPaddress, Declarations.HostPortNumber });
+            ProgramHost.Connect(port);
+            ProgramHost.Discover();
             ProgramHost.Ui(() => m.ReadButton.PerformClick());
             Assert.True(ProgramHost.WaitFor(() => m.StatusTextTop.Text.StartsWith("Radio Read"), 60000), "read did not end");
         }
 
-        /// <summary>Leaves command mode and closes the link, back to IDLE.</summary>
+        /// <summary>Disconnects and puts the connection choice, host and port back.</summary>
         internal static void Disconnect()
         {
             var m = M;
-            ProgramHost.Ui(() => { if (Declarations.ConnectedInCommandMode) m.DiscoverButton.PerformClick(); });
-            ProgramHost.WaitFor(() => !Declarations.ConnectedInCommandMode && Declarations.ComState == Declarations.csSTATE.IDLE, 10000);
-            ProgramHost.Ui(() => { if (m.MyCommPipe.Connected()) m.OnLineButton.PerformClick(); });
-            ProgramHost.WaitFor(() => !m.MyCommPipe.Connected() && Declarations.ComState == Declarations.csSTATE.IDLE, 10000);
+            ProgramHost.Disconnect();
             // The TCP client's worker thread runs until the program's exit (ManagerClosed) stops
             // it; the shared test program never exits, so it must not hold the test run open.
             ProgramHost.Ui(() => { var t = m.MyCommPipe.MyTelnetClient?.ClientSub; if (t != null) t.IsBackground = true; });
@@ -386,8 +382,8 @@ namespace RadioManager.Tests
         // ---------- helpers ----------
 
         // The TCP host and port boxes are private properties of the Manager (made by TelnetMode).
-        internal static TextBox HostIPBox(Manager m) => (TextBox)typeof(Manager).GetProperty("TCPhostIP", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(m);
-        internal static NumericUpDown PortBox(Manager m) => (NumericUpDown)typeof(Manager).GetProperty("TCPportNumBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(m);
+        internal static TextBox HostIPBox(Manager m) => ProgramHost.Member<TextBox>(m, "TCPhostIP");
+        internal static NumericUpDown PortBox(Manager m) => ProgramHost.Member<NumericUpDown>(m, "TCPportNumBox");
 
         internal static string NewHome()
         {
