@@ -757,10 +757,11 @@ public static void InitializeHexTextBox(ref MaskedTextBox mtb, ref HexSetting fl
         if (fl != null)
         {
 
-            b = new System.Windows.Forms.Binding("Text", fl, "ValueProperty", true, DataSourceUpdateMode.OnPropertyChanged);
-            mtb.DataBindings.Add(b);
-
+            // The mask is set before binding, and the box writes back when it is left, so the
+            // empty mask's prompt characters are never stored as the value.
             mtb.Mask = "aaaa";
+            b = new System.Windows.Forms.Binding("Text", fl, "ValueProperty", true, DataSourceUpdateMode.OnValidation);
+            mtb.DataBindings.Add(b);
 
             if (fl.MinVersion.Trim().Length > 0)
             {

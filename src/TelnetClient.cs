@@ -241,6 +241,7 @@ namespace RadioManager
                     if ((this.ClientSub == null))
                     {
                         ClientSub = new Thread(this.TelnetClientTask);
+                        ClientSub.IsBackground = true;
                         ClientSub.Start();
                     }
                 }

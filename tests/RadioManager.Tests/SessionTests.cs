@@ -42,5 +42,28 @@ namespace RadioManager.Tests
             ProgramHost.Disconnect();
             Assert.Contains("EXIT", radio.CommandLog);
         }
+
+        [Fact]
+        public void ReadShowsEverySettingAndTheFrequencies()
+        {
+            radio.Set("ATMY", "4321");
+            radio.Set("ATPO", "55");
+            radio.Set("ATHP", "2");
+            radio.Set("ATFR", "151.2500");
+            radio.Set("ATHP", "1");
+            ProgramHost.Connect(radio.Port);
+            ProgramHost.Discover();
+            ProgramHost.Ui(() => ProgramHost.Manager.ReadButton.PerformClick());
+            Assert.True(ProgramHost.WaitForQueue(), "read did not finish");
+            var m = ProgramHost.Manager;
+            Assert.Equal("Radio Read was successful.", ProgramHost.Ui(() => m.StatusTextTop.Text));
+            Assert.Equal("4321", ProgramHost.Ui(() => m.MyIDBox.Text));
+            Assert.Equal(55m, ProgramHost.Ui(() => m.PowerOutputSetting.Value));
+            Assert.Equal("151.25", ProgramHost.Ui(() => m.FreqTree.Nodes[1].Nodes[0].Text));
+            Assert.Equal("150.1", ProgramHost.Ui(() => m.FreqTree.Nodes[0].Nodes[1].Text));
+            string[] sent = radio.CommandLog.ToArray();
+            foreach (string cmd in new[] { "ATF", "ATX", "BAND", "ATR2", "ATCD", "ATBD", "ATJF" })
+                Assert.Contains(cmd, sent);
+        }
     }
 }
