@@ -167,10 +167,11 @@ namespace RadioManager
         {
             // Name, version and copyright come from the assembly's attributes.
             Assembly asm = typeof(AboutBox1).Assembly;
+            var product = (AssemblyProductAttribute)Attribute.GetCustomAttribute(asm, typeof(AssemblyProductAttribute));
             var copyright = (AssemblyCopyrightAttribute)Attribute.GetCustomAttribute(asm, typeof(AssemblyCopyrightAttribute));
-            Text = "About " + Application.ProductName;
-            LabelProductName.Text = Application.ProductName;
-            LabelVersion.Text = "Version " + Application.ProductVersion;
+            Text = "About " + product.Product;
+            LabelProductName.Text = product.Product;
+            LabelVersion.Text = "Version " + asm.GetName().Version.ToString();
             LabelCopyright.Text = copyright is null ? "" : copyright.Copyright;
         }
 

@@ -286,7 +286,7 @@ namespace RadioManager
 			switch (TransmitPage.Type)
 			{
 				case TypeNumeric:
-					ConvertToNumeric(TransmitPage.Message);
+					ConvertToNumeric(ref TransmitPage.Message);
 
 					if (Strings.Len(TransmitPage.Message) > 0)
 					{
@@ -316,7 +316,7 @@ namespace RadioManager
 			}
 		}
 
-		public void ConvertToBits(string TextIn, string BitsOut)
+		public void ConvertToBits(string TextIn, ref string BitsOut)
 		{
 			BitsOut = "";
 
@@ -354,7 +354,7 @@ namespace RadioManager
 			int BI_Length = checked(Strings.Len(Message) * 7);
 			int twoframe = 1;
 			string bits = default(string);
-			ConvertToBits(Message, bits);
+			ConvertToBits(Message, ref bits);
 
 			do
 			{
@@ -418,7 +418,7 @@ namespace RadioManager
 						BatchesToSend = BatchAlpha;
 					}
 
-					InsertSync(checked(BatchAlpha * BatchSize));
+					InsertSync(checked((BatchAlpha - 1) * BatchSize + 1));
 					fp = 0;
 					twoframe = 0;
 				}
@@ -524,7 +524,7 @@ namespace RadioManager
 						BatchesToSend = BatchNeeded;
 					}
 
-					InsertSync(checked(BatchNeeded * BatchSize));
+					InsertSync(checked((BatchNeeded - 1) * BatchSize + 1));
 					fp = 0;
 					twoframe = 0;
 				}
@@ -532,7 +532,7 @@ namespace RadioManager
 			while (!EndMessage);
 		}
 
-		public void ConvertToNumeric(string st)
+		public void ConvertToNumeric(ref string st)
 		{
 			string temp = "";
 			int t1 = 1;
