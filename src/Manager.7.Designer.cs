@@ -519,6 +519,8 @@ namespace RadioManager
                     }
 
                 }
+                if (!this.TCPServerIP.Items.Contains(System.Net.IPAddress.Loopback.ToString()))
+                    this.TCPServerIP.Items.Add(System.Net.IPAddress.Loopback.ToString());
 
                 if (TCPServerIP.Items.Count > 0)
                 {

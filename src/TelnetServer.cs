@@ -308,6 +308,9 @@ namespace RadioManager
                 if (ClientSub is null)
                 {
                     ClientSub = new System.Threading.Thread(new System.Threading.ThreadStart(TelnetServerTask));
+                    // A thread blocked waiting for a client must not keep the program alive after
+                    // its window closes.
+                    ClientSub.IsBackground = true;
                     ClientSub.Start();
                 }
             }
@@ -331,15 +334,17 @@ namespace RadioManager
         }
 
         /// <summary>
-        /// Returns the IPv4 address that matches hint exactly (case-sensitive, hint trimmed). With
-        /// no match, it returns the last IPv4 address listed for the host, or null if the host has
-        /// none.
+        /// Returns the IPv4 address that matches hint exactly (case-sensitive, hint trimmed); the
+        /// loopback address matches too. With no match, it returns the last IPv4 address listed for
+        /// the host, or null if the host has none.
         /// </summary>
         public IPAddress FindMyIPv4(string hint)
         {
             IPHostEntry hostEntry = Dns.GetHostEntry(Dns.GetHostName());
             IPAddress r = null;
             IPAddress tempIP = null;
+            if (Operators.CompareString(IPAddress.Loopback.ToString(), hint.Trim(), false) == 0)
+                return IPAddress.Loopback;
 
             foreach (IPAddress tempIP_loopVariable in hostEntry.AddressList)
             {

@@ -1,0 +1,246 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace RadioManager.Tests
+{
+    /// <summary>
+    /// Plays a radio over one accepted TCP connection, for the program's TCP server mode: data mode
+    /// until "+++", then command lines ending at CR, each answered once; EXIT goes back to data mode.
+    /// Settings it is given are stored and returned on the next query.
+    /// </summary>
+    internal sealed class PlayedRadio : IDisposable
+    {
+        private readonly TcpClient client;
+        private readonly Thread worker;
+        private readonly Dictionary<string, string> values = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+        {
+            ["ATIO"] = "0", ["ATSL"] = "100123", ["ATVR"] = "D45",
+        };
+        private volatile bool running = true;
+        public readonly List<string> Lines = new List<string>();
+
+        public PlayedRadio(TcpClient client)
+        {
+            this.client = client;
+            worker = new Thread(Run) { IsBackground = true };
+            worker.Start();
+        }
+
+        private void Run()
+        {
+            var stream = client.GetStream();
+            bool command = false;
+            var data = new StringBuilder();
+            var line = new StringBuilder();
+            var buffer = new byte[4096];
+            try
+            {
+                while (running)
+                {
+                    if (!stream.DataAvailable)
+                    {
+                        if (!command && data.ToString().EndsWith("+++"))
+                        {
+                            Thread.Sleep(100);
+                            if (stream.DataAvailable)
+                                continue;
+                            Send(stream, "OK\r\n");
+                            command = true;
+                            data.Clear();
+                        }
+                        Thread.Sleep(10);
+                        continue;
+                    }
+                    int n = stream.Read(buffer, 0, buffer.Length);
+                    if (n <= 0)
+                        break;
+                    foreach (char c in Encoding.ASCII.GetString(buffer, 0, n))
+                    {
+                        if (!command)
+                        {
+                            data.Append(c);
+                            continue;
+                        }
+                        if (c == '\n')
+                            continue;
+                        if (c != '\r')
+                        {
+                            line.Append(c);
+                            continue;
+                        }
+                        string text = line.ToString().Trim();
+                        line.Clear();
+                        if (text.Length == 0)
+                            continue;
+                        lock (Lines)
+                            Lines.Add(text);
+                        int space = text.IndexOf(' ');
+                        string cmd = space < 0 ? text : text.Substring(0, space);
+                        string parm = space < 0 ? "" : text.Substring(space + 1).Trim();
+                        if (cmd.Equals("EXIT", StringComparison.OrdinalIgnoreCase))
+                        {
+                            command = false;
+                            continue;
+                        }
+                        if (parm.Length > 0)
+                        {
+                            values[cmd] = parm;
+                            Send(stream, "OK\r\n");
+                        }
+                        else if (values.TryGetValue(cmd, out var v))
+                            Send(stream, v + "\r\nOK\r\n");
+                        else
+                            Send(stream, "ERROR\r\n");
+                    }
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private static void Send(NetworkStream s, string text)
+        {
+            var b = Encoding.ASCII.GetBytes(text);
+            s.Write(b, 0, b.Length);
+        }
+
+        public void Dispose()
+        {
+            running = false;
+            client.Close();
+        }
+    }
+
+    public class ToolsTests
+    {
+        private static Manager M => ProgramHost.Manager;
+
+        /// <summary>A control the Manager keeps in a private property (TCPhostIP, TCPportNumBox, TCPServerIP).</summary>
+        internal static T Own<T>(string name) =>
+            (T)typeof(Manager).GetProperty(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(M);
+
+        internal static int FreePort()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        /// <summary>Connects in TCP Client mode to 127.0.0.1:port and enters command mode.</summary>
+        internal static void ConnectAndDiscover(int port)
+        {
+            ProgramHost.Ui(() =>
+            {
+                M.ComPortList.SelectedItem = "TCP Client";
+                Declarations.HostIPaddress = "127.0.0.1";
+                Declarations.HostPortNumber = port;
+                Own<TextBox>("TCPhostIP").Text = "127.0.0.1";
+                Own<NumericUpDown>("TCPportNumBox").Value = port;
+                M.OnLineButton.PerformClick();
+            });
+            Assert.True(ProgramHost.WaitFor(() => Declarations.ComState == Declarations.csSTATE.COMOPEN_BUT_OFFLINE, 10000), "not connected");
+            ProgramHost.Ui(() => M.DiscoverButton.PerformClick());
+            Assert.True(ProgramHost.WaitFor(() => Declarations.ComState == Declarations.csSTATE.READY4COMMAND && M.VersionBox.Text == "D45"
+                && !Declarations.CommandQueue[1].EntryInQueue, 15000), "not in command mode");
+        }
+
+        /// <summary>Leaves command mode and waits for IDLE; restores Basic view.</summary>
+        internal static void Disconnect()
+        {
+            ProgramHost.Ui(() =>
+            {
+                if (Declarations.ConnectedInCommandMode)
+                    M.DiscoverButton.PerformClick();
+                else if (M.MyCommPipe.Connected())
+                    M.OnLineButton.PerformClick();
+            });
+            ProgramHost.WaitFor(() => Declarations.ComState == Declarations.csSTATE.IDLE && !M.MyCommPipe.Connected(), 10000);
+            ProgramHost.Ui(() => M.ToolStripMenuItem8.PerformClick());
+        }
+
+        /// <summary>Runs a click that opens a modal box without blocking the test thread.</summary>
+        internal static void ClickLater(Action click) => M.BeginInvoke(click);
+
+        /// <summary>Presses the named button of the message box the program shows.</summary>
+        internal static string AnswerMessageBox(string button, int ms = 5000)
+        {
+            string text = null;
+            ProgramHost.WaitFor(() =>
+            {
+                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
+                if (box == null)
+                    return false;
+                text = string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text).Where(t => t.Length > 0).Prepend(box.Text));
+                var b = box.Controls.OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == button);
+                if (b != null)
+                    b.PerformClick();
+                else
+                    box.Close();
+                return true;
+            }, ms);
+            return text;
+        }
+
+        [Fact]
+        public void ServerModeListensOnLoopbackAndHoldsARadioSession()
+        {
+            int port = FreePort();
+            string[] choices = null;
+            try
+            {
+                ProgramHost.Ui(() =>
+                {
+                    M.ComPortList.SelectedItem = "TCP Server";
+                    choices = Own<ComboBox>("TCPServerIP").Items.Cast<object>().Select(o => o.ToString()).ToArray();
+                });
+                Assert.Contains("127.0.0.1", choices);
+                ProgramHost.Ui(() =>
+                {
+                    Own<ComboBox>("TCPServerIP").SelectedItem = "127.0.0.1";
+                    Own<NumericUpDown>("TCPportNumBox").Value = port;
+                    M.OnLineButton.PerformClick();
+                });
+                Assert.True(ProgramHost.WaitFor(() => M.OnLineButton.Text == "Stop Server", 5000));
+                var client = new TcpClient();
+                var until = DateTime.Now.AddSeconds(10);
+                while (!client.Connected && DateTime.Now < until)
+                {
+                    try { client.Connect(IPAddress.Loopback, port); }
+                    catch (SocketException) { Thread.Sleep(200); }
+                }
+                Assert.True(client.Connected);
+                using (var radio = new PlayedRadio(client))
+                {
+                    Assert.True(ProgramHost.WaitFor(() => Declarations.ComState == Declarations.csSTATE.COMOPEN_BUT_OFFLINE, 10000));
+                    ProgramHost.Ui(() => M.DiscoverButton.PerformClick());
+                    Assert.True(ProgramHost.WaitFor(() => Declarations.ComState == Declarations.csSTATE.READY4COMMAND && M.VersionBox.Text == "D45", 15000));
+                    Assert.Equal("100123", ProgramHost.Ui(() => M.SerialBox.Text));
+                    ProgramHost.Ui(() => M.DiscoverButton.PerformClick());
+                    Assert.True(ProgramHost.WaitFor(() => Declarations.ComState == Declarations.csSTATE.IDLE, 10000));
+                    lock (radio.Lines)
+                        Assert.Equal(new[] { "ATIO", "ATSL", "ATVR", "EXIT" }, radio.Lines.ToArray());
+                }
+            }
+            finally
+            {
+                ProgramHost.Ui(() =>
+                {
+                    if (M.OnLineButton.Text == "Stop Server")
+                        M.OnLineButton.PerformClick();
+                    M.ComPortList.SelectedItem = "TCP Client";
+                });
+                Disconnect();
+            }
+        }
+    }
+}
