@@ -140,7 +140,8 @@ namespace RadioManager
                 string X = "";
                 Subs.ParseRPRresponse(ref M, ref X);
                 PingResult.Visible = true;
-                PingResult.Text = "OK. From " + M + " (" + X + "dBm)";
+                if (!Declarations.PingTimeOut)
+                    PingResult.Text = "OK. From " + M + " (" + X + "dBm)";
             }
             else if (Operators.CompareString(_v1, "ATSL", false) == 0)
             {

@@ -790,6 +790,7 @@ namespace RadioManager
                     this.PingResult.Visible = true;
                     this.TerminalWindow.Text = "";
                     this.PingResult.Text = "Sending...";
+                    Declarations.PingTimeOut = false;
                     Subs.PutInCommandQueue("PING", Strings.Right("0000" + ID.ToString().Trim(), 4));
                 }
                 else

@@ -6,6 +6,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using RadioStandIn;
 using Xunit;
 
 namespace RadioManager.Tests
@@ -189,6 +190,89 @@ namespace RadioManager.Tests
                 return true;
             }, ms);
             return text;
+        }
+
+        internal static string TerminalText() => ProgramHost.Ui(() => M.TerminalWindow.Controls[0].Text);
+
+        [Fact]
+        public void PingShowsTheAnswerOfTheUnitCalled()
+        {
+            using (var radio = new RadioServer("RV-M7"))
+            using (var otherUnit = new TcpClient())
+            {
+                radio.Start();
+                otherUnit.Connect(IPAddress.Loopback, radio.Port);
+                try
+                {
+                    ConnectAndDiscover(radio.Port);
+                    ProgramHost.Ui(() =>
+                    {
+                        M.Interaction.SelectedTab = M.InteractionTab;
+                        M.PingIDbox.Text = "12";
+                        M.PingButton.PerformClick();
+                    });
+                    Assert.True(ProgramHost.WaitFor(() => M.PingResult.Text.StartsWith("OK."), 10000), ProgramHost.Ui(() => M.PingResult.Text));
+                    Assert.Equal("OK. From 12 (" + radio.Get("ATRQ") + "dBm)", ProgramHost.Ui(() => M.PingResult.Text));
+                    Assert.Contains("PING 0012", radio.CommandLog);
+                }
+                finally
+                {
+                    Disconnect();
+                }
+            }
+        }
+
+        [Fact]
+        public void PingWithNoUnitOnTheAirShowsTimeOut()
+        {
+            using (var radio = new RadioServer("RV-M7"))
+            {
+                radio.Start();
+                try
+                {
+                    ConnectAndDiscover(radio.Port);
+                    ProgramHost.Ui(() =>
+                    {
+                        M.Interaction.SelectedTab = M.InteractionTab;
+                        M.PingIDbox.Text = "12";
+                        M.PingButton.PerformClick();
+                    });
+                    Assert.True(ProgramHost.WaitFor(() => M.PingResult.Text != "Sending..." && Declarations.ComState == Declarations.csSTATE.READY4COMMAND, 10000));
+                    Assert.Equal("Timed Out. No Response.", ProgramHost.Ui(() => M.PingResult.Text));
+                }
+                finally
+                {
+                    Disconnect();
+                }
+            }
+        }
+
+        [Fact]
+        public void StatisticsButtonsShowTheRadiosCounters()
+        {
+            using (var radio = new RadioServer("RV-M7"))
+            {
+                radio.Start();
+                try
+                {
+                    ConnectAndDiscover(radio.Port);
+                    ProgramHost.Ui(() => M.Interaction.SelectedTab = M.InteractionTab);
+                    var pages = new[] { (M.Button1, "Stat", "UPTIME="), (M.Button4, "Stat 1", "GPS MODE="), (M.Button2, "Stat 2", "COMMANDS=") };
+                    foreach (var (button, command, first) in pages)
+                    {
+                        ProgramHost.Ui(() => button.PerformClick());
+                        Assert.True(ProgramHost.WaitFor(() => M.TerminalWindow.Controls[0].Text.Contains("OK") && Declarations.ComState == Declarations.csSTATE.READY4COMMAND, 5000), command);
+                        string shown = TerminalText();
+                        Assert.Contains(first, shown);
+                        Assert.Contains(command, radio.CommandLog);
+                    }
+                    Assert.Contains("CONNECTIONS=1", TerminalText());
+                }
+                finally
+                {
+                    Disconnect();
+                }
+            }
         }
 
         [Fact]
