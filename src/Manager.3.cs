@@ -82,6 +82,8 @@ namespace RadioManager
 
             // Every call that reaches here is counted, including unknown commands.
             Declarations.CommandCount = checked(Declarations.CommandCount + 1);
+            // The receive frequency read back (MHz with a point, else Hz) is kept in Hz for the band scope.
+            if (Cmd == "ATFR" && ParmLen > 0) Declarations.LastRXfreq = ParmS.Contains(".") ? Conversion.Val(ParmS) * 1000000.0 : Conversion.Val(ParmS);
             string _v1 = Cmd;
             // MODEL must be tested before any branch that reads Declarations.CurrentRadio. The
             // next test dereferences it, so the first reply before a model is known must be MODEL.

@@ -72,7 +72,7 @@ namespace RadioManager
             {
                 try
                 {
-                    Subs.PutInCommandQueue("ATFR ", Strings.Trim(this.FreqTree.Nodes[ChanIndex - 1].Nodes[0].Text) + "\r");
+                    Subs.PutInCommandQueue("ATFR", Strings.Trim(this.FreqTree.Nodes[ChanIndex - 1].Nodes[0].Text));
                 }
                 catch (System.Exception ex)
                 {

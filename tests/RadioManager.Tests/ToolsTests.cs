@@ -275,6 +275,109 @@ namespace RadioManager.Tests
             }
         }
 
+        /// <summary>Clicks the scope's plot at x, as the user picks a bar for the marker, and returns the marker text.</summary>
+        private static string MarkerAt(Spectrum scope, int x) => ProgramHost.Ui(() =>
+        {
+            typeof(Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(scope.Display, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, 10, 0) });
+            scope.Display.Refresh();
+            return scope.MarkerLabel.Text;
+        });
+
+        /// <summary>Opens the band scope from the Interaction tab (answering its warning), runs one sweep and stops it.</summary>
+        private static Spectrum SweepOnce(RadioServer radio, bool channels)
+        {
+            var scope = ProgramHost.Ui(() => RadioManager.My.MyProject.Forms.Spectrum);
+            ProgramHost.Ui(() => M.Interaction.SelectedTab = M.InteractionTab);
+            ClickLater(() => M.BandScopeButton.PerformClick());
+            Assert.NotNull(AnswerMessageBox("OK"));
+            Assert.True(ProgramHost.WaitFor(() => scope.Visible, 5000));
+            int already = radio.CommandLog.Count(c => c == "ATRQ");
+            ProgramHost.Ui(() =>
+            {
+                scope.Channelized.Checked = channels;
+                if (!channels)
+                    scope.NumberOfFreq.Value = 7;
+                scope.Button1.PerformClick();
+            });
+            int slots = channels ? 6 : ProgramHost.Ui(() => (int)scope.NumberOfFreq.Value);
+            Assert.True(ProgramHost.WaitFor(() => radio.CommandLog.Count(c => c == "ATRQ") > already + slots, 20000), "sweep");
+            ProgramHost.Ui(() => scope.Button1.PerformClick());
+            return scope;
+        }
+
+        private static void ExitScope(Spectrum scope)
+        {
+            ProgramHost.Ui(() => scope.ExitButton.PerformClick());
+            ProgramHost.WaitFor(() => !scope.Visible && !Declarations.CommandQueue[1].EntryInQueue && Declarations.ComState == Declarations.csSTATE.READY4COMMAND, 5000);
+        }
+
+        [Fact]
+        public void BandScopeSweepsAroundTheChannelPlotsRssiAndRestoresTheFrequency()
+        {
+            using (var radio = new RadioServer("RV-M7"))
+            {
+                radio.Start();
+                Spectrum scope = null;
+                try
+                {
+                    ConnectAndDiscover(radio.Port);
+                    string before = radio.Get("ATFR");
+                    scope = SweepOnce(radio, false);
+                    // Seven frequencies 16.7 kHz apart around channel 1 (150.1 MHz): the middle bar is on the
+                    // frequency the other units transmit on, the first one 50 kHz off it.
+                    Assert.Contains("ATFR 150.050", radio.CommandLog);
+                    Assert.Contains("ATFR 150.150", radio.CommandLog);
+                    int width = ProgramHost.Ui(() => scope.Display.Width);
+                    radio.Set("ATFR", "150.1");
+                    Assert.Equal("150.100MHz (" + radio.Get("ATRQ") + ".0dBm)", MarkerAt(scope, width / 2));
+                    radio.Set("ATFR", "150.05");
+                    Assert.Equal("150.050MHz (" + radio.Get("ATRQ") + ".0dBm)", MarkerAt(scope, 0));
+                    ExitScope(scope);
+                    Assert.Equal("ATFR 150.1", radio.CommandLog.Last());
+                    Assert.Equal(before, radio.Get("ATFR"));
+                }
+                finally
+                {
+                    if (scope != null)
+                        ProgramHost.Ui(() => scope.Hide());
+                    Disconnect();
+                }
+            }
+        }
+
+        [Fact]
+        public void BandScopeInChannelModeShowsEachChannelsReceiveFrequency()
+        {
+            using (var radio = new RadioServer("RV-M7"))
+            {
+                radio.Start();
+                Spectrum scope = null;
+                try
+                {
+                    ConnectAndDiscover(radio.Port);
+                    scope = SweepOnce(radio, true);
+                    Assert.Contains("ATHP 6", radio.CommandLog);
+                    // The last bar is channel 6, read back from the radio (its RX frequency is 154.2 MHz).
+                    radio.Set("ATHP", "6");
+                    int x = ProgramHost.Ui(() => scope.Display.Width) * 5 / 12;
+                    Assert.Equal("154.200MHz (" + radio.Get("ATRQ") + ".0dBm)", MarkerAt(scope, x));
+                    ExitScope(scope);
+                }
+                finally
+                {
+                    if (scope != null)
+                        ProgramHost.Ui(() =>
+                        {
+                            scope.Channelized.Checked = false;
+                            scope.NumberOfFreq.Value = 7;
+                            scope.Hide();
+                        });
+                    Disconnect();
+                }
+            }
+        }
+
         [Fact]
         public void ServerModeListensOnLoopbackAndHoldsARadioSession()
         {
