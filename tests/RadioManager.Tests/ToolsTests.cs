@@ -140,6 +140,15 @@ namespace RadioManager.Tests
         /// <summary>Connects in TCP Client mode to 127.0.0.1:port and enters command mode.</summary>
         internal static void ConnectAndDiscover(int port)
         {
+            Connect(port);
+            ProgramHost.Ui(() => M.DiscoverButton.PerformClick());
+            Assert.True(ProgramHost.WaitFor(() => Declarations.ComState == Declarations.csSTATE.READY4COMMAND && M.VersionBox.Text == "D45"
+                && !Declarations.CommandQueue[1].EntryInQueue, 15000), "not in command mode");
+        }
+
+        /// <summary>Connects in TCP Client mode to 127.0.0.1:port and stays in data mode.</summary>
+        internal static void Connect(int port)
+        {
             ProgramHost.Ui(() =>
             {
                 M.ComPortList.SelectedItem = "TCP Client";
@@ -150,20 +159,21 @@ namespace RadioManager.Tests
                 M.OnLineButton.PerformClick();
             });
             Assert.True(ProgramHost.WaitFor(() => Declarations.ComState == Declarations.csSTATE.COMOPEN_BUT_OFFLINE, 10000), "not connected");
-            ProgramHost.Ui(() => M.DiscoverButton.PerformClick());
-            Assert.True(ProgramHost.WaitFor(() => Declarations.ComState == Declarations.csSTATE.READY4COMMAND && M.VersionBox.Text == "D45"
-                && !Declarations.CommandQueue[1].EntryInQueue, 15000), "not in command mode");
         }
 
         /// <summary>Leaves command mode and waits for IDLE; restores Basic view.</summary>
         internal static void Disconnect()
         {
+            if (ProgramHost.Ui(() => !Declarations.ConnectedInCommandMode && M.MyCommPipe.Connected()))
+            {
+                // In data mode the radio is first put into command mode, so that EXIT reaches it as a command.
+                ProgramHost.Ui(() => M.DiscoverButton.PerformClick());
+                ProgramHost.WaitFor(() => Declarations.ComState == Declarations.csSTATE.READY4COMMAND && !Declarations.CommandQueue[1].EntryInQueue, 15000);
+            }
             ProgramHost.Ui(() =>
             {
                 if (Declarations.ConnectedInCommandMode)
                     M.DiscoverButton.PerformClick();
-                else if (M.MyCommPipe.Connected())
-                    M.OnLineButton.PerformClick();
             });
             ProgramHost.WaitFor(() => Declarations.ComState == Declarations.csSTATE.IDLE && !M.MyCommPipe.Connected(), 10000);
             ProgramHost.Ui(() => M.ToolStripMenuItem8.PerformClick());
@@ -193,6 +203,108 @@ namespace RadioManager.Tests
         }
 
         internal static string TerminalText() => ProgramHost.Ui(() => M.TerminalWindow.Controls[0].Text);
+
+        /// <summary>
+        /// A second unit on the air that sends back what it receives; with Extra set it puts a byte in front of
+        /// each packet, with Silent it sends nothing back.
+        /// </summary>
+        private sealed class EchoUnit : IDisposable
+        {
+            private readonly TcpClient client = new TcpClient();
+            private volatile bool running = true;
+            public volatile bool Extra, Silent;
+
+            public EchoUnit(int port)
+            {
+                client.Connect(IPAddress.Loopback, port);
+                new Thread(() =>
+                {
+                    var s = client.GetStream();
+                    var b = new byte[4096];
+                    try
+                    {
+                        while (running)
+                        {
+                            int n = s.Read(b, 0, b.Length);
+                            if (n <= 0)
+                                break;
+                            if (Silent)
+                                continue;
+                            if (Extra)
+                                s.WriteByte((byte)'!');
+                            s.Write(b, 0, n);
+                        }
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }) { IsBackground = true }.Start();
+            }
+
+            public void Dispose()
+            {
+                running = false;
+                client.Close();
+            }
+        }
+
+        private static int N(TextBox box) => int.TryParse(box.Text, out int v) ? v : 0;
+
+        [Fact]
+        public void BertSendsItsPatternAndCountsWhatComesBack()
+        {
+            using (var radio = new RadioServer("RV-M7"))
+            {
+                radio.Start();
+                BERT bert = null;
+                try
+                {
+                    using (var far = new EchoUnit(radio.Port))
+                    {
+                        Connect(radio.Port);
+                        ProgramHost.Ui(() =>
+                        {
+                            M.ToolStripMenuItem9.PerformClick();
+                            M.ViewMenuItem.ShowDropDown();
+                            M.BERTToolStripMenuItem.PerformClick();
+                            M.ViewMenuItem.HideDropDown();
+                        });
+                        bert = ProgramHost.Ui(() => M.MyBERT);
+                        Assert.True(ProgramHost.WaitFor(() => bert.Visible, 5000));
+                        ProgramHost.Ui(() =>
+                        {
+                            bert.CB_Pattern.SelectedIndex = 1;
+                            bert.UD_Interval.Value = 150;
+                            bert.B_StartStop.PerformClick();
+                        });
+                        Assert.True(ProgramHost.WaitFor(() => N(bert.TB_PacketsRX) >= 5, 10000), "echoed packets");
+                        Assert.True(ProgramHost.WaitFor(() => bert.PB_TXicon.Visible && bert.PB_TXicon.Image != null, 2000), "TX icon");
+                        var (sent, back, missing) = ProgramHost.Ui(() => (N(bert.TB_TXpacketCount), N(bert.TB_PacketsRX), N(bert.TB_MissingPacketCount)));
+                        Assert.InRange(missing, 0, 1);
+                        Assert.Equal(sent - back, missing);
+                        Assert.Matches("^#[0-9]+:ABCDEFGHIJKLMNOPQRSTUVWXYZ$", ProgramHost.Ui(() => bert.RTB_TXLastMessage.Text));
+                        Assert.False(ProgramHost.Ui(() => bert.RB_ByteErr.Visible));
+
+                        far.Extra = true;
+                        Assert.True(ProgramHost.WaitFor(() => bert.RB_ByteErr.Visible, 5000), "byte error");
+                        far.Extra = false;
+                        far.Silent = true;
+                        Assert.True(ProgramHost.WaitFor(() => N(bert.TB_MissingPacketCount) >= 3 && double.TryParse(bert.TB_PER.Text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var per) && per > 0, 10000), "missing packets");
+                        ProgramHost.Ui(() => bert.B_StartStop.PerformClick());
+                    }
+                }
+                finally
+                {
+                    if (bert != null)
+                        ProgramHost.Ui(() =>
+                        {
+                            bert.StopRunning();
+                            bert.Hide();
+                        });
+                    Disconnect();
+                }
+            }
+        }
 
         [Fact]
         public void PingShowsTheAnswerOfTheUnitCalled()
