@@ -1024,6 +1024,7 @@ namespace RadioManager
                 BuildFeatureTabs(Declarations.CurrentRadio);
                 UpdateTestSettings();
                 TestChannel.Value = 1;
+                SetupFactoryObjects();
                 NoFactorySettings();
                 // The ports box is filled here so that the port check in the next block can match
                 // against it.

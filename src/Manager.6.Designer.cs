@@ -622,7 +622,7 @@ namespace RadioManager
                 MyCommPipe.Write(ref cr);
                 cr = "\r";
                 MyCommPipe.Write(ref cr);
-                Declarations.RadioIsTransmitting = true;
+                Declarations.RadioIsTransmitting = false;
                 UnkeyButton.BackColor = TXsquarebutton.BackColor;
             }
         }
@@ -861,6 +861,12 @@ namespace RadioManager
 
         private void CarrierDetectThreshold_ValueChanged(object sender, EventArgs e)
         {
+            TerminalWindow.Text = "";
+            if (CarrierDetectThreshold.Enabled & CarrierDetectThreshold.Focused & MyCommPipe.Connected() & Declarations.ConnectedInCommandMode & Declarations.ComState == Declarations.csSTATE.READY4COMMAND)
+            {
+                Subs.PutInCommandQueue("ATRA", CarrierDetectThreshold.Value.ToString());
+                Declarations.ChangesSaved = false;
+            }
         }
 
         public void NoFactorySettings()

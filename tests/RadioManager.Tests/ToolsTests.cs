@@ -490,6 +490,97 @@ namespace RadioManager.Tests
             }
         }
 
+        /// <summary>Shows the factory functions as a manager.ini with "FactoryFunctions, 1" does when the program reads it.</summary>
+        private static void ShowFactoryFunctions(bool on)
+        {
+            string ini = System.IO.Path.Combine(ProgramHost.Home, "factory.ini");
+            System.IO.File.WriteAllText(ini, "FactoryFunctions, " + (on ? "1" : "0") + "\r\n");
+            ProgramHost.Ui(() => INIsubs.LoadConfig(ini));
+        }
+
+        /// <summary>Marks Shift as held (or released) in the toolkit's keyboard state, as a key press on the display does.</summary>
+        private static void HoldShift(bool down)
+        {
+            var asm = typeof(Control).Assembly;
+            var keyboard = asm.GetType("System.Windows.Forms.XplatUIX11").GetField("Keyboard", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(null);
+            var state = (byte[])keyboard.GetType().GetField("key_state_table", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(keyboard);
+            state[(int)Keys.ShiftKey] = (byte)(down ? 0x80 : 0);
+        }
+
+        private static void WaitIdleQueue() =>
+            Assert.True(ProgramHost.WaitFor(() => !Declarations.CommandQueue[1].EntryInQueue && Declarations.ComState == Declarations.csSTATE.READY4COMMAND, 5000), "queue");
+
+        [Fact]
+        public void FactoryFunctionsTransmitUnkeyReadAndSetCalibration()
+        {
+            using (var radio = new RadioServer("RV-M7"))
+            {
+                radio.Start();
+                try
+                {
+                    ConnectAndDiscover(radio.Port);
+                    ShowFactoryFunctions(true);
+                    ProgramHost.Ui(() => M.Interaction.SelectedTab = M.InteractionTab);
+                    Assert.True(ProgramHost.Ui(() => M.FactoryBox.Visible));
+
+                    ProgramHost.Ui(() => M.Button3.PerformClick());
+                    WaitIdleQueue();
+                    Assert.Equal("1", radio.Get("ATTD"));
+                    ProgramHost.Ui(() => M.UnkeyButton.PerformClick());
+                    Assert.True(ProgramHost.WaitFor(() => radio.Get("ATTD") == "0", 5000), "unkey");
+                    ProgramHost.Ui(() => M.CWbutton.PerformClick());
+                    WaitIdleQueue();
+                    Assert.Equal("7", radio.Get("ATTD"));
+                    ProgramHost.Ui(() => M.UnkeyButton.PerformClick());
+                    Assert.True(ProgramHost.WaitFor(() => radio.Get("ATTD") == "0", 5000), "unkey");
+
+                    // The RSSI calibration buttons act only with Shift held.
+                    ProgramHost.Ui(() => M.Button10.PerformClick());
+                    WaitIdleQueue();
+                    Assert.DoesNotContain("AT$B", radio.CommandLog);
+                    ProgramHost.Ui(() =>
+                    {
+                        HoldShift(true);
+                        try
+                        {
+                            M.Button10.PerformClick();
+                            M.Button11.PerformClick();
+                        }
+                        finally
+                        {
+                            HoldShift(false);
+                        }
+                    });
+                    WaitIdleQueue();
+                    Assert.Equal(new[] { "AT$B", "AT$A" }, radio.CommandLog.Where(c => c.StartsWith("AT$")).ToArray());
+                    Assert.Equal(radio.Get("ATRQ"), radio.Get("AT$A"));
+
+                    // Read Settings fills the calibration controls from the radio.
+                    radio.Set("ATRA", "-104");
+                    radio.Set("ATR8", "-12");
+                    ProgramHost.Ui(() => M.Button6.PerformClick());
+                    Assert.True(ProgramHost.WaitFor(() => M.CarrierDetectThreshold.Enabled && radio.CommandLog.Last() == "ATRQ" && !Declarations.CommandQueue[1].EntryInQueue
+                        && Declarations.ComState == Declarations.csSTATE.READY4COMMAND, 5000), "read");
+                    Assert.Equal(-104m, ProgramHost.Ui(() => M.CarrierDetectThreshold.Value));
+                    Assert.Equal(-12m, ProgramHost.Ui(() => M.FreqOffset.Value));
+
+                    // The carrier-detect threshold the user sets goes to the radio.
+                    ProgramHost.Ui(() =>
+                    {
+                        M.CarrierDetectThreshold.Focus();
+                        M.CarrierDetectThreshold.Value = -90;
+                    });
+                    WaitIdleQueue();
+                    Assert.Equal("-90", radio.Get("ATRA"));
+                }
+                finally
+                {
+                    ShowFactoryFunctions(false);
+                    Disconnect();
+                }
+            }
+        }
+
         [Fact]
         public void ServerModeListensOnLoopbackAndHoldsARadioSession()
         {
