@@ -582,6 +582,39 @@ namespace RadioManager.Tests
         }
 
         [Fact]
+        public void PersonalLocatorSendOffPutsTheUnitOffAndEndsTheSession()
+        {
+            using (var radio = new RadioServer("RV-M7-PL"))
+            {
+                radio.Start();
+                try
+                {
+                    ProgramHost.Ui(() => M.ModelNumBox.SelectedItem = "RV-M7-PL");
+                    ConnectAndDiscover(radio.Port);
+                    ProgramHost.Ui(() => M.ReadButton.PerformClick());
+                    Assert.True(ProgramHost.WaitFor(() => M.StatusTextTop.Text.StartsWith("Radio Read"), 30000), "read");
+                    ProgramHost.Ui(() =>
+                    {
+                        M.Interaction.SelectedTab = M.PLtab;
+                        M.OFFbutton.PerformClick();
+                    });
+                    Assert.True(ProgramHost.WaitFor(() => Declarations.ComState == Declarations.csSTATE.IDLE && !M.MyCommPipe.Connected(), 10000), "session ended");
+                    Assert.Equal("OFF", radio.CommandLog.Last());
+                    Assert.False(ProgramHost.Ui(() => Declarations.ConnectedInCommandMode));
+                }
+                finally
+                {
+                    Disconnect();
+                    ProgramHost.Ui(() =>
+                    {
+                        SubsModels.ShowSettingsGroupBoxs(false);
+                        M.ModelNumBox.SelectedIndex = 0;
+                    });
+                }
+            }
+        }
+
+        [Fact]
         public void ServerModeListensOnLoopbackAndHoldsARadioSession()
         {
             int port = FreePort();
