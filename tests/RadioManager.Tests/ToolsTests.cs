@@ -191,7 +191,9 @@ namespace RadioManager.Tests
                 var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
                 if (box == null)
                     return false;
-                text = string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text).Where(t => t.Length > 0).Prepend(box.Text));
+                // Mono's message box draws its text itself and keeps it in a field.
+                var drawn = box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(box) as string;
+                text = string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text).Prepend(drawn ?? "").Where(t => t.Length > 0).Prepend(box.Text));
                 var b = box.Controls.OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == button);
                 if (b != null)
                     b.PerformClick();
@@ -402,7 +404,7 @@ namespace RadioManager.Tests
             var scope = ProgramHost.Ui(() => RadioManager.My.MyProject.Forms.Spectrum);
             ProgramHost.Ui(() => M.Interaction.SelectedTab = M.InteractionTab);
             ClickLater(() => M.BandScopeButton.PerformClick());
-            Assert.NotNull(AnswerMessageBox("OK"));
+            Assert.Contains("erase the frequency", AnswerMessageBox("OK"));
             Assert.True(ProgramHost.WaitFor(() => scope.Visible, 5000));
             int already = radio.CommandLog.Count(c => c == "ATRQ");
             ProgramHost.Ui(() =>
@@ -612,6 +614,81 @@ namespace RadioManager.Tests
                     });
                 }
             }
+        }
+
+        private static TechTable OpenTechTable()
+        {
+            ProgramHost.Ui(() =>
+            {
+                M.ViewMenuItem.ShowDropDown();
+                M.TechTableToolStripMenuItem.PerformClick();
+                M.ViewMenuItem.HideDropDown();
+            });
+            var table = ProgramHost.Ui(() => RadioManager.My.MyProject.Forms.TechTable);
+            Assert.True(ProgramHost.WaitFor(() => table.Visible, 5000));
+            return table;
+        }
+
+        /// <summary>Clicks the Send button of a grid row, as the grid reports a click on that cell.</summary>
+        private static void SendRow(TechTable table, int row) => ProgramHost.Ui(() =>
+            typeof(DataGridView).GetMethod("OnCellContentClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(table.ValuesGrid, new object[] { new DataGridViewCellEventArgs(2, row) }));
+
+        [Fact]
+        public void TechTableSavesItsGridAndSendsItsCommands()
+        {
+            Assert.NotNull(M);
+            string file = System.IO.Path.Combine(ProgramHost.Home, "DataGridSettings.xml");
+            using (var radio = new RadioServer("RV-M7"))
+            {
+                radio.Start();
+                TechTable table = null;
+                try
+                {
+                    ConnectAndDiscover(radio.Port);
+                    table = OpenTechTable();
+                    ProgramHost.Ui(() =>
+                    {
+                        table.ValuesGrid.Rows.Clear();
+                        table.ValuesGrid.Rows.Add("ATMY", "4321");
+                        table.ValuesGrid.Rows.Add("RAW", "ATHP 3\\r");
+                        table.BUT_Save.PerformClick();
+                        table.Close();
+                    });
+                    Assert.True(System.IO.File.Exists(file));
+
+                    table = OpenTechTable();
+                    var rows = ProgramHost.Ui(() => table.ValuesGrid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                        .Select(r => r.Cells[0].Value + "=" + r.Cells[1].Value).ToArray());
+                    Assert.Equal(new[] { "ATMY=4321", "RAW=ATHP 3\\r" }, rows);
+
+                    SendRow(table, 0);
+                    Assert.True(ProgramHost.WaitFor(() => radio.Get("ATMY") == "4321", 5000), "named parameter");
+                    SendRow(table, 1);
+                    Assert.True(ProgramHost.WaitFor(() => radio.Get("ATHP") == "3", 5000), "raw value");
+                    Assert.Equal(new[] { "ATMY 4321", "ATHP 3" }, radio.CommandLog.Skip(3).ToArray());
+                }
+                finally
+                {
+                    if (table != null)
+                        ProgramHost.Ui(() => table.Close());
+                    System.IO.File.Delete(file);
+                    Disconnect();
+                }
+            }
+        }
+
+        [Fact]
+        public void MyIpAddressShowsThisMachinesAddresses()
+        {
+            ProgramHost.Ui(() => M.ViewMenuItem.ShowDropDown());
+            ClickLater(() => M.ToolStripMenuItem10.PerformClick());
+            string shown = AnswerMessageBox("OK");
+            ProgramHost.Ui(() => M.ViewMenuItem.HideDropDown());
+            var mine = Dns.GetHostEntry(Dns.GetHostName()).AddressList.Where(a => a.AddressFamily == AddressFamily.InterNetwork).Select(a => a.ToString()).ToArray();
+            Assert.Contains("Interface count:" + mine.Length, shown);
+            foreach (string a in mine)
+                Assert.Contains(a, shown);
         }
 
         [Fact]
