@@ -124,10 +124,6 @@ namespace RadioManager.Tests
     {
         private static Manager M => ProgramHost.Manager;
 
-        /// <summary>A control the Manager keeps in a private property (TCPhostIP, TCPportNumBox, TCPServerIP).</summary>
-        internal static T Own<T>(string name) =>
-            (T)typeof(Manager).GetProperty(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(M);
-
         internal static int FreePort()
         {
             var l = new TcpListener(IPAddress.Loopback, 0);
@@ -140,43 +136,8 @@ namespace RadioManager.Tests
         /// <summary>Connects in TCP Client mode to 127.0.0.1:port and enters command mode.</summary>
         internal static void ConnectAndDiscover(int port)
         {
-            Connect(port);
-            ProgramHost.Ui(() => M.DiscoverButton.PerformClick());
-            Assert.True(ProgramHost.WaitFor(() => Declarations.ComState == Declarations.csSTATE.READY4COMMAND && M.VersionBox.Text == "D45"
-                && !Declarations.CommandQueue[1].EntryInQueue, 15000), "not in command mode");
-        }
-
-        /// <summary>Connects in TCP Client mode to 127.0.0.1:port and stays in data mode.</summary>
-        internal static void Connect(int port)
-        {
-            ProgramHost.Ui(() =>
-            {
-                M.ComPortList.SelectedItem = "TCP Client";
-                Declarations.HostIPaddress = "127.0.0.1";
-                Declarations.HostPortNumber = port;
-                Own<TextBox>("TCPhostIP").Text = "127.0.0.1";
-                Own<NumericUpDown>("TCPportNumBox").Value = port;
-                M.OnLineButton.PerformClick();
-            });
-            Assert.True(ProgramHost.WaitFor(() => Declarations.ComState == Declarations.csSTATE.COMOPEN_BUT_OFFLINE, 10000), "not connected");
-        }
-
-        /// <summary>Leaves command mode and waits for IDLE; restores Basic view.</summary>
-        internal static void Disconnect()
-        {
-            if (ProgramHost.Ui(() => !Declarations.ConnectedInCommandMode && M.MyCommPipe.Connected()))
-            {
-                // In data mode the radio is first put into command mode, so that EXIT reaches it as a command.
-                ProgramHost.Ui(() => M.DiscoverButton.PerformClick());
-                ProgramHost.WaitFor(() => Declarations.ComState == Declarations.csSTATE.READY4COMMAND && !Declarations.CommandQueue[1].EntryInQueue, 15000);
-            }
-            ProgramHost.Ui(() =>
-            {
-                if (Declarations.ConnectedInCommandMode)
-                    M.DiscoverButton.PerformClick();
-            });
-            ProgramHost.WaitFor(() => Declarations.ComState == Declarations.csSTATE.IDLE && !M.MyCommPipe.Connected(), 10000);
-            ProgramHost.Ui(() => M.ToolStripMenuItem8.PerformClick());
+            ProgramHost.Connect(port);
+            ProgramHost.Discover();
         }
 
         /// <summary>Runs a click that opens a modal box without blocking the test thread.</summary>
@@ -263,7 +224,7 @@ namespace RadioManager.Tests
                 {
                     using (var far = new EchoUnit(radio.Port))
                     {
-                        Connect(radio.Port);
+                        ProgramHost.Connect(radio.Port);
                         ProgramHost.Ui(() =>
                         {
                             M.ToolStripMenuItem9.PerformClick();
@@ -303,7 +264,8 @@ namespace RadioManager.Tests
                             bert.StopRunning();
                             bert.Hide();
                         });
-                    Disconnect();
+                    ProgramHost.Ui(() => M.ToolStripMenuItem8.PerformClick());
+                    ProgramHost.Disconnect();
                 }
             }
         }
@@ -331,7 +293,7 @@ namespace RadioManager.Tests
                 }
                 finally
                 {
-                    Disconnect();
+                    ProgramHost.Disconnect();
                 }
             }
         }
@@ -356,7 +318,7 @@ namespace RadioManager.Tests
                 }
                 finally
                 {
-                    Disconnect();
+                    ProgramHost.Disconnect();
                 }
             }
         }
@@ -384,7 +346,7 @@ namespace RadioManager.Tests
                 }
                 finally
                 {
-                    Disconnect();
+                    ProgramHost.Disconnect();
                 }
             }
         }
@@ -455,7 +417,7 @@ namespace RadioManager.Tests
                 {
                     if (scope != null)
                         ProgramHost.Ui(() => scope.Hide());
-                    Disconnect();
+                    ProgramHost.Disconnect();
                 }
             }
         }
@@ -487,7 +449,7 @@ namespace RadioManager.Tests
                             scope.NumberOfFreq.Value = 7;
                             scope.Hide();
                         });
-                    Disconnect();
+                    ProgramHost.Disconnect();
                 }
             }
         }
@@ -509,9 +471,6 @@ namespace RadioManager.Tests
             state[(int)Keys.ShiftKey] = (byte)(down ? 0x80 : 0);
         }
 
-        private static void WaitIdleQueue() =>
-            Assert.True(ProgramHost.WaitFor(() => !Declarations.CommandQueue[1].EntryInQueue && Declarations.ComState == Declarations.csSTATE.READY4COMMAND, 5000), "queue");
-
         [Fact]
         public void FactoryFunctionsTransmitUnkeyReadAndSetCalibration()
         {
@@ -526,19 +485,19 @@ namespace RadioManager.Tests
                     Assert.True(ProgramHost.Ui(() => M.FactoryBox.Visible));
 
                     ProgramHost.Ui(() => M.Button3.PerformClick());
-                    WaitIdleQueue();
+                    Assert.True(ProgramHost.WaitForQueue(5000), "queue");
                     Assert.Equal("1", radio.Get("ATTD"));
                     ProgramHost.Ui(() => M.UnkeyButton.PerformClick());
                     Assert.True(ProgramHost.WaitFor(() => radio.Get("ATTD") == "0", 5000), "unkey");
                     ProgramHost.Ui(() => M.CWbutton.PerformClick());
-                    WaitIdleQueue();
+                    Assert.True(ProgramHost.WaitForQueue(5000), "queue");
                     Assert.Equal("7", radio.Get("ATTD"));
                     ProgramHost.Ui(() => M.UnkeyButton.PerformClick());
                     Assert.True(ProgramHost.WaitFor(() => radio.Get("ATTD") == "0", 5000), "unkey");
 
                     // The RSSI calibration buttons act only with Shift held.
                     ProgramHost.Ui(() => M.Button10.PerformClick());
-                    WaitIdleQueue();
+                    Assert.True(ProgramHost.WaitForQueue(5000), "queue");
                     Assert.DoesNotContain("AT$B", radio.CommandLog);
                     ProgramHost.Ui(() =>
                     {
@@ -553,7 +512,7 @@ namespace RadioManager.Tests
                             HoldShift(false);
                         }
                     });
-                    WaitIdleQueue();
+                    Assert.True(ProgramHost.WaitForQueue(5000), "queue");
                     Assert.Equal(new[] { "AT$B", "AT$A" }, radio.CommandLog.Where(c => c.StartsWith("AT$")).ToArray());
                     Assert.Equal(radio.Get("ATRQ"), radio.Get("AT$A"));
 
@@ -572,13 +531,13 @@ namespace RadioManager.Tests
                         M.CarrierDetectThreshold.Focus();
                         M.CarrierDetectThreshold.Value = -90;
                     });
-                    WaitIdleQueue();
+                    Assert.True(ProgramHost.WaitForQueue(5000), "queue");
                     Assert.Equal("-90", radio.Get("ATRA"));
                 }
                 finally
                 {
                     ShowFactoryFunctions(false);
-                    Disconnect();
+                    ProgramHost.Disconnect();
                 }
             }
         }
@@ -606,7 +565,7 @@ namespace RadioManager.Tests
                 }
                 finally
                 {
-                    Disconnect();
+                    ProgramHost.Disconnect();
                     ProgramHost.Ui(() =>
                     {
                         SubsModels.ShowSettingsGroupBoxs(false);
@@ -673,7 +632,7 @@ namespace RadioManager.Tests
                     if (table != null)
                         ProgramHost.Ui(() => table.Close());
                     System.IO.File.Delete(file);
-                    Disconnect();
+                    ProgramHost.Disconnect();
                 }
             }
         }
@@ -701,13 +660,13 @@ namespace RadioManager.Tests
                 ProgramHost.Ui(() =>
                 {
                     M.ComPortList.SelectedItem = "TCP Server";
-                    choices = Own<ComboBox>("TCPServerIP").Items.Cast<object>().Select(o => o.ToString()).ToArray();
+                    choices = ProgramHost.Member<ComboBox>(M, "TCPServerIP").Items.Cast<object>().Select(o => o.ToString()).ToArray();
                 });
                 Assert.Contains("127.0.0.1", choices);
                 ProgramHost.Ui(() =>
                 {
-                    Own<ComboBox>("TCPServerIP").SelectedItem = "127.0.0.1";
-                    Own<NumericUpDown>("TCPportNumBox").Value = port;
+                    ProgramHost.Member<ComboBox>(M, "TCPServerIP").SelectedItem = "127.0.0.1";
+                    ProgramHost.Member<NumericUpDown>(M, "TCPportNumBox").Value = port;
                     M.OnLineButton.PerformClick();
                 });
                 Assert.True(ProgramHost.WaitFor(() => M.OnLineButton.Text == "Stop Server", 5000));
@@ -739,7 +698,7 @@ namespace RadioManager.Tests
                         M.OnLineButton.PerformClick();
                     M.ComPortList.SelectedItem = "TCP Client";
                 });
-                Disconnect();
+                ProgramHost.Disconnect();
             }
         }
     }
