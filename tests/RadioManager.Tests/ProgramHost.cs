@@ -57,6 +57,13 @@ namespace RadioManager.Tests
             ui.SetApartmentState(ApartmentState.STA);
             ui.IsBackground = true;
             ui.Start();
+            // At the end of the run the window is closed as a user closes it, so the program ends itself.
+            AppDomain.CurrentDomain.ProcessExit += (s, e) =>
+            {
+                if (manager != null && !manager.IsDisposed)
+                    manager.BeginInvoke(new Action(manager.Close));
+                ui.Join(20000);
+            };
             if (!ready.WaitOne(60000))
                 throw new TimeoutException("The Manager window did not open.");
         }
