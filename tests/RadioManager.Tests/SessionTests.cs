@@ -65,5 +65,60 @@ namespace RadioManager.Tests
             foreach (string cmd in new[] { "ATF", "ATX", "BAND", "ATR2", "ATCD", "ATBD", "ATJF" })
                 Assert.Contains(cmd, sent);
         }
+
+        private static void ReadAll()
+        {
+            ProgramHost.Ui(() => ProgramHost.Manager.ReadButton.PerformClick());
+            Assert.True(ProgramHost.WaitForQueue(), "read did not finish");
+        }
+
+        [Fact]
+        public void EditAndWriteSendsTheChangesAndANewReadShowsThem()
+        {
+            var m = ProgramHost.Manager;
+            ProgramHost.Connect(radio.Port);
+            ProgramHost.Discover();
+            ReadAll();
+            ProgramHost.Ui(() =>
+            {
+                m.PowerOutputSetting.Value = 77;
+                var node = m.FreqTree.Nodes[2].Nodes[0];
+                node.Text = "151.5";
+                typeof(Manager).GetMethod("FreqTree_AfterLabelEdit", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(m, new object[] { m.FreqTree, new System.Windows.Forms.NodeLabelEditEventArgs(node, "151.5") });
+            });
+            Assert.True(ProgramHost.WaitFor(() => m.Update4.Checked && m.Update1.Checked && m.ClearUpdates.Enabled));
+            ProgramHost.Ui(() => m.WriteButton.PerformClick());
+            Assert.True(ProgramHost.WaitForQueue(), "write did not finish");
+            Assert.Equal("Radio write was successful.", ProgramHost.Ui(() => m.StatusTextTop.Text));
+            Assert.Equal("77", radio.Get("ATPO"));
+            Assert.Contains("ATFR 151.5000", radio.CommandLog);
+            Assert.False(ProgramHost.Ui(() => m.Update4.Checked || m.Update1.Checked));
+
+            ProgramHost.Ui(() => m.PowerOutputSetting.Value = 20);
+            ReadAll();
+            Assert.Equal(77m, ProgramHost.Ui(() => m.PowerOutputSetting.Value));
+            Assert.Equal("151.5", ProgramHost.Ui(() => m.FreqTree.Nodes[2].Nodes[0].Text));
+        }
+
+        [Fact]
+        public void UpdateAllWritesEveryGroupAndClearUpdatesUnticksThem()
+        {
+            var m = ProgramHost.Manager;
+            ProgramHost.Connect(radio.Port);
+            ProgramHost.Discover();
+            ReadAll();
+            ProgramHost.Ui(() => m.StoreAllBut.PerformClick());
+            Assert.True(ProgramHost.WaitFor(() => m.Update1.Checked && m.Update2.Checked && m.Update3.Checked && m.Update4.Checked && m.ClearUpdates.Enabled));
+            ProgramHost.Ui(() => m.ClearUpdates.PerformClick());
+            Assert.False(ProgramHost.Ui(() => m.Update1.Checked || m.Update2.Checked || m.Update3.Checked || m.Update4.Checked));
+            ProgramHost.Ui(() => m.StoreAllBut.PerformClick());
+            ProgramHost.Ui(() => m.WriteButton.PerformClick());
+            Assert.True(ProgramHost.WaitForQueue(), "write did not finish");
+            Assert.Equal("Radio write was successful.", ProgramHost.Ui(() => m.StatusTextTop.Text));
+            string[] sent = radio.CommandLog.ToArray();
+            foreach (string cmd in new[] { "ATHP 1", "ATFR 150.1000", "ATMY 1234", "ATBD 3", "ATPO 100", "ATX 1 0000 0000 0000 0000" })
+                Assert.Contains(cmd, sent);
+        }
     }
 }
