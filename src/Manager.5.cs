@@ -40,6 +40,8 @@ namespace RadioManager
 					VersionBox.BackColor = Color.White;
 					VersionBox.Visible = false;
 					BandFreqLabel.Visible = false;
+					// A failed search stays reported until the next connection attempt.
+					string searchFailed = StatusTextTop.Text == "Could not find a radio." ? StatusTextTop.Text : null;
 					switch (this.MyCommPipe.MyCommMethod)
 					{
 						case CommunicationPipe.CommunicationMethod.COMport:
@@ -55,6 +57,8 @@ namespace RadioManager
 							StatusTextTop.Text = "TCP server is closed.";
 							break;
 					}
+					if (searchFailed != null)
+						StatusTextTop.Text = searchFailed;
 					Declarations.ComTimer = 0f;
 					Declarations.ConnectedInCommandMode = false;
 					Timer1.Interval = 200;
@@ -219,7 +223,8 @@ namespace RadioManager
 						Declarations.ComState = Declarations.csSTATE.GET_RADIO_INFO;
 				    break;
 				case Declarations.csSTATE.FAILED_ENTERING:
-					this.MyCommPipe.Close();
+					// The link stays open for another "+++"; auto-detect reopens it itself and IDLE
+					// closes it when the search ends.
 					checked
 					{
 						// Three failed "+++" attempts at the same settings end the search when

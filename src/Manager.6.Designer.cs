@@ -316,6 +316,8 @@ namespace RadioManager
             try
             {
                 string mdl = ModelNumBox.SelectedItem.ToString();
+                // The models are built anew, so the one found holds its default settings.
+                InitializeRadioList();
                 TornetoModel model = RadioConfigurations.FindRadioModel(ref mdl);
                 if (model != null)
                 {

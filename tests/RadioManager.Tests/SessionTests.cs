@@ -120,5 +120,62 @@ namespace RadioManager.Tests
             foreach (string cmd in new[] { "ATHP 1", "ATFR 150.1000", "ATMY 1234", "ATBD 3", "ATPO 100", "ATX 1 0000 0000 0000 0000" })
                 Assert.Contains(cmd, sent);
         }
+
+        [Fact]
+        public void ModelChosenWithoutRadioAndDefaults()
+        {
+            var m = ProgramHost.Manager;
+            try
+            {
+                ProgramHost.Ui(() => m.ModelNumBox.SelectedItem = "RV-M8T");
+                Assert.Equal("RV-M8T", ProgramHost.Ui(() => Declarations.CurrentRadio.ModelNumber.Value));
+                Assert.Equal("462.2125", ProgramHost.Ui(() => m.FreqTree.Nodes[0].Nodes[1].Text));
+                ProgramHost.Ui(() => m.PowerOutputSetting.Value = 33);
+                Assert.Equal(33, ProgramHost.Ui(() => Declarations.CurrentRadio.RFpowerSetting.Value));
+                ProgramHost.Ui(() => m.Button5.PerformClick());
+                Assert.Equal(100m, ProgramHost.Ui(() => m.PowerOutputSetting.Value));
+                Assert.Equal("RV-M8T", ProgramHost.Ui(() => Declarations.CurrentRadio.ModelNumber.Value));
+            }
+            finally
+            {
+                ProgramHost.Ui(() => m.ModelNumBox.SelectedItem = "RV-M7");
+            }
+        }
+
+        private static void AnswerPassword(string password)
+        {
+            Assert.True(ProgramHost.WaitFor(() => RadioManager.My.MyProject.Forms.PassWordForm.Visible), "no password prompt");
+            ProgramHost.Ui(() =>
+            {
+                RadioManager.My.MyProject.Forms.PassWordForm.PasswordText.Text = password;
+                RadioManager.My.MyProject.Forms.PassWordForm.Button1.PerformClick();
+            });
+        }
+
+        [Fact]
+        public void PasswordPrompt()
+        {
+            using (var locked = new RadioServer("RV-M7", 0, "secret"))
+            {
+                locked.Start();
+                ProgramHost.Connect(locked.Port);
+                ProgramHost.Ui(() => ProgramHost.Manager.DiscoverButton.PerformClick());
+                AnswerPassword("secret");
+                Assert.True(ProgramHost.WaitFor(() => ProgramHost.Manager.VersionBox.Text == "D45"), "right password refused");
+                ProgramHost.Disconnect();
+
+                ProgramHost.Connect(locked.Port);
+                ProgramHost.Ui(() => ProgramHost.Manager.DiscoverButton.PerformClick());
+                // Each wrong password is refused and asked for again, three tries in all.
+                AnswerPassword("wrong");
+                ProgramHost.WaitFor(() => !RadioManager.My.MyProject.Forms.PassWordForm.Visible);
+                AnswerPassword("wrong");
+                ProgramHost.WaitFor(() => !RadioManager.My.MyProject.Forms.PassWordForm.Visible);
+                AnswerPassword("wrong");
+                Assert.True(ProgramHost.WaitFor(() => ProgramHost.Manager.RadioStatus.Text == "Radio: Off-Line"), "search did not end");
+                Assert.Equal("Could not find a radio.", ProgramHost.Ui(() => ProgramHost.Manager.StatusTextTop.Text));
+                ProgramHost.Disconnect();
+            }
+        }
     }
 }
