@@ -177,5 +177,48 @@ namespace RadioManager.Tests
                 ProgramHost.Disconnect();
             }
         }
+
+        [Fact]
+        public void ComPortBaudListAndAutoDetectCycle()
+        {
+            var m = ProgramHost.Manager;
+            try
+            {
+                var seen = ProgramHost.Ui(() =>
+                {
+                    m.MyCommPipe.SetCommMethod(CommunicationPipe.CommunicationMethod.COMport);
+                    m.COMportMode();
+                    m.COMBaudBox.SelectedItem = "38400";
+                    var l = new System.Collections.Generic.List<string> { m.MyCommPipe.COMbaud.ToString() };
+                    m.AutoDetect.Checked = true;
+                    m.COMbits.Value = 8;
+                    Declarations.BaudTries = 0;
+                    Declarations.DataBitTries = 0;
+                    // Each failed "+++" at a rate moves the search on, as the state machine does after a timeout.
+                    for (int i = 0; i < 16; i++)
+                    {
+                        Declarations.CommandModeTries = 0;
+                        Declarations.ComState = Declarations.csSTATE.FAILED_ENTERING;
+                        m.RunCommStateMachine();
+                        l.Add(m.MyCommPipe.COMbaud + "/" + m.COMbits.Value);
+                        if (Declarations.ComState == Declarations.csSTATE.IDLE)
+                            break;
+                    }
+                    l.Add(m.StatusTextTop.Text);
+                    return l;
+                });
+                Assert.Equal(new[] { "38400", "4800/8", "38400/8", "1200/8", "19200/8", "9600/7", "4800/7", "38400/7", "1200/7", "19200/7",
+                    "9600/8", "4800/8", "38400/8", "1200/8", "19200/8", "9600/7", "Could not find a radio." }, seen);
+            }
+            finally
+            {
+                ProgramHost.Ui(() =>
+                {
+                    m.AutoDetect.Checked = false;
+                    Declarations.ComState = Declarations.csSTATE.IDLE;
+                    m.ComPortList.SelectedItem = "TCP Client";
+                });
+            }
+        }
     }
 }
