@@ -337,9 +337,6 @@ namespace RadioManager.Tests
         {
             var m = M;
             ProgramHost.Disconnect();
-            // The TCP client's worker thread runs until the program's exit (ManagerClosed) stops
-            // it; the shared test program never exits, so it must not hold the test run open.
-            ProgramHost.Ui(() => { var t = m.MyCommPipe.MyTelnetClient?.ClientSub; if (t != null) t.IsBackground = true; });
             ProgramHost.Ui(() =>
             {
                 if (before == null)
