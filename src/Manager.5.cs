@@ -292,9 +292,10 @@ namespace RadioManager
 				{
 					if (this.MyCommPipe.Connected())
 					{
-                        // A firmware update goes straight to command mode once connected. Every
-                        // other connection stays in plain data mode until discovery is requested.
-                        if (Declarations.CurrentOperation == Declarations.Ops.FIRMWAREUPDATE)
+                        // A firmware update, or a discovery asked for before the link was open,
+                        // goes straight to command mode once connected. Every other connection
+                        // stays in plain data mode until discovery is requested.
+                        if (Declarations.CurrentOperation == Declarations.Ops.FIRMWAREUPDATE || Declarations.CurrentOperation == (int)Declarations.OperatorActions.FindingRadio)
                             Declarations.ComState = Declarations.csSTATE.SEND_PLUSPLUSPLUS;
                         else
                             Declarations.ComState = Declarations.csSTATE.COMOPEN_BUT_OFFLINE;

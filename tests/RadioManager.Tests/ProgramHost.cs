@@ -93,6 +93,7 @@ namespace RadioManager.Tests
         {
             Ui(() =>
             {
+                Manager.ComPortList.SelectedIndex = -1;
                 Manager.ComPortList.SelectedItem = "TCP Client";
                 Member<TextBox>(Manager, "TCPhostIP").Text = "127.0.0.1";
                 Member<NumericUpDown>(Manager, "TCPportNumBox").Value = port;

@@ -34,7 +34,13 @@ namespace RadioManager.Tests
         [Fact]
         public void DiscoverShowsSerialAndVersion()
         {
-            ProgramHost.Connect(radio.Port);
+            // Discover Radio opens the link itself when it is closed.
+            ProgramHost.Ui(() =>
+            {
+                ProgramHost.Manager.ComPortList.SelectedItem = "TCP Client";
+                ProgramHost.Member<System.Windows.Forms.TextBox>(ProgramHost.Manager, "TCPhostIP").Text = "127.0.0.1";
+                ProgramHost.Member<System.Windows.Forms.NumericUpDown>(ProgramHost.Manager, "TCPportNumBox").Value = radio.Port;
+            });
             ProgramHost.Discover();
             Assert.Equal("100123", ProgramHost.Ui(() => ProgramHost.Manager.SerialBox.Text));
             Assert.Equal("D45", ProgramHost.Ui(() => ProgramHost.Manager.VersionBox.Text));
@@ -216,6 +222,7 @@ namespace RadioManager.Tests
                 {
                     m.AutoDetect.Checked = false;
                     Declarations.ComState = Declarations.csSTATE.IDLE;
+                    m.ComPortList.SelectedIndex = -1;
                     m.ComPortList.SelectedItem = "TCP Client";
                 });
             }
