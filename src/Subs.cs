@@ -807,11 +807,11 @@ public static void InitializeMaskedTextBox(ref MaskedTextBox mtb, ref IntegerFea
     mtb.DataBindings.Clear();
     if (fl != null)
     {
+        // Ten digits is enough for any non-negative 32-bit value. The mask is set before binding,
+        // as for the hex boxes, so setting it cannot clear the value the box was just bound to.
+        mtb.Mask = "##########";
         b = new System.Windows.Forms.Binding("Text", fl, "ValueProperty", true, DataSourceUpdateMode.OnPropertyChanged);
         mtb.DataBindings.Add(b);
-
-        // Ten digits is enough for any non-negative 32-bit value.
-        mtb.Mask = "##########";
 
         if (fl.MinVersion.Trim().Length > 0)
         {
