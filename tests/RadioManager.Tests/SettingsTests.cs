@@ -360,6 +360,7 @@ namespace RadioManager.Tests
                 string v = null;
                 if (c is ComboBox cb) v = cb.Text;
                 else if (c is NumericUpDown ud) v = ud.Value.ToString();
+                else if (c is MaskedTextBox mb) v = mb.Text.Replace(mb.PromptChar.ToString(), "");  // Mono shows the prompts or not, by state
                 else if (c is TextBoxBase tb) v = tb.Text;
                 else if (c is CheckBox ck) v = ck.Checked.ToString();
                 else if (c is RadioButton rb) v = rb.Checked.ToString();
@@ -415,6 +416,8 @@ namespace RadioManager.Tests
                     // Let the dialog close and the handler go on before the caller looks.
                     while (DateTime.Now < until && (bool)ui.Invoke((Func<bool>)(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().FullName.Contains("CommonDialog") && f.Visible))))
                         Thread.Sleep(50);
+                    Thread.Sleep(300);
+                    ui.Invoke((Action)(() => { }));
                     return true;
                 }
                 Thread.Sleep(50);
