@@ -432,13 +432,17 @@ namespace RadioManager.Tests
     /// </summary>
     internal sealed class NextStart : IDisposable
     {
-        private readonly string oldCwd = Environment.CurrentDirectory;
-        private readonly string oldProfile = Environment.GetEnvironmentVariable("USERPROFILE");
+        private readonly string oldCwd;
+        private readonly string oldProfile;
         private AppDomain domain;
         public Program P { get; private set; }
 
         public NextStart(string home)
         {
+            // The shared program is started first, so the folder and profile put back are its own.
+            GC.KeepAlive(ProgramHost.Manager);
+            oldCwd = Environment.CurrentDirectory;
+            oldProfile = Environment.GetEnvironmentVariable("USERPROFILE");
             Environment.SetEnvironmentVariable("USERPROFILE", home);
             Environment.CurrentDirectory = home;
             domain = AppDomain.CreateDomain("NextStart", null, new AppDomainSetup
