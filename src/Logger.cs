@@ -407,14 +407,15 @@ namespace RadioManager
         }
 
         /// <summary>
-        /// Persisted through XMLsaver, so the field names form the shape of the settings file.
+        /// Persisted through XMLsaver, so the field names form the shape of the settings file;
+        /// the serializer writes and reads only public fields.
         /// </summary>
         public struct LogSettings
         {
-            internal string FileName;
-            internal string DirName;
-            internal bool TimeStamp;
-            internal int StampInterval;
+            public string FileName;
+            public string DirName;
+            public bool TimeStamp;
+            public int StampInterval;
         }
     }
 }

@@ -173,5 +173,84 @@ namespace RadioManager.Tests
             }
             Assert.False(ProgramHost.Ui(() => term.Visible || term.IsDisposed));
         }
+
+        [Fact]
+        public void DroppedFileIsSentToTheRadioWithProgress()
+        {
+            string path = Path.Combine(ProgramHost.Home, "send-me.txt");
+            File.WriteAllText(path, "LINE ONE\nLINE TWO\n");
+            FileTransmit window = null;
+            try
+            {
+                using (var far = new FarRadio())
+                {
+                    ProgramHost.Ui(() =>
+                    {
+                        var data = new DataObject(DataFormats.FileDrop, new[] { path });
+                        FarRadio.Raise(FarRadio.ShellTextBox(M), "OnDragDrop",
+                            new DragEventArgs(data, 0, 10, 10, DragDropEffects.Copy, DragDropEffects.Copy));
+                        window = Application.OpenForms.OfType<FileTransmit>().Single();
+                    });
+                    Assert.Equal("send-me.txt", ProgramHost.Ui(() => window.fileNameLabel.Text));
+
+                    ProgramHost.Ui(() => window.sendButton.PerformClick());
+                    Assert.True(ProgramHost.Ui(() => window.progressBar.Visible && !window.sendButton.Visible));
+                    string nl = Environment.NewLine;
+                    string expected = "LINE ONE" + nl + "LINE TWO" + nl;
+                    Assert.EndsWith(expected, far.ReceiveUntil(expected));
+                    // The send button comes back when the worker is done, the bar full.
+                    Assert.True(ProgramHost.WaitFor(() => window.sendButton.Visible && !window.progressBar.Visible));
+                    Assert.Equal(window.progressBar.Maximum, ProgramHost.Ui(() => window.progressBar.Value));
+                }
+            }
+            finally
+            {
+                if (window != null)
+                    ProgramHost.Ui(() => window.Close());
+            }
+        }
+
+        [Fact]
+        public void LogFileManagerLogsReceivedBytesAndKeepsItsSettings()
+        {
+            string logName = null;
+            try
+            {
+                using (var far = new FarRadio())
+                {
+                    ProgramHost.Ui(() => M.LogFileManagerToolStripMenuItem.PerformClick());
+                    var logger = ProgramHost.Ui(() => Manager.MyLogger);
+                    Assert.True(ProgramHost.WaitFor(() => logger.Visible));
+                    ProgramHost.Ui(() =>
+                    {
+                        logName = logger.TB_LogFileName.Text;
+                        logger.CB_InsertTimestamp.Checked = true;
+                        logger.UD_StampInterval.Value = 17;
+                        logger.BUT_StartLog.PerformClick();
+                    });
+                    Assert.Equal("Log File Manager.  Logging Now", ProgramHost.Ui(() => logger.Text));
+
+                    far.Send("LOG THIS LINE\r\n");
+                    Assert.True(ProgramHost.WaitFor(() => logger.LBL_BytesLogged.Text == "15"));
+                    ProgramHost.Ui(() => logger.BUT_StartLog.PerformClick());
+                    Assert.Equal("Log File Manager.  Not Logging...", ProgramHost.Ui(() => logger.Text));
+                }
+                string logged = File.ReadAllText(logName.Replace('\\', Path.DirectorySeparatorChar));
+                Assert.Contains("}}STARTLOGGING{{", logged);
+                Assert.Contains("LOG THIS LINE\r\n", logged);
+
+                // The next start reads the settings back from LoggerSettings.xml.
+                var next = ProgramHost.Ui(() => new Logger(@"C:\elsewhere\", "other.txt"));
+                Assert.Equal(logName, ProgramHost.Ui(() => next.TB_LogFileName.Text));
+                Assert.True(ProgramHost.Ui(() => next.CB_InsertTimestamp.Checked));
+                Assert.Equal(17m, ProgramHost.Ui(() => next.UD_StampInterval.Value));
+                ProgramHost.Ui(() => next.Dispose());
+            }
+            finally
+            {
+                ProgramHost.Ui(() => Manager.MyLogger?.Close());
+                File.Delete(Path.Combine(ProgramHost.Home, "LoggerSettings.xml"));
+            }
+        }
     }
 }
