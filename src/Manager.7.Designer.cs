@@ -72,7 +72,7 @@ namespace RadioManager
             {
                 try
                 {
-                    Subs.PutInCommandQueue("ATFR ", Strings.Trim(this.FreqTree.Nodes[ChanIndex - 1].Nodes[0].Text) + "\r");
+                    Subs.PutInCommandQueue("ATFR", Strings.Trim(this.FreqTree.Nodes[ChanIndex - 1].Nodes[0].Text));
                 }
                 catch (System.Exception ex)
                 {
@@ -519,6 +519,8 @@ namespace RadioManager
                     }
 
                 }
+                if (!this.TCPServerIP.Items.Contains(System.Net.IPAddress.Loopback.ToString()))
+                    this.TCPServerIP.Items.Add(System.Net.IPAddress.Loopback.ToString());
 
                 if (TCPServerIP.Items.Count > 0)
                 {
@@ -788,6 +790,7 @@ namespace RadioManager
                     this.PingResult.Visible = true;
                     this.TerminalWindow.Text = "";
                     this.PingResult.Text = "Sending...";
+                    Declarations.PingTimeOut = false;
                     Subs.PutInCommandQueue("PING", Strings.Right("0000" + ID.ToString().Trim(), 4));
                 }
                 else
