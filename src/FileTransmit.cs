@@ -278,8 +278,16 @@ namespace RadioManager
             }
             finally
             {
-                // The Send button comes back whether the loop ended, was cancelled or threw.
-                UIShowSend();
+                // The Send button comes back whether the loop ended, was cancelled or threw. If the
+                // window was closed during the send, there is nothing to show it on, and the
+                // worker must not die of that (it would end the whole program).
+                try
+                {
+                    UIShowSend();
+                }
+                catch (Exception ex)
+                {
+                }
             }
 
             ShouldRun = false;

@@ -23,34 +23,19 @@ namespace RadioManager.Tests
         private readonly TcpClient client;
         private readonly StringBuilder received = new StringBuilder();
 
-        /// <summary>Set when the Connect/Disconnect button did not bring the program back to IDLE.</summary>
-        public bool disconnectFailed;
-
         public FarRadio()
         {
             server = new RadioServer("RV-M7");
             server.Start();
             client = new TcpClient("127.0.0.1", server.Port);
-            var m = ProgramHost.Manager;
             try
             {
-                ProgramHost.Ui(() =>
-                {
-                    Declarations.HostIPaddress = "127.0.0.1";
-                    Declarations.HostPortNumber = server.Port;
-                    m.ComPortList.SelectedItem = "TCP Client";
-                    // The address and port fields (private to the Manager) as the user fills them.
-                    ((TextBox)Member(m, "TCPhostIP")).Text = "127.0.0.1";
-                    ((NumericUpDown)Member(m, "TCPportNumBox")).Value = server.Port;
-                    m.OnLineButton.PerformClick();
-                });
-                Assert.True(ProgramHost.WaitFor(() => Declarations.ComState == Declarations.csSTATE.COMOPEN_BUT_OFFLINE
-                                                      && m.StatusTextTop.Text.Contains("Connected to radio"), 10000),
-                    "The program did not connect to the stand-in.");
+                ProgramHost.Connect(server.Port);
             }
             catch
             {
-                Dispose();
+                client.Close();
+                server.Stop();
                 throw;
             }
         }
@@ -80,32 +65,15 @@ namespace RadioManager.Tests
 
         public void Dispose()
         {
-            var m = ProgramHost.Manager;
             try
             {
-                ProgramHost.Ui(() => m.OnLineButton.PerformClick());
-                // If the program stays connected, IDLE is forced so the next test starts clean
-                // (IDLE closes the link); the tests check the state they need themselves.
-                if (!ProgramHost.WaitFor(() => Declarations.ComState == Declarations.csSTATE.IDLE, 10000))
-                {
-                    ProgramHost.Ui(() => Declarations.ComState = Declarations.csSTATE.IDLE);
-                    ProgramHost.WaitFor(() => !m.MyCommPipe.Connected(), 5000);
-                    disconnectFailed = true;
-                }
+                ProgramHost.Disconnect();
             }
             finally
             {
                 client.Close();
                 server.Stop();
             }
-        }
-
-        /// <summary>Reads a non-public property or field of an object.</summary>
-        public static object Member(object o, string name)
-        {
-            const BindingFlags all = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-            var p = o.GetType().GetProperty(name, all);
-            return p != null ? p.GetValue(o) : o.GetType().GetField(name, all).GetValue(o);
         }
 
         /// <summary>Raises a protected On... event method of a control, as the input system would.</summary>
@@ -119,6 +87,9 @@ namespace RadioManager.Tests
     public class TrafficTests
     {
         private static Manager M => ProgramHost.Manager;
+
+        /// <summary>The program's home folder (the program is started first).</summary>
+        private static string Home => M != null ? ProgramHost.Home : null;
 
         [Fact]
         public void TerminalTabSendsKeysShowsReceivedBytesAndFollowsTheLink()
@@ -177,7 +148,7 @@ namespace RadioManager.Tests
         [Fact]
         public void DroppedFileIsSentToTheRadioWithProgress()
         {
-            string path = Path.Combine(ProgramHost.Home, "send-me.txt");
+            string path = Path.Combine(Home, "send-me.txt");
             File.WriteAllText(path, "LINE ONE\nLINE TWO\n");
             FileTransmit window = null;
             try
@@ -207,6 +178,36 @@ namespace RadioManager.Tests
             {
                 if (window != null)
                     ProgramHost.Ui(() => window.Close());
+            }
+        }
+
+        [Fact]
+        public void ClosingTheSendWindowMidwayStopsTheSendAndTheProgramRunsOn()
+        {
+            string path = Path.Combine(Home, "long-send.txt");
+            File.WriteAllText(path, string.Concat(Enumerable.Repeat("0123456789\n", 20)));
+            using (var far = new FarRadio())
+            {
+                FileTransmit window = null;
+                ProgramHost.Ui(() =>
+                {
+                    var data = new DataObject(DataFormats.FileDrop, new[] { path });
+                    FarRadio.Raise(FarRadio.ShellTextBox(M), "OnDragDrop",
+                        new DragEventArgs(data, 0, 10, 10, DragDropEffects.Copy, DragDropEffects.Copy));
+                    window = Application.OpenForms.OfType<FileTransmit>().Single();
+                    window.sendButton.PerformClick();
+                });
+                far.ReceiveUntil("0123", 5000);
+                ProgramHost.Ui(() => window.Close());
+
+                // The worker finds the window gone, stops sending and ends without taking the
+                // program down with it.
+                Thread.Sleep(1000);
+                int sent = far.ReceiveUntil("never", 200).Length;
+                Thread.Sleep(1000);
+                Assert.Equal(sent, far.ReceiveUntil("never", 200).Length);
+                Assert.True(sent < 220);
+                Assert.Equal(Declarations.csSTATE.COMOPEN_BUT_OFFLINE, ProgramHost.Ui(() => Declarations.ComState));
             }
         }
 
@@ -249,7 +250,115 @@ namespace RadioManager.Tests
             finally
             {
                 ProgramHost.Ui(() => Manager.MyLogger?.Close());
-                File.Delete(Path.Combine(ProgramHost.Home, "LoggerSettings.xml"));
+                File.Delete(Path.Combine(Home, "LoggerSettings.xml"));
+            }
+        }
+
+        [Fact]
+        public void SerialViewerFromTheViewMenuListsReceivedBytes()
+        {
+            try
+            {
+                using (var far = new FarRadio())
+                {
+                    ProgramHost.Ui(() => M.ShowSerialViewerToolStripMenuItem.PerformClick());
+                    Assert.True(ProgramHost.WaitFor(() => MyProject.Forms.SerialViewer.Visible));
+                    Assert.Contains(M.ShowSerialViewerToolStripMenuItem, ProgramHost.Ui(() => M.ViewMenuItem.DropDownItems.Cast<ToolStripItem>().ToArray()));
+
+                    far.Send(new byte[] { (byte)'O', (byte)'K', 13 });
+                    var grid = ProgramHost.Ui(() => MyProject.Forms.SerialViewer.DataGridViewRX);
+                    Assert.True(ProgramHost.WaitFor(() => grid.Rows.Count >= 3));
+                    var rows = ProgramHost.Ui(() => grid.Rows.Cast<DataGridViewRow>()
+                        .Select(r => r.Cells[0].Value + "=" + r.Cells[1].Value).ToArray());
+                    Assert.Equal(new[] { "O=79", "K=75", "=13" }, rows.Skip(rows.Length - 3));
+                }
+            }
+            finally
+            {
+                ProgramHost.Ui(() => MyProject.Forms.SerialViewer.Close());
+            }
+        }
+
+        [Fact]
+        public void TextViewerIsCreatedHiddenAtStart()
+        {
+            Assert.True(ProgramHost.Ui(() => Manager.MyTextViewer != null && !Manager.MyTextViewer.Visible));
+        }
+
+        [Fact]
+        public void DisplayParserFromTheViewMenuShowsAnAuxRfPacket()
+        {
+            DisplayParser parser = null;
+            try
+            {
+                using (var far = new FarRadio())
+                {
+                    ProgramHost.Ui(() => M.DisplayParserTSMI.PerformClick());
+                    parser = ProgramHost.Ui(() => M.MyDisplayParser);
+                    Assert.True(ProgramHost.WaitFor(() => parser.Visible));
+
+                    // SOH, function '1' (OTA data), type, protocol 'D' (DSC), RSSI 0x85, module,
+                    // signal quality, two data bytes, end byte; the byte after the end shows it.
+                    far.Send(new byte[] { 0x01, (byte)'1', (byte)'T', (byte)'D', 0x85, (byte)'M', (byte)'Q', 0x41, 0xA7, 0x02, 0x00 });
+                    Assert.True(ProgramHost.WaitFor(() => parser.MessageCount.Text == "1"));
+                    string shown = ProgramHost.Ui(() => parser.RTB_Parser.Text);
+                    Assert.Contains("AUXRF:", shown);
+                    Assert.Contains("Protocol: DSC", shown);
+                    Assert.Contains("RSSI=-5", shown);
+                }
+            }
+            finally
+            {
+                if (parser != null)
+                    ProgramHost.Ui(() => parser.Close());
+            }
+        }
+
+        [Fact]
+        public void DisplayParserExternalBatteryAnswersTheTestPrompt()
+        {
+            DisplayParser parser = null;
+            try
+            {
+                using (var far = new FarRadio())
+                {
+                    ProgramHost.Ui(() => M.DisplayParserTSMI.PerformClick());
+                    parser = ProgramHost.Ui(() => M.MyDisplayParser);
+                    ProgramHost.Ui(() => parser.parseSelectComboBox.SelectedItem = DisplayParser.Protocols.ExternalBattery);
+
+                    far.Send("V=3.9 6A910_TMDE");
+                    Assert.EndsWith("b4t73ry", far.ReceiveUntil("b4t73ry"));
+                    Assert.True(ProgramHost.WaitFor(() => parser.RTB_Parser.Text.EndsWith("V=3.9 6A910_TMDPerformed External Battery Handshake")));
+                }
+            }
+            finally
+            {
+                if (parser != null)
+                    ProgramHost.Ui(() =>
+                    {
+                        parser.parseSelectComboBox.SelectedItem = DisplayParser.Protocols.AUXRF;
+                        parser.Close();
+                    });
+            }
+        }
+
+        [Fact]
+        public void WmxWindowFromTheFileMenuShowsEachReceivedByte()
+        {
+            try
+            {
+                using (var far = new FarRadio())
+                {
+                    ProgramHost.Ui(() => M.WMXMenuItem.PerformClick());
+                    Assert.True(ProgramHost.WaitFor(() => Manager.myWMXform.Visible));
+
+                    far.Send(new byte[] { (byte)'W', (byte)'X', 13, 10, 0x01, (byte)'!' });
+                    Assert.True(ProgramHost.WaitFor(() => Manager.myWMXform.WMXText.Text.EndsWith("WX\r\n<01>!")));
+                }
+            }
+            finally
+            {
+                ProgramHost.Ui(() => Manager.myWMXform.Hide());
             }
         }
     }
