@@ -906,13 +906,17 @@ public static bool InitializeDropCombo(ref ComboBox cb, ref FeatureSetting fs)
             return false;
         }
 
+        // Filling the list raises the form's own selection handlers, which may store the first
+        // entry in the setting, so the value to show is taken first.
+        string wanted = fs.Value;
         cb.DataSource = null;
         cb.DisplayMember = "ListedText";
         cb.DataSource = fs.FeatureList;
         cb.SelectedIndex = -1;
+        fs.Value = wanted;
         for (int i = 0; i < fs.FeatureList.Count; i++)
         {
-            if (fs.FeatureList[i].Value.ToUpper().Trim() == fs.Value.ToUpper().Trim())
+            if (fs.FeatureList[i].Value.ToUpper().Trim() == wanted.ToUpper().Trim())
             {
                 cb.SelectedIndex = i;
                 break;

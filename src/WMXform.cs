@@ -75,11 +75,13 @@ namespace RadioManager
         }
 
         /// <summary>
-        /// Takes one received byte and shows it: printable bytes as they are, others as a
-        /// two-digit hex code in angle brackets; CR starts a new line.
+        /// Takes one received byte and shows it while the window is open: printable bytes as
+        /// they are, others as a two-digit hex code in angle brackets; CR starts a new line.
         /// </summary>
         public void InputWMXchars(byte TheByte)
         {
+            if (!Visible)
+                return;
             if (TheByte == 13)
             {
                 WMXText.AppendText("\r\n");

@@ -60,6 +60,7 @@ namespace RadioManager.Tests
             // At the end of the run the window is closed as a user closes it, so the program ends itself.
             AppDomain.CurrentDomain.ProcessExit += (s, e) =>
             {
+                Environment.CurrentDirectory = Home;
                 if (manager != null && !manager.IsDisposed)
                     manager.BeginInvoke(new Action(manager.Close));
                 ui.Join(20000);
@@ -93,6 +94,9 @@ namespace RadioManager.Tests
         {
             Ui(() =>
             {
+                // The terminal window keeps up to 2500 characters, and under Mono each byte added to a
+                // full one costs a copy of its text: each session starts with it empty, as a Read does.
+                Declarations.MyTerminal.Clear();
                 Manager.ComPortList.SelectedIndex = -1;
                 Manager.ComPortList.SelectedItem = "TCP Client";
                 Member<TextBox>(Manager, "TCPhostIP").Text = "127.0.0.1";
@@ -107,12 +111,17 @@ namespace RadioManager.Tests
         {
             Ui(() => Manager.DiscoverButton.PerformClick());
             Assert.True(WaitFor(() => Declarations.ComState == Declarations.csSTATE.READY4COMMAND
-                && !Declarations.CommandQueue[1].EntryInQueue && Manager.VersionBox.Text.Length > 0), "radio not discovered");
+                && !Declarations.CommandQueue[1].EntryInQueue && Manager.VersionBox.Text.Length > 0, 30000), "radio not discovered");
         }
 
         /// <summary>Waits until the queued commands have gone out and been answered.</summary>
-        public static bool WaitForQueue(int ms = 30000) => WaitFor(() => Declarations.ComState == Declarations.csSTATE.READY4COMMAND
+        public static bool WaitForQueue(int ms = 90000) => WaitFor(() => Declarations.ComState == Declarations.csSTATE.READY4COMMAND
             && !Declarations.CommandQueue[1].EntryInQueue && Declarations.CurrentOperation == Declarations.Ops.NONE, ms);
+
+        /// <summary>What the session is doing, for a failed wait's message.</summary>
+        public static string SessionState() => Ui(() => Declarations.ComState + ", operation " + Declarations.CurrentOperation
+            + ", queued " + Declarations.CommandQueue[1].CommandToSend + ", model " + Declarations.CurrentRadio.ModelNumber.Value
+            + ", view " + Manager.MyAppSettings.ViewMode + ", status " + Manager.StatusTextTop.Text);
 
         /// <summary>Leaves command mode and closes the link, as the Disconnect buttons do.</summary>
         public static void Disconnect()

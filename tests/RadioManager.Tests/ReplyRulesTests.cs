@@ -16,6 +16,7 @@ namespace RadioManager.Tests
             return ProgramHost.Ui(() =>
             {
                 Subs.ClearMyComData();
+                Declarations.MyTerminal.Clear();
                 Declarations.NewComms.CommandSent = cmd;
                 Declarations.NewComms.ParameterSent = param;
                 RadioManager.Communications.ProcessNewData(Encoding.ASCII.GetBytes(reply));

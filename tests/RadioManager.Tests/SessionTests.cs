@@ -60,7 +60,7 @@ namespace RadioManager.Tests
             ProgramHost.Connect(radio.Port);
             ProgramHost.Discover();
             ProgramHost.Ui(() => ProgramHost.Manager.ReadButton.PerformClick());
-            Assert.True(ProgramHost.WaitForQueue(), "read did not finish");
+            Assert.True(ProgramHost.WaitForQueue(), "read did not finish: " + ProgramHost.SessionState());
             var m = ProgramHost.Manager;
             Assert.Equal("Radio Read was successful.", ProgramHost.Ui(() => m.StatusTextTop.Text));
             Assert.Equal("4321", ProgramHost.Ui(() => m.MyIDBox.Text));
@@ -75,7 +75,7 @@ namespace RadioManager.Tests
         private static void ReadAll()
         {
             ProgramHost.Ui(() => ProgramHost.Manager.ReadButton.PerformClick());
-            Assert.True(ProgramHost.WaitForQueue(), "read did not finish");
+            Assert.True(ProgramHost.WaitForQueue(), "read did not finish: " + ProgramHost.SessionState());
         }
 
         [Fact]

@@ -553,7 +553,7 @@ namespace RadioManager.Tests
                     ProgramHost.Ui(() => M.ModelNumBox.SelectedItem = "RV-M7-PL");
                     ConnectAndDiscover(radio.Port);
                     ProgramHost.Ui(() => M.ReadButton.PerformClick());
-                    Assert.True(ProgramHost.WaitFor(() => M.StatusTextTop.Text.StartsWith("Radio Read"), 30000), "read");
+                    Assert.True(ProgramHost.WaitFor(() => M.StatusTextTop.Text.StartsWith("Radio Read"), 90000), "read");
                     ProgramHost.Ui(() =>
                     {
                         M.Interaction.SelectedTab = M.PLtab;
