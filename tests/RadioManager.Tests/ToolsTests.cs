@@ -263,6 +263,9 @@ namespace RadioManager.Tests
                         {
                             bert.StopRunning();
                             bert.Hide();
+                            // A hidden BERT window still takes every received byte into its text box,
+                            // which under Mono slows every later session: the next test starts without it.
+                            M.MyBERT = null;
                         });
                     ProgramHost.Ui(() => M.ToolStripMenuItem8.PerformClick());
                     ProgramHost.Disconnect();

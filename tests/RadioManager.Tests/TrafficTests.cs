@@ -310,7 +310,7 @@ namespace RadioManager.Tests
             finally
             {
                 if (parser != null)
-                    ProgramHost.Ui(() => parser.Close());
+                    ProgramHost.Ui(() => { parser.Close(); M.MyDisplayParser = null; });
             }
         }
 
@@ -338,6 +338,7 @@ namespace RadioManager.Tests
                     {
                         parser.parseSelectComboBox.SelectedItem = DisplayParser.Protocols.AUXRF;
                         parser.Close();
+                        M.MyDisplayParser = null;
                     });
             }
         }
