@@ -192,7 +192,10 @@ namespace RadioManager
                             }
                         case 13:
                             {
-                                S = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Convert.ToChar(B));
+                                // The CR is shown as the line break a RichTextBox keeps (LF); a
+                                // bare CR left in Mono's RichTextBox makes every later append
+                                // slower, until the program stalls on received data.
+                                S = Strings.Chr(10).ToString();
                                 RichTextBox1.AppendText(S);
                                 if (RXcrlfCB.Checked)
                                 {

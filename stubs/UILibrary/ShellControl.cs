@@ -1,6 +1,6 @@
 // Stand-in for the third-party UILibrary.ShellControl terminal control, which no package registry serves.
 // A small working replacement with only the members RadioManager uses: it shows the text given to WriteText,
-// empties on Clear, takes its colours and font from the ShellText* properties, and passes on the key, mouse
+// empties on Clear (or Text = ""), takes its colours and font from the ShellText* properties, and passes on the key, mouse
 // and drag events of its inner text box as its own.
 using System.Drawing;
 using System.Windows.Forms;
@@ -45,6 +45,13 @@ namespace UILibrary
         {
             get { return shellText.Font; }
             set { shellText.Font = value; }
+        }
+
+        /// <summary>The shown text; the program sets it to "" to empty the terminal.</summary>
+        public override string Text
+        {
+            get { return shellText.Text; }
+            set { shellText.Text = value; }
         }
 
         /// <summary>Appends the text at the end and scrolls to it.</summary>

@@ -133,14 +133,20 @@ namespace RadioManager.Tests
                     });
                     Assert.EndsWith("ATSL\r", far.ReceiveUntil("ATSL\r"));
 
-                    far.Send("100123\r\n");
-                    Assert.True(ProgramHost.WaitFor(() => term.RichTextBox1.Text.Contains("100123")));
+                    // Forty reply lines show in time: the window keeps up with the link.
+                    far.Send(string.Concat(Enumerable.Range(1, 40).Select(i => "VALUE " + i.ToString("00") + "\r\n")));
+                    Assert.True(ProgramHost.WaitFor(() => term.RichTextBox1.Text.Contains("VALUE 40"), 10000));
+                    Assert.Contains("VALUE 07", ProgramHost.Ui(() => term.RichTextBox1.Lines));
                 }
                 Assert.True(ProgramHost.WaitFor(() => term.RichTextBox1.BackColor.ToArgb() == System.Drawing.Color.Gainsboro.ToArgb()));
             }
             finally
             {
-                ProgramHost.Ui(() => term.Close());
+                ProgramHost.Ui(() =>
+                {
+                    term.ClearButton.PerformClick();
+                    term.Close();
+                });
             }
             Assert.False(ProgramHost.Ui(() => term.Visible || term.IsDisposed));
         }
