@@ -15,6 +15,17 @@ namespace RadioManager
 		public FirmwareUpdate()
 		{
 			InitializeComponent();
+			FormClosing += FirmwareUpdate_FormClosing;
+			Load += FirmwareUpdate_Load;
+			Resize += FirmwareUpdate_Resize;
+			// The Xmodem writes raw bytes through the Manager's pipe (its WriteByte would send
+			// decimal text); received bytes reach it from Communications.ProcessNewData.
+			CommunicationPipe pipe = MyProject.Forms.Manager.MyCommPipe;
+			MyXmodem = new Xmodem();
+			MyXmodem.ByteArrayWriteFunction = pipe.WriteByteArray;
+			MyXmodem.ChWriteFunction = pipe.Write;
+			MyXmodem.StrWriteFunction = pipe.Write;
+			MyXmodem.MyStatusUpdater = UpdateStatusInfo;
 		}
 
 		/// <summary>
@@ -37,8 +48,94 @@ namespace RadioManager
 			}
 		}
 
+		/// <summary>
+		/// Bootloader state machine, one step per tick: "+++" and its OK put the radio in command
+		/// mode, "ATBL" resets it into its bootloader, whose prompt sets HearTheBootloader; then
+		/// the file goes out by XMODEM at boot speed. Skip Initialization starts at the bootloader.
+		/// MyXmodem.StateCounter counts the ticks spent waiting in a state.
+		/// </summary>
 		private void Timer1_Tick(object sender, EventArgs e)
 		{
+			try
+			{
+				string cmd;
+				MyXmodem.IncrementStateCounter();
+				// Stop before the transfer ends the start-up; during it, the Xmodem thread ends first.
+				if (CancelUpload & BootloaderState > BootStates.STARTBOOTLOAD & BootloaderState < BootStates.SENDINGFILE)
+					BootloaderState = BootStates.BOOTCANCELLED;
+				// IDLE and GOTO_IDLE leave the last state on show, so the outcome stays visible.
+				if (BootloaderState != BootStates.IDLE & BootloaderState != BootStates.GOTO_IDLE)
+					BootStateText.Text = BootloaderState.ToString();
+				switch (BootloaderState)
+				{
+					case BootStates.STARTBOOTLOAD:
+						Declarations.CurrentOperation = Declarations.Ops.FIRMWAREUPDATE;
+						UploadInProgress = true;
+						CancelUpload = false;
+						HearTheBootloader = false;
+						BootloaderState = SkipInitBox.Checked ? BootStates.HEARDBOOTLOADER : BootStates.PUTINCOMMANDMODE;
+						break;
+					case BootStates.PUTINCOMMANDMODE:
+						Subs.ClearMyComData();
+						cmd = "+++";
+						MyProject.Forms.Manager.MyCommPipe.Write(ref cmd);
+						MyXmodem.StateCounter = 0;
+						BootloaderState = BootStates.WAITCOMMANDMODE;
+						break;
+					case BootStates.WAITCOMMANDMODE:
+						if (Declarations.NewComms.Response == Declarations.RadioResponses.GotOK)
+							BootloaderState = BootStates.START_RESETRADIO;
+						else if (MyXmodem.StateCounter > 500)
+							BootloaderState = BootStates.FAILEDWAKUP;
+						break;
+					case BootStates.START_RESETRADIO:
+						Subs.ClearMyComData();
+						HearTheBootloader = false;
+						cmd = "ATBL\r";
+						MyProject.Forms.Manager.MyCommPipe.Write(ref cmd);
+						MyXmodem.StateCounter = 0;
+						BootloaderState = BootStates.RESETRADIO;
+						break;
+					case BootStates.RESETRADIO:
+						if (HearTheBootloader)
+							BootloaderState = BootStates.HEARDBOOTLOADER;
+						else if (MyXmodem.StateCounter > 500)
+							BootloaderState = BootStates.FAILEDWAKUP;
+						break;
+					case BootStates.HEARDBOOTLOADER:
+						ConfigureCommSettings(true);
+						BootloaderState = BootStates.STARTSENDING;
+						break;
+					case BootStates.STARTSENDING:
+						MyXmodem.SendBytes(ref BinaryData, ByteCount, MyXmodem.ChWriteFunction, MyXmodem.StrWriteFunction);
+						BootloaderState = BootStates.SENDINGFILE;
+						break;
+					case BootStates.SENDINGFILE:
+						if (!MyXmodem.TransferInProgress)
+							BootloaderState = CancelUpload ? BootStates.BOOTCANCELLED : BootStates.DONESENDING;
+						break;
+					case BootStates.DONESENDING:
+					case BootStates.BOOTCANCELLED:
+						ConfigureCommSettings(false);
+						BootloaderState = BootStates.GOTO_IDLE;
+						break;
+					case BootStates.FAILEDWAKUP:
+						BootloaderState = BootStates.GOTO_IDLE;
+						break;
+					case BootStates.GOTO_IDLE:
+						Declarations.CurrentOperation = Declarations.Ops.NONE;
+						UploadInProgress = false;
+						BootloaderState = BootStates.IDLE;
+						break;
+				}
+				UpdateStatusInfo();
+			}
+			catch (Exception ex)
+			{
+				ProjectData.SetProjectError(ex);
+				Exception exception = ex;
+				ProjectData.ClearProjectError();
+			}
 		}
 
 		private void FirmwareUpdate_Load(object sender, EventArgs e)
@@ -47,6 +144,7 @@ namespace RadioManager
 			{
 				FileNameToLoad = "";
 				CancelUpload = false;
+				Timer1.Enabled = true;
 			}
 			catch (Exception ex)
 			{
