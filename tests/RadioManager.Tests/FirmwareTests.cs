@@ -51,7 +51,7 @@ namespace RadioManager.Tests
             byte[] data = WriteBin("RVM7_2F7_big.bin", 12000);
             OpenFirmwareWindow(Path.Combine(dir, "RVM7_2F7_big.bin"));
             ProgramHost.Ui(() => Fw.Button3.PerformClick());
-            Assert.True(ProgramHost.WaitFor(() => int.TryParse(Fw.BytesSentBox.Text, out int n) && n >= 3 * 128, 30000));
+            Assert.True(ProgramHost.WaitFor(() => Fw.BootloaderState == FirmwareUpdate.BootStates.SENDINGFILE && int.Parse(Fw.BytesSentBox.Text) >= 3 * 128, 30000));
             Assert.Equal(Declarations.Ops.FIRMWAREUPDATE, Declarations.CurrentOperation);
 
             ProgramHost.Ui(() => Fw.StopButton.PerformClick());
@@ -66,7 +66,7 @@ namespace RadioManager.Tests
             WriteBin("other.bin", 1000);
             string path = Path.Combine(dir, "other.bin");
             // Cancel: nothing is loaded.
-            OpenFirmwareWindow(path, () => Assert.Contains("Cancel", ProgramHost.CloseMessageBox()));
+            OpenFirmwareWindow(path, () => Assert.Contains("Yes No Cancel", ProgramHost.CloseMessageBox()));
             Assert.Equal("", ProgramHost.Ui(() => Fw.FileNameBox.Text));
             Assert.Equal(0, ProgramHost.Ui(() => Fw.ByteCount));
 
@@ -92,9 +92,8 @@ namespace RadioManager.Tests
             {
                 Declarations.HostIPaddress = "127.0.0.1";
                 Declarations.HostPortNumber = radio.Port;
+                // Selecting TCP Client copies the address and port into its boxes; the link uses them.
                 M.ComPortList.SelectedItem = "TCP Client";
-                M.TCPhostIP.Text = "127.0.0.1";
-                M.TCPportNumBox.Value = radio.Port;
                 M.OnLineButton.PerformClick();
             });
             Assert.True(ProgramHost.WaitFor(() => Declarations.ComState == Declarations.csSTATE.COMOPEN_BUT_OFFLINE, 15000));
@@ -160,23 +159,28 @@ namespace RadioManager.Tests
         {
             try
             {
-                ProgramHost.Ui(() =>
+                // A closed dialog can lead to the next one (Cancel in the file dialog asks the model question).
+                for (int i = 0; i < 4; i++)
                 {
-                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm" || f.GetType().Name.Contains("MessageBox")).ToList())
-                        f.Close();
-                });
+                    ProgramHost.Ui(() =>
+                    {
+                        foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm" || f.GetType().Name.Contains("MessageBox")).ToList())
+                            f.Close();
+                    });
+                    System.Threading.Thread.Sleep(300);
+                }
                 ProgramHost.Ui(() =>
                 {
                     if (Fw.Visible)
                         Fw.Close(); // hides it; the Manager then drops the link
                 });
-                ProgramHost.WaitFor(() => Fw.BootloaderState == FirmwareUpdate.BootStates.IDLE && !M.MyCommPipe.Connected() || Declarations.ComState != Declarations.csSTATE.FIRMWARE_UPDATE && Declarations.ComState != Declarations.csSTATE.GOING_TO_IDLE, 30000);
+                ProgramHost.WaitFor(() => Fw.BootloaderState == FirmwareUpdate.BootStates.IDLE && Declarations.ComState != Declarations.csSTATE.FIRMWARE_UPDATE && Declarations.ComState != Declarations.csSTATE.GOING_TO_IDLE, 30000);
                 ProgramHost.Ui(() =>
                 {
                     if (M.MyCommPipe.Connected())
                         M.OnLineButton.PerformClick();
                 });
-                ProgramHost.WaitFor(() => Declarations.ComState == Declarations.csSTATE.IDLE && Fw.BootloaderState == FirmwareUpdate.BootStates.IDLE, 15000);
+                ProgramHost.WaitFor(() => Declarations.ComState == Declarations.csSTATE.IDLE, 15000);
             }
             finally
             {
