@@ -316,6 +316,8 @@ namespace RadioManager
             try
             {
                 string mdl = ModelNumBox.SelectedItem.ToString();
+                // The models are built anew, so the one found holds its default settings.
+                InitializeRadioList();
                 TornetoModel model = RadioConfigurations.FindRadioModel(ref mdl);
                 if (model != null)
                 {
@@ -622,7 +624,7 @@ namespace RadioManager
                 MyCommPipe.Write(ref cr);
                 cr = "\r";
                 MyCommPipe.Write(ref cr);
-                Declarations.RadioIsTransmitting = true;
+                Declarations.RadioIsTransmitting = false;
                 UnkeyButton.BackColor = TXsquarebutton.BackColor;
             }
         }
@@ -861,6 +863,12 @@ namespace RadioManager
 
         private void CarrierDetectThreshold_ValueChanged(object sender, EventArgs e)
         {
+            TerminalWindow.Text = "";
+            if (CarrierDetectThreshold.Enabled & CarrierDetectThreshold.Focused & MyCommPipe.Connected() & Declarations.ConnectedInCommandMode & Declarations.ComState == Declarations.csSTATE.READY4COMMAND)
+            {
+                Subs.PutInCommandQueue("ATRA", CarrierDetectThreshold.Value.ToString());
+                Declarations.ChangesSaved = false;
+            }
         }
 
         public void NoFactorySettings()

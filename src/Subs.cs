@@ -757,10 +757,11 @@ public static void InitializeHexTextBox(ref MaskedTextBox mtb, ref HexSetting fl
         if (fl != null)
         {
 
-            b = new System.Windows.Forms.Binding("Text", fl, "ValueProperty", true, DataSourceUpdateMode.OnPropertyChanged);
-            mtb.DataBindings.Add(b);
-
+            // The mask is set before binding, and the box writes back when it is left, so the
+            // empty mask's prompt characters are never stored as the value.
             mtb.Mask = "aaaa";
+            b = new System.Windows.Forms.Binding("Text", fl, "ValueProperty", true, DataSourceUpdateMode.OnValidation);
+            mtb.DataBindings.Add(b);
 
             if (fl.MinVersion.Trim().Length > 0)
             {
@@ -806,11 +807,11 @@ public static void InitializeMaskedTextBox(ref MaskedTextBox mtb, ref IntegerFea
     mtb.DataBindings.Clear();
     if (fl != null)
     {
+        // Ten digits is enough for any non-negative 32-bit value. The mask is set before binding,
+        // as for the hex boxes, so setting it cannot clear the value the box was just bound to.
+        mtb.Mask = "##########";
         b = new System.Windows.Forms.Binding("Text", fl, "ValueProperty", true, DataSourceUpdateMode.OnPropertyChanged);
         mtb.DataBindings.Add(b);
-
-        // Ten digits is enough for any non-negative 32-bit value.
-        mtb.Mask = "##########";
 
         if (fl.MinVersion.Trim().Length > 0)
         {

@@ -241,6 +241,7 @@ namespace RadioManager
                     if ((this.ClientSub == null))
                     {
                         ClientSub = new Thread(this.TelnetClientTask);
+                        ClientSub.IsBackground = true;
                         ClientSub.Start();
                     }
                 }
@@ -356,6 +357,16 @@ namespace RadioManager
                                     {
                                         if (ClientSocket.Connected == true)
                                         {
+                                            // What was written before Close still goes out, so a
+                                            // closing EXIT reaches the radio on this connection.
+                                            lock (OutQ.SyncRoot)
+                                            {
+                                                while (OutQ.Count > 0)
+                                                {
+                                                    byte[] b = (byte[])OutQ.Dequeue();
+                                                    ClientStream.Write(b, 0, b.Length);
+                                                }
+                                            }
                                             ClientSocket.Close();
                                         }
                                     }
