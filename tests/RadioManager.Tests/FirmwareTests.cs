@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -72,7 +71,7 @@ namespace RadioManager.Tests
 
             // Change File, same name, Yes: the file is taken.
             M.BeginInvoke((Action)(() => Fw.Button2.PerformClick()));
-            PickFile(path);
+            Assert.True(SettingsTests.AnswerFileDialog(M, path), "no file dialog");
             AnswerMessageBox("Yes");
             Assert.True(ProgramHost.WaitFor(() => Fw.FileNameBox.Text == path && Fw.ByteCount == 1000));
         }
@@ -88,18 +87,8 @@ namespace RadioManager.Tests
         /// <summary>Connects over TCP, discovers the radio, then File > Update Firmware in Expert view, picking the file.</summary>
         private void OpenFirmwareWindow(string file, Action afterPick = null)
         {
-            ProgramHost.Ui(() =>
-            {
-                Declarations.HostIPaddress = "127.0.0.1";
-                Declarations.HostPortNumber = radio.Port;
-                // Selecting TCP Client copies the address and port into its boxes; the link uses them.
-                M.ComPortList.SelectedItem = "TCP Client";
-                M.OnLineButton.PerformClick();
-            });
-            Assert.True(ProgramHost.WaitFor(() => Declarations.ComState == Declarations.csSTATE.COMOPEN_BUT_OFFLINE, 15000));
-            ProgramHost.Ui(() => M.DiscoverButton.PerformClick());
-            Assert.True(ProgramHost.WaitFor(() => Declarations.ComState == Declarations.csSTATE.READY4COMMAND && M.VersionBox.Text.Contains("D45"), 20000));
-
+            ProgramHost.Connect(radio.Port);
+            ProgramHost.Discover();
             ProgramHost.Ui(() =>
             {
                 M.ToolStripMenuItem9.PerformClick(); // View > Expert
@@ -111,26 +100,9 @@ namespace RadioManager.Tests
                 M.ToolStripMenuItem1.HideDropDown();
                 M.ToolStripMenuItem5.PerformClick();
             }));
-            PickFile(file);
+            Assert.True(SettingsTests.AnswerFileDialog(M, file), "no file dialog");
             afterPick?.Invoke();
             Assert.True(ProgramHost.WaitFor(() => Fw.Visible && Declarations.ComState == Declarations.csSTATE.FIRMWARE_UPDATE));
-        }
-
-        /// <summary>Types the path into the open file dialog's File name box and presses Open.</summary>
-        private static void PickFile(string path)
-        {
-            Assert.True(ProgramHost.WaitFor(() =>
-            {
-                var dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
-                if (dlg == null)
-                    return false;
-                var all = All(dlg).ToList();
-                var label = all.OfType<Label>().First(l => l.Text == "File name:");
-                var box = all.OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).OrderBy(c => Math.Abs(c.Top - label.Top)).First();
-                box.Text = path;
-                all.OfType<Button>().First(b => b.Text == "Open").PerformClick();
-                return true;
-            }), "no file dialog");
         }
 
         private static void AnswerMessageBox(string button)
@@ -145,42 +117,25 @@ namespace RadioManager.Tests
             }), "no message box");
         }
 
-        private static IEnumerable<Control> All(Control c)
-        {
-            foreach (Control k in c.Controls)
-            {
-                yield return k;
-                foreach (var x in All(k))
-                    yield return x;
-            }
-        }
-
         public void Dispose()
         {
             try
             {
                 // A closed dialog can lead to the next one (Cancel in the file dialog asks the model question).
-                for (int i = 0; i < 4; i++)
+                for (int i = 0; i < 4 && ProgramHost.Ui(() =>
                 {
-                    ProgramHost.Ui(() =>
-                    {
-                        foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm" || f.GetType().Name.Contains("MessageBox")).ToList())
-                            f.Close();
-                    });
+                    var open = Application.OpenForms.Cast<Form>().Where(f => f.Visible && (f.GetType().FullName.Contains("CommonDialog") || f.GetType().Name.Contains("MessageBox"))).ToList();
+                    open.ForEach(f => f.Close());
+                    return open.Count > 0;
+                }); i++)
                     System.Threading.Thread.Sleep(300);
-                }
                 ProgramHost.Ui(() =>
                 {
                     if (Fw.Visible)
                         Fw.Close(); // hides it; the Manager then drops the link
                 });
                 ProgramHost.WaitFor(() => Fw.BootloaderState == FirmwareUpdate.BootStates.IDLE && Declarations.ComState != Declarations.csSTATE.FIRMWARE_UPDATE && Declarations.ComState != Declarations.csSTATE.GOING_TO_IDLE, 30000);
-                ProgramHost.Ui(() =>
-                {
-                    if (M.MyCommPipe.Connected())
-                        M.OnLineButton.PerformClick();
-                });
-                ProgramHost.WaitFor(() => Declarations.ComState == Declarations.csSTATE.IDLE, 15000);
+                ProgramHost.Disconnect();
             }
             finally
             {
