@@ -486,6 +486,7 @@ namespace RadioManager
 
                         MyFirmwareUpdate.TargetBootMethod = Declarations.CurrentRadio.BootLoader;
                         MyFirmwareUpdate.TargetFirmwareVer = Declarations.CurrentRadio.FirmwareVersion.Value;
+                        MyFirmwareUpdate.InitializeForms();
                         MyFirmwareUpdate.GetFileName();
                         MyFirmwareUpdate.ReadBinFromFile();
                     }

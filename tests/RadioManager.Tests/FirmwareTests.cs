@@ -30,6 +30,7 @@ namespace RadioManager.Tests
             byte[] data = WriteBin("RVM7_2F7_D46.bin", 3000);
             OpenFirmwareWindow(Path.Combine(dir, "RVM7_2F7_D46.bin"));
             Assert.Equal("3000(bytes)", ProgramHost.Ui(() => Fw.FileSizeTxt.Text));
+            Assert.Equal("D45", ProgramHost.Ui(() => Fw.CurrentRev.Text));
 
             ProgramHost.Ui(() => Fw.Button3.PerformClick());
             Assert.True(ProgramHost.WaitFor(() => Fw.BootStateText.Text == "DONESENDING" && Fw.BootloaderState == FirmwareUpdate.BootStates.IDLE, 60000),
@@ -66,7 +67,7 @@ namespace RadioManager.Tests
             string path = Path.Combine(dir, "other.bin");
             // Cancel: nothing is loaded.
             OpenFirmwareWindow(path, () => Assert.Contains("Yes No Cancel", ProgramHost.CloseMessageBox()));
-            Assert.Equal("", ProgramHost.Ui(() => Fw.FileNameBox.Text));
+            Assert.True(ProgramHost.WaitFor(() => Fw.FileNameBox.Text == ""), "file name " + ProgramHost.Ui(() => Fw.FileNameBox.Text));
             Assert.Equal(0, ProgramHost.Ui(() => Fw.ByteCount));
 
             // Change File, same name, Yes: the file is taken.
