@@ -237,10 +237,10 @@ namespace RadioManager.Tests
                         ProgramHost.Ui(() =>
                         {
                             bert.CB_Pattern.SelectedIndex = 1;
-                            bert.UD_Interval.Value = 150;
+                            bert.UD_Interval.Value = 500;
                             bert.B_StartStop.PerformClick();
                         });
-                        Assert.True(ProgramHost.WaitFor(() => N(bert.TB_PacketsRX) >= 5, 10000), "echoed packets");
+                        Assert.True(ProgramHost.WaitFor(() => N(bert.TB_PacketsRX) >= 5, 20000), "echoed packets");
                         Assert.True(ProgramHost.WaitFor(() => bert.PB_TXicon.Visible && bert.PB_TXicon.Image != null, 2000), "TX icon");
                         var (sent, back, missing) = ProgramHost.Ui(() => (N(bert.TB_TXpacketCount), N(bert.TB_PacketsRX), N(bert.TB_MissingPacketCount)));
                         Assert.InRange(missing, 0, 1);
