@@ -267,6 +267,7 @@ namespace RadioManager.Tests
             var m = M;
             string file = Path.Combine(NewHome(), "notasetup.rdax");
             File.WriteAllText(file, "this is not a setup");
+            ProgramHost.Ui(() => m.ClearUpdateChecks());
             var before = ProgramHost.Ui(() => Snapshot(m));
             string model = ProgramHost.Ui(() => m.ModelNumBox.Text);
             try
