@@ -409,7 +409,9 @@ namespace RadioManager.Tests
                         return true;
                     }
                     dlg.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList).Text = path;
-                    buttons.First(b => b.Text != "Cancel" && b.Text != "Help").PerformClick();
+                    // Pressed after this call returns, so a message the dialog shows cannot hold up the test.
+                    var open = buttons.First(b => b.Text != "Cancel" && b.Text != "Help");
+                    ui.BeginInvoke((Action)(() => open.PerformClick()));
                     return true;
                 }));
                 if (done)
