@@ -88,6 +88,10 @@ namespace RadioManager.Tests
         /// <summary>Connects over TCP, discovers the radio, then File > Update Firmware in Expert view, picking the file.</summary>
         private void OpenFirmwareWindow(string file, Action afterPick = null)
         {
+            // The folder the dialog opens in, as remembered from the last firmware file (FirmwareLocation
+            // in manager.ini); the default, the Desktop, does not exist here and Mono's dialog then
+            // refuses Open with a message of its own.
+            FirmwareUpdate.DirectoryName = dir;
             ProgramHost.Connect(radio.Port);
             ProgramHost.Discover();
             ProgramHost.Ui(() =>
