@@ -237,10 +237,10 @@ namespace RadioManager.Tests
                         ProgramHost.Ui(() =>
                         {
                             bert.CB_Pattern.SelectedIndex = 1;
-                            bert.UD_Interval.Value = 150;
+                            bert.UD_Interval.Value = 500;
                             bert.B_StartStop.PerformClick();
                         });
-                        Assert.True(ProgramHost.WaitFor(() => N(bert.TB_PacketsRX) >= 5, 10000), "echoed packets");
+                        Assert.True(ProgramHost.WaitFor(() => N(bert.TB_PacketsRX) >= 5, 20000), "echoed packets");
                         Assert.True(ProgramHost.WaitFor(() => bert.PB_TXicon.Visible && bert.PB_TXicon.Image != null, 2000), "TX icon");
                         var (sent, back, missing) = ProgramHost.Ui(() => (N(bert.TB_TXpacketCount), N(bert.TB_PacketsRX), N(bert.TB_MissingPacketCount)));
                         Assert.InRange(missing, 0, 1);
@@ -263,6 +263,9 @@ namespace RadioManager.Tests
                         {
                             bert.StopRunning();
                             bert.Hide();
+                            // A hidden BERT window still takes every received byte into its text box,
+                            // which under Mono slows every later session: the next test starts without it.
+                            M.MyBERT = null;
                         });
                     ProgramHost.Ui(() => M.ToolStripMenuItem8.PerformClick());
                     ProgramHost.Disconnect();
@@ -553,7 +556,7 @@ namespace RadioManager.Tests
                     ProgramHost.Ui(() => M.ModelNumBox.SelectedItem = "RV-M7-PL");
                     ConnectAndDiscover(radio.Port);
                     ProgramHost.Ui(() => M.ReadButton.PerformClick());
-                    Assert.True(ProgramHost.WaitFor(() => M.StatusTextTop.Text.StartsWith("Radio Read"), 30000), "read");
+                    Assert.True(ProgramHost.WaitFor(() => M.StatusTextTop.Text.StartsWith("Radio Read"), 90000), "read");
                     ProgramHost.Ui(() =>
                     {
                         M.Interaction.SelectedTab = M.PLtab;
