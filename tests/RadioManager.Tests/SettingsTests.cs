@@ -358,6 +358,9 @@ namespace RadioManager.Tests
             var list = new List<string>();
             void Walk(Control c)
             {
+                // What a user sees: controls the model does not use are hidden and may keep an earlier model's values.
+                if (!c.Visible)
+                    return;
                 string v = null;
                 if (c is ComboBox cb) v = cb.Text;
                 else if (c is NumericUpDown ud) v = ud.Value.ToString();
@@ -372,9 +375,14 @@ namespace RadioManager.Tests
                     foreach (Control k in c.Controls)
                         Walk(k);
             }
+            var selected = m.Interaction.SelectedTab;
             foreach (TabPage p in m.Interaction.TabPages)
                 if (p != m.TerminalTab)
+                {
+                    m.Interaction.SelectedTab = p;
                     Walk(p);
+                }
+            m.Interaction.SelectedTab = selected;
             return list.ToArray();
         }
 
