@@ -138,7 +138,8 @@ namespace RadioManager.Tests
                 {
                     ProgramHost.Ui(() => m.ModelNumBox.SelectedItem = "RV-M8T");
                     ConnectAndRead(radio.Port);
-                    read = ProgramHost.Ui(() => Snapshot(m));
+                    // RV-M8T has no GPS or personal-locator settings: those tabs may still hold an earlier model's values.
+                    read = ProgramHost.Ui(() => Snapshot(m, "GX Settings", "Personal Locator"));
                     Assert.Contains("PowerOutputSetting=50", read);
                     m.BeginInvoke((Action)(() => m.ToolStripMenuItem3.PerformClick()));
                     Assert.True(AnswerFileDialog(m, file));
@@ -160,7 +161,7 @@ namespace RadioManager.Tests
                 string[] loaded = null;
                 for (var until = DateTime.Now.AddSeconds(10); DateTime.Now < until; Thread.Sleep(100))
                 {
-                    loaded = b.P.Ui(n => string.Join("\n", Snapshot(n))).Split('\n').Where(v => !v.StartsWith("Update")).ToArray();
+                    loaded = b.P.Ui(n => string.Join("\n", Snapshot(n, "GX Settings", "Personal Locator"))).Split('\n').Where(v => !v.StartsWith("Update")).ToArray();
                     if (loaded.SequenceEqual(expected))
                         break;
                 }
@@ -353,7 +354,7 @@ namespace RadioManager.Tests
         private static object[] before;
 
         /// <summary>What the settings tabs show: name=value of each value control.</summary>
-        internal static string[] Snapshot(Manager m)
+        internal static string[] Snapshot(Manager m, params string[] skipTabs)
         {
             var list = new List<string>();
             void Walk(Control c)
@@ -377,7 +378,7 @@ namespace RadioManager.Tests
             }
             var selected = m.Interaction.SelectedTab;
             foreach (TabPage p in m.Interaction.TabPages)
-                if (p != m.TerminalTab)
+                if (p != m.TerminalTab && !skipTabs.Contains(p.Text))
                 {
                     m.Interaction.SelectedTab = p;
                     Walk(p);
