@@ -138,8 +138,8 @@ namespace RadioManager.Tests
                 {
                     ProgramHost.Ui(() => m.ModelNumBox.SelectedItem = "RV-M8T");
                     ConnectAndRead(radio.Port);
-                    // RV-M8T has no GPS or personal-locator settings: those tabs may still hold an earlier model's values.
-                    read = ProgramHost.Ui(() => Snapshot(m, "GX Settings", "Personal Locator"));
+                    // RV-M8T has no GPS or personal-locator settings (those tabs may still hold an earlier model's values), and the Interaction tab holds tools, not settings.
+                    read = ProgramHost.Ui(() => Snapshot(m, "GX Settings", "Personal Locator", "Interaction"));
                     Assert.Contains("PowerOutputSetting=50", read);
                     m.BeginInvoke((Action)(() => m.ToolStripMenuItem3.PerformClick()));
                     Assert.True(AnswerFileDialog(m, file));
@@ -161,7 +161,7 @@ namespace RadioManager.Tests
                 string[] loaded = null;
                 for (var until = DateTime.Now.AddSeconds(10); DateTime.Now < until; Thread.Sleep(100))
                 {
-                    loaded = b.P.Ui(n => string.Join("\n", Snapshot(n, "GX Settings", "Personal Locator"))).Split('\n').Where(v => !v.StartsWith("Update")).ToArray();
+                    loaded = b.P.Ui(n => string.Join("\n", Snapshot(n, "GX Settings", "Personal Locator", "Interaction"))).Split('\n').Where(v => !v.StartsWith("Update")).ToArray();
                     if (loaded.SequenceEqual(expected))
                         break;
                 }
