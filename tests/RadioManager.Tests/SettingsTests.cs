@@ -359,8 +359,9 @@ namespace RadioManager.Tests
             var list = new List<string>();
             void Walk(Control c)
             {
-                // What a user sees: controls the model does not use are hidden and may keep an earlier model's values.
-                if (!c.Visible)
+                // With tabs to leave out, only what a user sees counts: controls the model does not use are
+                // hidden and may keep an earlier model's values.
+                if (skipTabs.Length > 0 && !c.Visible)
                     return;
                 string v = null;
                 if (c is ComboBox cb) v = cb.Text;
