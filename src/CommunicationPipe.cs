@@ -722,6 +722,7 @@ namespace RadioManager
 				else
 				{
 					MyTelnetServer.DesiredServerIP = ServerAddrHint;
+					MyTelnetServer.MyServerPort = Conversions.ToString(Declarations.HostPortNumber);
 				}
 
 				MyTelnetServer.StartListen();

@@ -373,6 +373,8 @@ namespace RadioManager
             }
             else if (Operators.CompareString(_v1, "ATL", false) == 0)
             {
+                if (ParmLen > 0)
+                    Declarations.CurrentRadio.LEDmodes.ChangeValue(ref ParmS);
             }
             else if (Operators.CompareString(_v1, "ATPO", false) == 0)
             {
@@ -821,7 +823,6 @@ namespace RadioManager
             bool ver16error = false;
             TerminalWindow.Clear();
             Declarations.Successful = true;
-            Declarations.CurrentOperation = 1;// write mode
             if (Update1.Checked)
             {
                 if (ValidateReadFreqTree())

@@ -729,6 +729,7 @@ namespace RadioManager
 					CB_RTSOn.Enabled = this.MyCommPipe.Connected();
 				    break;
                 case CommunicationPipe.CommunicationMethod.TCPclient:
+                case CommunicationPipe.CommunicationMethod.TCPserver:
 				    if (!Declarations.ConnectedInCommandMode) {
 				        BandBox.Visible = false;
 				        BandBox.Text = "";
@@ -740,8 +741,6 @@ namespace RadioManager
 				        VersionBox.Visible = true;
 				        SerialBox.Enabled = true;
 				    }
-				    break;
-                case CommunicationPipe.CommunicationMethod.TCPserver:
 				    break;
 			}
 			int dataCount = 0;

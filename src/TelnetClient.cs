@@ -236,9 +236,9 @@ namespace RadioManager
                 IPport = Convert.ToString(IPportNum);
                 try
                 {
-                    // Only one worker thread is ever started, so a later call just updates the
-                    // address and port and re-enables connecting.
-                    if ((this.ClientSub == null))
+                    // A running worker is reused: a later call just updates the address and port
+                    // and re-enables connecting. A worker that has ended is started anew.
+                    if ((this.ClientSub == null || !this.ClientSub.IsAlive))
                     {
                         ClientSub = new Thread(this.TelnetClientTask);
                         ClientSub.IsBackground = true;
@@ -325,8 +325,8 @@ namespace RadioManager
             {
                 try
                 {
-                    // Addresses shorter than four characters end the thread at once, and it does
-                    // not restart.
+                    // Addresses shorter than four characters end the thread at once; the next
+                    // ConnectTelnet starts a new one.
                     if (IPaddress.Length < 4)
                         return;
                 }

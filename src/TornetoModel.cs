@@ -758,10 +758,6 @@ namespace RadioManager
                     {
                         pm.Add(this.PagingRx.OTAbaud);
                     }
-                    if (this.PagingRx.PagingProtocol != null)
-                    {
-                        pm.Add(this.PagingRx.PagingProtocol);
-                    }
                     if (this.PagingRx.Promiscuous != null)
                     {
                         pm.Add(this.PagingRx.Promiscuous);

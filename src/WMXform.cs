@@ -15,6 +15,14 @@ namespace RadioManager
         public WMXform()
         {
             InitializeComponent();
+            FormClosing += WMXform_FormClosing;
+        }
+
+        // Closing only hides the window, as the other tool windows do, so File > WMX can show it again.
+        private void WMXform_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            e.Cancel = true;
+            Hide();
         }
 
         [System.Diagnostics.DebuggerNonUserCode()]

@@ -146,8 +146,11 @@ namespace RadioManager.Tests
             return (T)(p != null ? p.GetValue(owner) : type.GetField(name, all).GetValue(owner));
         }
 
-        /// <summary>Closes the message box the program shows and returns its text, or null if none shows.</summary>
-        public static string CloseMessageBox(int ms = 5000)
+        /// <summary>
+        /// Closes the message box the program shows, or presses its button named answer, and returns
+        /// its text, or null if none shows.
+        /// </summary>
+        public static string CloseMessageBox(int ms = 5000, string answer = null)
         {
             string text = null;
             WaitFor(() =>
@@ -156,7 +159,11 @@ namespace RadioManager.Tests
                 if (box == null)
                     return false;
                 text = string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text).Where(t => t.Length > 0).Prepend(box.Text));
-                box.Close();
+                var button = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == answer);
+                if (button != null)
+                    button.PerformClick();
+                else
+                    box.Close();
                 return true;
             }, ms);
             return text;

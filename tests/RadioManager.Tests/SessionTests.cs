@@ -23,6 +23,15 @@ namespace RadioManager.Tests
         [Fact]
         public void ConnectAndDisconnect()
         {
+            // The pipe as at a start, with no TCP client yet; the first Connect is made with the IP box empty.
+            ProgramHost.Ui(() =>
+            {
+                ProgramHost.Manager.MyCommPipe.Shutdown();
+                ProgramHost.Manager.ComPortList.SelectedItem = "TCP Client";
+                ProgramHost.Member<System.Windows.Forms.TextBox>(ProgramHost.Manager, "TCPhostIP").Text = "";
+                ProgramHost.Manager.OnLineButton.PerformClick();
+            });
+            Assert.True(ProgramHost.WaitFor(() => Declarations.ComState == Declarations.csSTATE.IDLE && ProgramHost.Manager.OnLineButton.Text == "Connect"));
             ProgramHost.Connect(radio.Port);
             Assert.Equal("Disconnect", ProgramHost.Ui(() => ProgramHost.Manager.OnLineButton.Text));
             Assert.Equal("Radio: Operational, not command mode.", ProgramHost.Ui(() => ProgramHost.Manager.RadioStatus.Text));
@@ -57,6 +66,7 @@ namespace RadioManager.Tests
             radio.Set("ATHP", "2");
             radio.Set("ATFR", "151.2500");
             radio.Set("ATHP", "1");
+            radio.Set("ATL", "1");
             ProgramHost.Connect(radio.Port);
             ProgramHost.Discover();
             ProgramHost.Ui(() => ProgramHost.Manager.ReadButton.PerformClick());
@@ -65,6 +75,7 @@ namespace RadioManager.Tests
             Assert.Equal("Radio Read was successful.", ProgramHost.Ui(() => m.StatusTextTop.Text));
             Assert.Equal("4321", ProgramHost.Ui(() => m.MyIDBox.Text));
             Assert.Equal(55m, ProgramHost.Ui(() => m.PowerOutputSetting.Value));
+            Assert.Equal("LEDs disabled", ProgramHost.Ui(() => m.LEDcombo.Text));
             Assert.Equal("151.25", ProgramHost.Ui(() => m.FreqTree.Nodes[1].Nodes[0].Text));
             Assert.Equal("150.1", ProgramHost.Ui(() => m.FreqTree.Nodes[0].Nodes[1].Text));
             string[] sent = radio.CommandLog.ToArray();
@@ -78,26 +89,36 @@ namespace RadioManager.Tests
             Assert.True(ProgramHost.WaitForQueue(), "read did not finish: " + ProgramHost.SessionState());
         }
 
+        /// <summary>Sets the RF power and edits one frequency in the tree, as the user does.</summary>
+        private static void Edit(int power, int channel, int txOrRx, string frequency)
+        {
+            var m = ProgramHost.Manager;
+            ProgramHost.Ui(() =>
+            {
+                m.PowerOutputSetting.Value = power;
+                var node = m.FreqTree.Nodes[channel].Nodes[txOrRx];
+                node.Text = frequency;
+                typeof(Manager).GetMethod("FreqTree_AfterLabelEdit", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(m, new object[] { m.FreqTree, new System.Windows.Forms.NodeLabelEditEventArgs(node, frequency) });
+            });
+            Assert.True(ProgramHost.WaitFor(() => m.Update4.Checked && m.Update1.Checked && m.ClearUpdates.Enabled));
+        }
+
         [Fact]
         public void EditAndWriteSendsTheChangesAndANewReadShowsThem()
         {
             var m = ProgramHost.Manager;
+            radio.Set("ATL", "1");
             ProgramHost.Connect(radio.Port);
             ProgramHost.Discover();
             ReadAll();
-            ProgramHost.Ui(() =>
-            {
-                m.PowerOutputSetting.Value = 77;
-                var node = m.FreqTree.Nodes[2].Nodes[0];
-                node.Text = "151.5";
-                typeof(Manager).GetMethod("FreqTree_AfterLabelEdit", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(m, new object[] { m.FreqTree, new System.Windows.Forms.NodeLabelEditEventArgs(node, "151.5") });
-            });
-            Assert.True(ProgramHost.WaitFor(() => m.Update4.Checked && m.Update1.Checked && m.ClearUpdates.Enabled));
+            Edit(77, 2, 0, "151.5");
             ProgramHost.Ui(() => m.WriteButton.PerformClick());
             Assert.True(ProgramHost.WaitForQueue(), "write did not finish");
             Assert.Equal("Radio write was successful.", ProgramHost.Ui(() => m.StatusTextTop.Text));
             Assert.Equal("77", radio.Get("ATPO"));
+            // The LED mode in the same group goes back as it was read.
+            Assert.Equal("1", radio.Get("ATL"));
             Assert.Contains("ATFR 151.5000", radio.CommandLog);
             Assert.False(ProgramHost.Ui(() => m.Update4.Checked || m.Update1.Checked));
 
@@ -105,6 +126,22 @@ namespace RadioManager.Tests
             ReadAll();
             Assert.Equal(77m, ProgramHost.Ui(() => m.PowerOutputSetting.Value));
             Assert.Equal("151.5", ProgramHost.Ui(() => m.FreqTree.Nodes[2].Nodes[0].Text));
+
+            // A frequency out of band is asked about first: No writes the other groups only, Yes writes both.
+            Edit(60, 4, 1, "300.5");
+            m.BeginInvoke((Action)(() => m.WriteButton.PerformClick()));
+            Assert.NotNull(ProgramHost.CloseMessageBox(5000, "No"));
+            Assert.Null(ProgramHost.CloseMessageBox(1000));
+            Assert.True(ProgramHost.WaitForQueue(), "write did not finish");
+            Assert.Equal("Radio write was successful.", ProgramHost.Ui(() => m.StatusTextTop.Text));
+            Assert.Equal("60", radio.Get("ATPO"));
+            Assert.DoesNotContain("ATFT 300.5000", radio.CommandLog);
+            Edit(61, 4, 1, "300.5");
+            m.BeginInvoke((Action)(() => m.WriteButton.PerformClick()));
+            Assert.NotNull(ProgramHost.CloseMessageBox(5000, "Yes"));
+            Assert.True(ProgramHost.WaitForQueue(), "write did not finish");
+            Assert.Equal("61", radio.Get("ATPO"));
+            Assert.Contains("ATFT 300.5000", radio.CommandLog);
         }
 
         [Fact]

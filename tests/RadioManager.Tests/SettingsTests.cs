@@ -138,6 +138,7 @@ namespace RadioManager.Tests
                 {
                     ProgramHost.Ui(() => m.ModelNumBox.SelectedItem = "RV-M8T");
                     ConnectAndRead(radio.Port);
+                    Assert.Equal("Radio Read was successful.", ProgramHost.Ui(() => m.StatusTextTop.Text));
                     // RV-M8T has no GPS or personal-locator settings (those tabs may still hold an earlier model's values), and the Interaction tab holds tools, not settings.
                     read = ProgramHost.Ui(() => Snapshot(m, "GX Settings", "Personal Locator", "Interaction"));
                     Assert.Contains("PowerOutputSetting=50", read);

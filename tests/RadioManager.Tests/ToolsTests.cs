@@ -656,7 +656,7 @@ namespace RadioManager.Tests
         [Fact]
         public void ServerModeListensOnLoopbackAndHoldsARadioSession()
         {
-            int port = FreePort();
+            int first = FreePort(), port = FreePort();
             string[] choices = null;
             try
             {
@@ -669,6 +669,15 @@ namespace RadioManager.Tests
                 ProgramHost.Ui(() =>
                 {
                     ProgramHost.Member<ComboBox>(M, "TCPServerIP").SelectedItem = "127.0.0.1";
+                    ProgramHost.Member<NumericUpDown>(M, "TCPportNumBox").Value = first;
+                    M.OnLineButton.PerformClick();
+                });
+                // Stopped and started again on another port, it listens on the new one.
+                Assert.True(ProgramHost.WaitFor(() => M.OnLineButton.Text == "Stop Server", 5000));
+                ProgramHost.Ui(() => M.OnLineButton.PerformClick());
+                Assert.True(ProgramHost.WaitFor(() => M.OnLineButton.Text != "Stop Server", 5000));
+                ProgramHost.Ui(() =>
+                {
                     ProgramHost.Member<NumericUpDown>(M, "TCPportNumBox").Value = port;
                     M.OnLineButton.PerformClick();
                 });
@@ -687,6 +696,7 @@ namespace RadioManager.Tests
                     ProgramHost.Ui(() => M.DiscoverButton.PerformClick());
                     Assert.True(ProgramHost.WaitFor(() => Declarations.ComState == Declarations.csSTATE.READY4COMMAND && M.VersionBox.Text == "D45", 15000));
                     Assert.Equal("100123", ProgramHost.Ui(() => M.SerialBox.Text));
+                    Assert.True(ProgramHost.Ui(() => M.VersionBox.Visible));
                     ProgramHost.Ui(() => M.DiscoverButton.PerformClick());
                     Assert.True(ProgramHost.WaitFor(() => Declarations.ComState == Declarations.csSTATE.IDLE, 10000));
                     lock (radio.Lines)

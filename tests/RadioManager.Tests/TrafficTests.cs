@@ -362,6 +362,12 @@ namespace RadioManager.Tests
                     far.Send(new byte[] { (byte)'W', (byte)'X', 13, 10, 0x01, (byte)'!' });
                     Assert.True(ProgramHost.WaitFor(() => Manager.myWMXform.WMXText.Text.EndsWith("WX\r\n<01>!")));
                 }
+                // Once closed, the window opens again from the menu.
+                ProgramHost.Ui(() => Manager.myWMXform.Close());
+                Assert.True(ProgramHost.WaitFor(() => !Manager.myWMXform.Visible));
+                M.BeginInvoke((Action)(() => M.WMXMenuItem.PerformClick()));
+                bool shown = ProgramHost.WaitFor(() => !Manager.myWMXform.IsDisposed && Manager.myWMXform.Visible, 5000);
+                Assert.True(shown, shown ? null : ProgramHost.CloseMessageBox());
             }
             finally
             {
