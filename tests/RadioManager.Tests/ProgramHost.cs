@@ -41,22 +41,7 @@ namespace RadioManager.Tests
             Directory.CreateDirectory(Home);
             Environment.SetEnvironmentVariable("USERPROFILE", Home);
             Environment.CurrentDirectory = Home;
-            var ready = new ManualResetEvent(false);
-            var ui = new Thread(() =>
-            {
-                Application.Idle += (s, e) =>
-                {
-                    if (manager == null && MyProject.Forms.m_Manager != null && MyProject.Forms.m_Manager.IsHandleCreated)
-                    {
-                        manager = MyProject.Forms.m_Manager;
-                        ready.Set();
-                    }
-                };
-                new MyApplication().Run(new string[0]);
-            });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.IsBackground = true;
-            ui.Start();
+            var ui = RunProgram(out manager);
             // At the end of the run the window is closed as a user closes it, so the program ends itself.
             AppDomain.CurrentDomain.ProcessExit += (s, e) =>
             {
@@ -65,8 +50,35 @@ namespace RadioManager.Tests
                     manager.BeginInvoke(new Action(manager.Close));
                 ui.Join(20000);
             };
+        }
+
+        /// <summary>
+        /// Runs MyApplication on its own STA UI thread, as Main does, and returns that thread once
+        /// the Manager window is open.
+        /// </summary>
+        internal static Thread RunProgram(out Manager opened)
+        {
+            Manager found = null;
+            var ready = new ManualResetEvent(false);
+            var ui = new Thread(() =>
+            {
+                Application.Idle += (s, e) =>
+                {
+                    if (found == null && MyProject.Forms.m_Manager != null && MyProject.Forms.m_Manager.IsHandleCreated)
+                    {
+                        found = MyProject.Forms.m_Manager;
+                        ready.Set();
+                    }
+                };
+                new MyApplication().Run(new string[0]);
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
+            ui.Start();
             if (!ready.WaitOne(60000))
                 throw new TimeoutException("The Manager window did not open.");
+            opened = found;
+            return ui;
         }
 
         public static T Ui<T>(Func<T> f) => (T)Manager.Invoke(f);

@@ -496,24 +496,7 @@ namespace RadioManager.Tests
                 // domain's loader; a new domain needs it pointed at the same assembly.
                 AppDomain.CurrentDomain.AssemblyResolve += (o, e) =>
                     e.Name.StartsWith("System.Resources.Extensions,") ? Assembly.Load("System.Resources.Extensions") : null;
-                var ready = new ManualResetEvent(false);
-                ui = new Thread(() =>
-                {
-                    Application.Idle += (s, e) =>
-                    {
-                        if (manager == null && MyProject.Forms.m_Manager != null && MyProject.Forms.m_Manager.IsHandleCreated)
-                        {
-                            manager = MyProject.Forms.m_Manager;
-                            ready.Set();
-                        }
-                    };
-                    new MyApplication().Run(new string[0]);
-                });
-                ui.SetApartmentState(ApartmentState.STA);
-                ui.IsBackground = true;
-                ui.Start();
-                if (!ready.WaitOne(60000))
-                    throw new TimeoutException("The Manager window did not open.");
+                ui = ProgramHost.RunProgram(out manager);
             }
 
             /// <summary>Runs f on this copy's UI thread (f must capture nothing: it crosses domains).</summary>
