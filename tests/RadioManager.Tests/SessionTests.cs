@@ -132,6 +132,8 @@ namespace RadioManager.Tests
             m.BeginInvoke((Action)(() => m.WriteButton.PerformClick()));
             Assert.NotNull(ProgramHost.CloseMessageBox(5000, "No"));
             Assert.Null(ProgramHost.CloseMessageBox(1000));
+            // The click goes on once the question's loop has ended: it has when the RF power group is queued.
+            Assert.True(ProgramHost.WaitFor(() => !m.Update4.Checked));
             Assert.True(ProgramHost.WaitForQueue(), "write did not finish");
             Assert.Equal("Radio write was successful.", ProgramHost.Ui(() => m.StatusTextTop.Text));
             Assert.Equal("60", radio.Get("ATPO"));
@@ -139,6 +141,7 @@ namespace RadioManager.Tests
             Edit(61, 4, 1, "300.5");
             m.BeginInvoke((Action)(() => m.WriteButton.PerformClick()));
             Assert.NotNull(ProgramHost.CloseMessageBox(5000, "Yes"));
+            Assert.True(ProgramHost.WaitFor(() => !m.Update4.Checked));
             Assert.True(ProgramHost.WaitForQueue(), "write did not finish");
             Assert.Equal("61", radio.Get("ATPO"));
             Assert.Contains("ATFT 300.5000", radio.CommandLog);
