@@ -73,7 +73,7 @@ namespace RadioManager.Tests
             // Change File, same name, Yes: the file is taken.
             M.BeginInvoke((Action)(() => Fw.Button2.PerformClick()));
             Assert.True(SettingsTests.AnswerFileDialog(M, path), "no file dialog");
-            AnswerMessageBox("Yes");
+            Assert.NotNull(ToolsTests.AnswerMessageBox("Yes"));
             Assert.True(ProgramHost.WaitFor(() => Fw.FileNameBox.Text == path && Fw.ByteCount == 1000));
         }
 
@@ -108,18 +108,6 @@ namespace RadioManager.Tests
             Assert.True(SettingsTests.AnswerFileDialog(M, file), "no file dialog");
             afterPick?.Invoke();
             Assert.True(ProgramHost.WaitFor(() => Fw.Visible && Declarations.ComState == Declarations.csSTATE.FIRMWARE_UPDATE));
-        }
-
-        private static void AnswerMessageBox(string button)
-        {
-            Assert.True(ProgramHost.WaitFor(() =>
-            {
-                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
-                if (box == null)
-                    return false;
-                box.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
-                return true;
-            }), "no message box");
         }
 
         public void Dispose()

@@ -158,11 +158,8 @@ namespace RadioManager.Tests
             return (T)(p != null ? p.GetValue(owner) : type.GetField(name, all).GetValue(owner));
         }
 
-        /// <summary>
-        /// Closes the message box the program shows, or presses its button named answer, and returns
-        /// its text, or null if none shows.
-        /// </summary>
-        public static string CloseMessageBox(int ms = 5000, string answer = null)
+        /// <summary>Closes the message box the program shows and returns its text, or null if none shows.</summary>
+        public static string CloseMessageBox(int ms = 5000)
         {
             string text = null;
             WaitFor(() =>
@@ -171,11 +168,7 @@ namespace RadioManager.Tests
                 if (box == null)
                     return false;
                 text = string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text).Where(t => t.Length > 0).Prepend(box.Text));
-                var button = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == answer);
-                if (button != null)
-                    button.PerformClick();
-                else
-                    box.Close();
+                box.Close();
                 return true;
             }, ms);
             return text;

@@ -130,7 +130,7 @@ namespace RadioManager.Tests
             // A frequency out of band is asked about first: No writes the other groups only, Yes writes both.
             Edit(60, 4, 1, "300.5");
             m.BeginInvoke((Action)(() => m.WriteButton.PerformClick()));
-            Assert.NotNull(ProgramHost.CloseMessageBox(5000, "No"));
+            Assert.NotNull(ToolsTests.AnswerMessageBox("No"));
             Assert.Null(ProgramHost.CloseMessageBox(1000));
             // The click goes on once the question's loop has ended: it has when the RF power group is queued.
             Assert.True(ProgramHost.WaitFor(() => !m.Update4.Checked));
@@ -140,7 +140,7 @@ namespace RadioManager.Tests
             Assert.DoesNotContain("ATFT 300.5000", radio.CommandLog);
             Edit(61, 4, 1, "300.5");
             m.BeginInvoke((Action)(() => m.WriteButton.PerformClick()));
-            Assert.NotNull(ProgramHost.CloseMessageBox(5000, "Yes"));
+            Assert.NotNull(ToolsTests.AnswerMessageBox("Yes"));
             Assert.True(ProgramHost.WaitFor(() => !m.Update4.Checked));
             Assert.True(ProgramHost.WaitForQueue(), "write did not finish");
             Assert.Equal("61", radio.Get("ATPO"));
