@@ -62,6 +62,8 @@ namespace RadioManager
             try
             {
                 Value = inf.Value;
+                int v = Value;
+                ChangeValue(ref v);
             }
             catch(Exception ex)
             {
