@@ -231,6 +231,7 @@ namespace RadioManager
 							}
 							else
 							{
+								b = true;
 								StatusText = "Connected to server." + HostIP + ":" + Conversions.ToString(HostPort);
 							}
 
@@ -240,7 +241,7 @@ namespace RadioManager
 					case CommunicationMethod.TCPserver:
 						{
 							// Start Server Listening To Any Connection
-							StartTheServer();
+							b = StartTheServer();
 							StatusText = "Server listening on" + HostIP + ":" + Conversions.ToString(HostPort);
 							break;
 						}
@@ -250,8 +251,8 @@ namespace RadioManager
 			{
 			}
 
-			// result is never set, so this always returns false even after a good connect; callers
-			// must use Connected() or StatusText to learn the outcome.
+			// Returns true when the chosen link was opened or started; StatusText describes the outcome.
+			result = b;
 			return result;
 		}
 		public object Shutdown()
@@ -528,10 +529,8 @@ namespace RadioManager
 							}
 							else
 							{
-								// Conversions.ToString turns the byte into its decimal text, so a
-								// byte of 13 is sent as the two characters "1" and "3", not as one
-								// raw byte.
-								RS232Port.Write(Conversions.ToString(b));
+								// The byte is sent as one raw byte.
+								RS232Port.Write(new byte[] { b }, 0, 1);
 								result = true;
 							}
 
@@ -540,9 +539,9 @@ namespace RadioManager
 
 					case CommunicationMethod.TCPclient:
 						{
-							var lv = Conversions.ToString(b);
-							MyTelnetClient.Write(ref lv);
-							b = Conversions.ToByte(lv);
+							var lv = new byte[] { b };
+							MyTelnetClient.WriteBytes(ref lv);
+							b = lv[0];
 							result = true;
 							return result;
 						}
@@ -829,11 +828,9 @@ namespace RadioManager
 				// This replaces the Encoding.Default set a few lines above, so text goes out as
 				// code page 1252 whatever the machine's locale.
 				SerPort.Encoding = Encoding.GetEncoding(1252);
-				// SetDTR and SetRTS act on RS232Port, not on the new SerPort, and only while
-				// RS232Port is open; the old port was just closed, so these two calls do nothing
-				// here and the new port opens with its default DTR and RTS.
-				SetDTR(true);
-				SetRTS(true);
+				// DTR and RTS are raised on the new port so it opens with both lines high.
+				SerPort.DtrEnable = true;
+				SerPort.RtsEnable = true;
 				SerPort.Open();
 				result = true;
 			}
