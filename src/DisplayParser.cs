@@ -493,6 +493,7 @@ namespace RadioManager
 					}
 					DisplayAUXpacket(ref packetBuffer, packetIndex);
 					ParseState = AUX_P_STATES.LOOK_START;
+					inPacket = false;
 					packetIndex = 0;
 					packetBuffer[0] = 0;
 					MessageCount.Text = packetCount.ToString();
