@@ -221,7 +221,8 @@ namespace RadioManager
         }
 
         /// <summary>
-        /// Only the first character of S counts, so "Yes" and "On" store "1" and "No" stores "0".
+        /// Only the first character of S counts, except that "Of..." reads as off, so "Yes" and "On"
+        /// store "1" and "No" and "Off" store "0".
         /// An empty S leaves Value unchanged.
         /// </summary>
         internal void SetBinaryOneValue(ref string S)
@@ -231,6 +232,10 @@ namespace RadioManager
                 return;
             }
             sortstr = S[0].ToString();
+            if ((sortstr == "O" || sortstr == "o") && S.Length > 1 && (S[1] == 'f' || S[1] == 'F'))
+            {
+                sortstr = "0";
+            }
 
             try
             {
