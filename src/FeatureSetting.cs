@@ -145,7 +145,8 @@ namespace RadioManager
         }
 
         /// <summary>
-        /// Only the first character counts: "1", "T", "Y" or "O" in either case reads as true, so
+        /// The first character counts, except that "Of" at the start reads as false: "1", "T", "Y"
+        /// or "O" in either case reads as true, so
         /// "Yes", "On" and "10" are true and "0", "No" and "Off" are false. An empty Value reads as
         /// false.
         /// </summary>
@@ -155,6 +156,7 @@ namespace RadioManager
             bool functionReturnValue = false;
             if (Value.Count() == 0) { return false; }
             sortstr = this.Value[0].ToString();
+            if ((sortstr == "O" || sortstr == "o") && Value.Length > 1 && (Value[1] == 'f' || Value[1] == 'F')) { return false; }
 
             try
             {
