@@ -275,6 +275,15 @@ namespace RadioManager
             }
             catch (Exception ex)
             {
+                // With the window already closed there is nothing to show the error on, and the
+                // worker must not die of that either.
+                try
+                {
+                    Invoke(new System.Action(() => MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error)));
+                }
+                catch (Exception)
+                {
+                }
             }
             finally
             {
