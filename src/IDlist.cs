@@ -254,7 +254,7 @@ namespace RadioManager
             }
             // Text that fails to parse is treated as 0 and falls below this limit, so empty or bad
             // input keeps the previous interval; for example "2.5" gives 2500 ms.
-            if (fValue > 0.1)
+            if (fValue > 0.1 && (double)fValue * 1000 <= int.MaxValue)
             {
                 IntervalSize = fValue;
                 Timer1.Interval = checked((int)Math.Round((double)(IntervalSize * 1000)));
