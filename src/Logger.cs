@@ -200,7 +200,7 @@ namespace RadioManager
             {
                 OpenLogStream(fnametxtbox);
                 Timer1.Enabled = true;
-                if (CB_InsertTimestamp.Checked)
+                if (CB_InsertTimestamp.Checked && objStreamWriter != null)
                 {
                     objStreamWriter.Write("\r\n}}STARTLOGGING{{\r\n");
                     TimeStampInLog();
@@ -217,7 +217,10 @@ namespace RadioManager
             }
             else // Not Binary Logging
             {
-                objStreamWriter.Close();
+                if (objStreamWriter != null)
+                {
+                    objStreamWriter.Close();
+                }
                 objStreamWriter = null;
                 Timer1.Enabled = false;
             }
@@ -312,7 +315,10 @@ namespace RadioManager
             // if file is not found, it still allows it to be new one
             ofd.CheckFileExists = false;
             // open the dialog
-            ofd.ShowDialog();
+            if (ofd.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
             if (ofd.CheckFileExists & ofd.CheckPathExists)
             {
                 MyLogSettings.FileName = ofd.FileName;  // full path
