@@ -230,7 +230,8 @@ namespace RadioManager
                         ipv = Conversions.ToInteger(val);
                     }
                     // The combo box is positioned by description text rather than by index.
-                    Subs.PositionCombo(OB_OTABaudList, Declarations.CurrentRadio.OTAbaud.Descr);
+                    if (!(Declarations.CurrentRadio.OTAbaud == null))
+                        Subs.PositionCombo(OB_OTABaudList, Declarations.CurrentRadio.OTAbaud.Descr);
                 }
             }
             else if (Operators.CompareString(_v1, "ATBC", false) == 0)
