@@ -357,7 +357,7 @@ namespace RadioManager
                 tmpLabel24.Visible = false;
 
             GroupNum = tmpUpd;
-            if (Rad.Repeater != null)
+            if (Rad.Repeater != null && Rad.Repeater.TableEntries != null)
             {
                 // The global repeater count is reset to 0 for models without a repeater, so an
                 // entry count from a previously loaded model does not remain.
@@ -696,7 +696,8 @@ namespace RadioManager
 
             GB_FreqGroup.Enabled = true;
             GB_OTAgroup.Enabled = true;
-            GB_SerialPortGroup.Enabled = true;
+            if (Rad.ComPorts == null || Rad.ComPorts.Count > 0)
+                GB_SerialPortGroup.Enabled = true;
             // The band is shown only when both edges are positive. A zero or missing edge hides
             // the label, and FreqRangeText is left unchanged.
             if (Declarations.CurrentRadio.LowerBandFreq.IntValue > 0 && Declarations.CurrentRadio.UpperBandFreq.IntValue > 0)
