@@ -12,6 +12,11 @@ namespace RadioManager
             try
             {
                 // Restrict entry to only Hex characters.
+                if (e.KeyCode == Keys.Back || e.KeyCode == Keys.Delete || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Up || e.KeyCode == Keys.Down)
+                {
+                    e.SuppressKeyPress = false;
+                    return;
+                }
                 char KeyAscii = Convert.ToChar((int)e.KeyCode);
                 if (!"abcdefABCDEF0123456789".Contains(KeyAscii.ToString()))
                 {
