@@ -308,7 +308,7 @@ namespace RadioManager
                 COMBaudBox.Text = baudText;
                 MyCommPipe.COMstop = Conversions.ToInteger(StopUD.Value);
                 MyCommPipe.COMport = Conversions.ToString(ComPortList.SelectedItem);
-                MyCommPipe.COMparity = ParityCombo.SelectedText;
+                MyCommPipe.COMparity = Conversions.ToString(ParityCombo.SelectedItem);
                 if (wasConnected) this.ConnectComms(true);
             }
 
