@@ -88,7 +88,6 @@ namespace RadioManager
                             tree.ContextMenuStrip.Visible = true;
                             tree.ContextMenuStrip.Enabled = true;
                             tree.ContextMenuStrip.Show();
-                            tree.ContextMenuStrip.Items.Add("123");
                         }
                     }
                 }
@@ -284,7 +283,7 @@ namespace RadioManager
             }
             catch (Exception ex)
             {
-                // do nothing
+                Microsoft.VisualBasic.Interaction.MsgBox("Error saving setup: " + ex.Message);
             }
         }
 
@@ -380,10 +379,10 @@ namespace RadioManager
         {
             double highFreq = 0d;
             double lowFreq = 9999999999.0d;
+            if (Declarations.CurrentRadio == null) return true;
             if (Declarations.CurrentRadio.BANDRange == null) return true;
             if (Declarations.CurrentRadio.LowerBandFreq == null) return true;
             if (Declarations.CurrentRadio.UpperBandFreq == null) return true;
-            if (Declarations.CurrentRadio == null) return true;
             var lowerRadioFreq = Conversions.ToDouble(Declarations.CurrentRadio.LowerBandFreq.Value);
             var upperRadioFreq = Conversions.ToDouble(Declarations.CurrentRadio.UpperBandFreq.Value);
             checked
