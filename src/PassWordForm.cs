@@ -57,6 +57,7 @@ namespace RadioManager
             // 
             PasswordText.Location = new Point(12, 12);
             PasswordText.Name = "PasswordText";
+            PasswordText.UseSystemPasswordChar = true;
             PasswordText.Size = new Size(143, 20);
             PasswordText.TabIndex = 0;
             // 
