@@ -343,7 +343,7 @@ public static void SetCheckFeature(ref CheckBox cb, ref Feature ft, ref bool inv
         }
         else
         {
-            cb.Checked = IsTrueOrOne(ref ft.Value);
+            cb.Checked = IsTrueOrOne(ref ft.Value) != inverted;
             cb.Visible = true;
             cb.Enabled = true;
         }
@@ -1117,7 +1117,7 @@ public static void PutInCommandQueue(string Comd, string Parm = "")
 }
 
 /// <summary>
-/// Slots 1 through 199 are reset here; index 0 is never used.
+/// Slots 1 through 200 are reset here; index 0 is never used.
 /// </summary>
 public static void FlushQueue()
 {
@@ -1125,7 +1125,7 @@ public static void FlushQueue()
 
     int c = new int();
 
-    for (c = 1; c < 200; c++)
+    for (c = 1; c <= 200; c++)
     {
         Declarations.CommandQueue[c].EntryInQueue = false;
         Declarations.CommandQueue[c].CommandToSend = "";
@@ -1526,6 +1526,8 @@ public static void ParseFrequencies()
                     if (MenuCounter > 0 & MenuCounter < MyStrlen - 3 & MyStrlen > 6)
                     {
                         FreqString = Microsoft.VisualBasic.Strings.Right(Declarations.Lines[l], MyStrlen - MenuCounter - 2);
+                        if (Strings.InStr(FreqString, "RX=", CompareMethod.Binary) > 0)
+                            FreqString = Strings.Trim(Strings.Left(FreqString, Strings.InStr(FreqString, "RX=", CompareMethod.Binary) - 1));
                         if (Strings.InStr(FreqString, ".", CompareMethod.Binary) > 0) //decimal point so assume its MHZ
                         {
                             fr.TXfreq = StringToDouble(ref FreqString);
@@ -1800,7 +1802,7 @@ public static int HexToDec(ref string HexValue)
 }
 /// <summary>
 /// This builds hex one low byte at a time. For example, 65 gives byte 65, Hex "41", and then ival
-/// rounds to 0, so the result is "41". Zero returns "0" directly because the loop would otherwise
+/// becomes 0, so the result is "41". Zero returns "0" directly because the loop would otherwise
 /// produce "".
 /// </summary>
 public static string IntToHex(int ival)
@@ -1816,9 +1818,9 @@ public static string IntToHex(int ival)
         while (ival != 0)
         {
             int temp1 = ival % 256;
-            sbyte temp2 = Convert.ToSByte(temp1);
-            ival = Convert.ToInt32(Math.Round((double)ival / 256d));
-            IntToHex = Conversion.Hex(temp2) + IntToHex;
+            byte temp2 = Convert.ToByte(temp1);
+            ival = ival / 256;
+            IntToHex = (ival != 0 ? Conversion.Hex(temp2).PadLeft(2, '0') : Conversion.Hex(temp2)) + IntToHex;
         }
     }
     catch(Exception exc)
