@@ -85,6 +85,7 @@ namespace RadioManager
                 int functionReturnValue = 0;
                 try
                 {
+                    lock (this.InQ.SyncRoot)
                     if (this.InQ.Count > 0)
                     {
                         b = (byte[])this.InQ.Dequeue();
@@ -115,6 +116,7 @@ namespace RadioManager
                 try
                 {
                     byte[] b;
+                    lock (this.InQ.SyncRoot)
                     if (this.InQ.Count > 0)
                     {
                         b = (byte[])this.InQ.Dequeue();
@@ -384,7 +386,7 @@ namespace RadioManager
 
                             // Each attempt builds a fresh TcpClient, because a closed TcpClient
                             // cannot be reconnected.
-                            if ((OKtoConnect == true & OKtoRun == true & ClientSocket.Client != null))
+                            if ((OKtoConnect == true & OKtoRun == true & (ClientSocket.Client == null || ClientSocket.Connected == false)))
                             {
 
                                 ConnectionErrorText = "";
@@ -435,6 +437,8 @@ namespace RadioManager
 
                         // Each pass sends at most one queued message and reads at most one chunk,
                         // then sleeps 40 ms. Ten queued messages take about 400 ms to go out.
+                        try
+                        {
                         while (ClientSocket.Connected & OKtoRun & OKtoConnect)
                         {
                             ClientStream = ClientSocket.GetStream();
@@ -502,12 +506,15 @@ namespace RadioManager
                                     // sees only what arrived. For k = 5 the copy keeps bytes 0
                                     // through 4.
                                     ms = (byte[])Utils.CopyArray((System.Array)ms, new byte[k - 1 + 1]);
-                                    InQ.Enqueue(ms);
+                                    lock (InQ.SyncRoot)
+                                    {
+                                        InQ.Enqueue(ms);
 
-                                    // Keeps at most the 20 newest chunks. When the caller reads
-                                    // slowly, the oldest data is dropped without notice.
-                                    while (InQ.Count > 20)
-                                        InQ.Dequeue();
+                                        // Keeps at most the 20 newest chunks. When the caller reads
+                                        // slowly, the oldest data is dropped without notice.
+                                        while (InQ.Count > 20)
+                                            InQ.Dequeue();
+                                    }
                                 }
                             }
 
@@ -520,6 +527,24 @@ namespace RadioManager
                                 ClientSocket.Close();
                             }
                             Thread.Sleep(40);
+                        }
+                        }
+                        catch (Exception exc)
+                        {
+                            ProjectData.SetProjectError(exc);
+                            Exception ex5 = exc;
+                            try
+                            {
+                                // Closing the socket lets the outer loop build a new connection.
+                                ClientSocket.Close();
+                                Thread.Sleep(100);
+                            }
+                            catch (Exception exc2)
+                            {
+                                ProjectData.SetProjectError(exc2);
+                                ProjectData.ClearProjectError();
+                            }
+                            ProjectData.ClearProjectError();
                         }
                     }//while
                 }
