@@ -89,24 +89,27 @@ namespace RadioManager
             int result = 0;
             try
             {
-                if (InQ.Count > 0)
+                lock (InQ.SyncRoot)
                 {
-                    b = (byte[])InQ.Dequeue();
-                    result = b.Count();
-                }
-
-                while (InQ.Count > 0)
-                {
-                    var d = (byte[])InQ.Dequeue();
-                    int offset = b.Count();
-                    if (b.Count() > 0 & d.Count() > 0)
+                    if (InQ.Count > 0)
                     {
-                        // CopyArray keeps the existing bytes and grows the array. For example, a
-                        // 3-byte b followed by a 2-byte d gives 5 bytes, with d copied in at
-                        // offset 3.
-                        b = (byte[])Utils.CopyArray(b, new byte[b.Count() + d.Count()]);
-                        d.CopyTo(b, offset);
+                        b = (byte[])InQ.Dequeue();
                         result = b.Count();
+                    }
+
+                    while (InQ.Count > 0)
+                    {
+                        var d = (byte[])InQ.Dequeue();
+                        int offset = b.Count();
+                        if (b.Count() > 0 & d.Count() > 0)
+                        {
+                            // CopyArray keeps the existing bytes and grows the array. For example, a
+                            // 3-byte b followed by a 2-byte d gives 5 bytes, with d copied in at
+                            // offset 3.
+                            b = (byte[])Utils.CopyArray(b, new byte[b.Count() + d.Count()]);
+                            d.CopyTo(b, offset);
+                            result = b.Count();
+                        }
                     }
                 }
             }
@@ -471,6 +474,7 @@ namespace RadioManager
                                 {
                                     // A new listener is created on every cycle because a listener
                                     // whose socket was closed cannot be restarted.
+                                    ServerSocket.Stop();
                                     ServerSocket = new TcpListener(MyServerIP, (int)Conversions.ToInteger(MyServerPort));
                                 }
 
@@ -600,12 +604,18 @@ namespace RadioManager
                                         // - 1) + 1 equals count. For example, 5 bytes read gives a
                                         // 5-byte chunk.
                                         tmpBA = (byte[])Utils.CopyArray(tmpBA, new byte[(count - 1) + 1]);
-                                        InQ.Enqueue(tmpBA);
+                                        lock (InQ.SyncRoot)
+                                        {
+                                            InQ.Enqueue(tmpBA);
+                                        }
                                     }
                                     // Caps the incoming queue at 20 chunks. When the application
                                     // stops polling, the oldest data is dropped.
-                                    while (InQ.Count > 20)
-                                        InQ.Dequeue();
+                                    lock (InQ.SyncRoot)
+                                    {
+                                        while (InQ.Count > 20)
+                                            InQ.Dequeue();
+                                    }
                                 }
                             }
                             else
