@@ -32,8 +32,10 @@ namespace RadioManager
         {
             try
             {
-                // Closing only hides the form, so the same instance and its counters stay alive
+                // A user close only hides the form, so the same instance and its counters stay alive
                 // and can be shown again.
+                if (e.CloseReason != CloseReason.UserClosing)
+                    return;
                 e.Cancel = true;
                 this.Hide();
             }
