@@ -39,7 +39,7 @@ namespace RadioManager
 
 	/// <summary>
 	/// Same as SaveObjectToXML but the serializer uses the caller's type t, so obj must be of t or
-	/// a type t's serializer accepts.
+	/// a type t's serializer accepts, and serialization failures are rethrown after closing the writer.
 	/// </summary>
 	public void SaveToXML(string fname, ref object obj, ref Type t)
 	{
@@ -53,6 +53,7 @@ namespace RadioManager
 	Exception ex2 = ex;
 	streamWriter.Close();
 	ProjectData.ClearProjectError();
+	throw;
 	}
 	}
 
