@@ -272,6 +272,7 @@ namespace RadioManager
 	internal void NewCharIn(ref byte ch)
 	{
 	try {
+	lock (BytesIn)
 	if (BytesIn.Count < 200000) {
 	BytesIn.Add(ch);
 	TotalBytesIn = checked(TotalBytesIn + 1);
@@ -286,6 +287,7 @@ namespace RadioManager
 	internal bool GetCharIn(ref char c)
 	{
 	try {
+	lock (BytesIn)
 	if (BytesIn.Count > 0) {
 	c = Strings.Chr(BytesIn[0]);
 	BytesIn.RemoveAt(0);
@@ -309,6 +311,7 @@ namespace RadioManager
 	internal byte GetByteIn()
 	{
 	try {
+	lock (BytesIn)
 	if (BytesIn.Count > 0) {
 	byte b = BytesIn[0];
 	BytesIn.RemoveAt(0);
@@ -320,6 +323,7 @@ namespace RadioManager
 	TimeSpan timeSpan = now2.Subtract(now);
 	if (!(timeSpan.TotalMilliseconds < 1500.0 & !CancelTransfer))
 	break;
+	lock (BytesIn)
 	if (BytesIn.Count > 0) {
 	byte b = BytesIn[0];
 	BytesIn.RemoveAt(0);
@@ -380,6 +384,7 @@ namespace RadioManager
 	internal void DiscardInBuffer()
 	{
 	try {
+	lock (BytesIn)
 	BytesIn.Clear();
 	} catch (Exception ex) {
 	ProjectData.SetProjectError(ex);
@@ -433,6 +438,7 @@ namespace RadioManager
 	bool flag = false;
 	DateTime now = DateAndTime.Now;
 	while (!(flag | DateAndTime.Now.Subtract(now).TotalSeconds > 2.0)) {
+	lock (BytesIn)
 	while (BytesIn.Count > 0) {
 	text = Conversions.ToString(text) + Conversions.ToString(Strings.Chr(BytesIn[0]));
 	BytesIn.RemoveAt(0);
@@ -485,7 +491,7 @@ namespace RadioManager
 	xbuff[checked(i + 1)] = GetByteIn();
 	}
 	// The block is accepted only when the number matches its complement and the expected sequence,
-	// and the check bytes verify. A repeated block is answered with NAK, not ACK.
+	// and the check bytes verify. A repeat of the previous block is acknowledged again but not stored.
 	if (xbuff[1] == (byte)(~xbuff[2]) && xbuff[1] == num && check(useCRC, xbuff, 3, bufsz)) {
 	memoryStream.Write(xbuff, 3, bufsz);
 	writeByte(ACK);
@@ -496,7 +502,9 @@ namespace RadioManager
 	// Sequence wraps 255 to 0 to match the one-byte block number.
 	if (num >= 256)
 	num = 0;
-	} else
+	} else if (xbuff[1] == (byte)(~xbuff[2]) && xbuff[1] == unchecked((byte)(num - 1)) && check(useCRC, xbuff, 3, bufsz))
+	writeByte(ACK);
+	else
 	writeByte(NAK);
 	} else if (num4 == EOT) {
 	DiscardInBuffer();
@@ -512,7 +520,7 @@ namespace RadioManager
 	} else {
 	num2 = checked(num2 + 1);
 	DiscardInBuffer();
-	writeByte(NAK);
+	writeByte((useCRC && memoryStream.Length == 0) ? C_pad : NAK);
 	}
 	}
 	writeByte(CAN);
