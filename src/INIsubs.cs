@@ -402,7 +402,7 @@ namespace RadioManager
                 object obj = (object)rd;
                 Type objType = rd.GetType();
                 // The runtime type of rd is passed, so a derived instance is saved with its own
-                // type; an error while saving is swallowed, and no error reaches the caller.
+                // type; an error while saving is shown to the user.
                 XMLhandler.SaveToXML(Fname, ref obj, ref objType);
                 rd = (TornetoModel)obj;
             }
@@ -410,6 +410,7 @@ namespace RadioManager
             {
                 ProjectData.SetProjectError(ex);
                 Exception e = ex;
+                Interaction.MsgBox("Error saving setup: " + ex.Message);
                 ProjectData.ClearProjectError();
             }
 
