@@ -1544,10 +1544,12 @@ namespace RadioManager
 		}
 
 		/// <summary>
-		/// Closing only hides the window, so counters and settings survive until it is shown again.
+		/// A user close only hides the window, so counters and settings survive until it is shown again.
 		/// </summary>
 		private void BERT_FormClosing(object sender, FormClosingEventArgs e)
 		{
+			if (e.CloseReason != CloseReason.UserClosing)
+				return;
 			e.Cancel = true;
 			Hide();
 		}

@@ -302,8 +302,10 @@ namespace RadioManager
 		{
 			try
 			{
-				// Closing only hides the window, so the same instance and its parser state,
+				// A user close only hides the window, so the same instance and its parser state,
 				// counters and pause flag survive until it is shown again.
+				if (e.CloseReason != CloseReason.UserClosing)
+					return;
 				e.Cancel = true;
 				Hide();
 			}

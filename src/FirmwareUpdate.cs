@@ -29,13 +29,15 @@ namespace RadioManager
 		}
 
 		/// <summary>
-		/// Closing never destroys the form: it is hidden, the bootloader is sent to GOTO_IDLE and
+		/// A user close never destroys the form: it is hidden, the bootloader is sent to GOTO_IDLE and
 		/// the close is cancelled, so the same instance and its state are reused next time.
 		/// </summary>
 		private void FirmwareUpdate_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
 			try
 			{
+				if (e.CloseReason != CloseReason.UserClosing)
+					return;
 				this.Hide();
 				BootloaderState = BootStates.GOTO_IDLE;
 				e.Cancel = true;

@@ -204,8 +204,10 @@ namespace RadioManager
         {
             try
             {
-                // Closing only hides the form and cancels the close, so the same instance and its
+                // A user close only hides the form and cancels the close, so the same instance and its
                 // interval count survive and can be shown again.
+                if (e.CloseReason != CloseReason.UserClosing)
+                    return;
                 this.Hide();
                 e.Cancel = true;
             }

@@ -84,8 +84,10 @@ namespace RadioManager
 
         private void Logger_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing only hides the form so it can be shown again. Logging stops, but the open
+            // A user close only hides the form so it can be shown again. Logging stops, but the open
             // writer is left as it is.
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
             e.Cancel = true;
             BinaryLogging = false;
             this.Hide();

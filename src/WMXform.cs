@@ -18,9 +18,11 @@ namespace RadioManager
             FormClosing += WMXform_FormClosing;
         }
 
-        // Closing only hides the window, as the other tool windows do, so File > WMX can show it again.
+        // A user close only hides the window, as the other tool windows do, so File > WMX can show it again.
         private void WMXform_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
             e.Cancel = true;
             Hide();
         }
