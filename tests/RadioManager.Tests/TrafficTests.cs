@@ -241,6 +241,19 @@ namespace RadioManager.Tests
                     Assert.True(ProgramHost.WaitFor(() => logger.LBL_BytesLogged.Text == "15"));
                     ProgramHost.Ui(() => logger.BUT_StartLog.PerformClick());
                     Assert.Equal("Log File Manager.  Not Logging...", ProgramHost.Ui(() => logger.Text));
+
+                    // Cancelling the file choice keeps the log file; a file that cannot be opened
+                    // leaves Start and Stop working.
+                    logger.BeginInvoke((Action)(() => logger.BUT_ChangeLogFile.PerformClick()));
+                    Assert.True(SettingsTests.AnswerFileDialog(logger, null));
+                    Assert.Equal(logName, ProgramHost.Ui(() => logger.TB_LogFileName.Text));
+                    ProgramHost.Ui(() =>
+                    {
+                        logger.TB_LogFileName.Text = Home;
+                        logger.BUT_StartLog.PerformClick();
+                        logger.BUT_StartLog.PerformClick();
+                    });
+                    Assert.Equal("Log File Manager.  Not Logging...", ProgramHost.Ui(() => logger.Text));
                 }
                 string logged = File.ReadAllText(logName.Replace('\\', Path.DirectorySeparatorChar));
                 Assert.Contains("}}STARTLOGGING{{", logged);
@@ -305,12 +318,17 @@ namespace RadioManager.Tests
 
                     // SOH, function '1' (OTA data), type, protocol 'D' (DSC), RSSI 0x85, module,
                     // signal quality, two data bytes, end byte; the byte after the end shows it.
-                    far.Send(new byte[] { 0x01, (byte)'1', (byte)'T', (byte)'D', 0x85, (byte)'M', (byte)'Q', 0x41, 0xA7, 0x02, 0x00 });
+                    var packet = new byte[] { 0x01, (byte)'1', (byte)'T', (byte)'D', 0x85, (byte)'M', (byte)'Q', 0x41, 0xA7, 0x02, 0x00 };
+                    far.Send(packet);
                     Assert.True(ProgramHost.WaitFor(() => parser.MessageCount.Text == "1"));
                     string shown = ProgramHost.Ui(() => parser.RTB_Parser.Text);
                     Assert.Contains("AUXRF:", shown);
                     Assert.Contains("Protocol: DSC", shown);
                     Assert.Contains("RSSI=-5", shown);
+
+                    // Two packets back to back: the second is shown too.
+                    far.Send(packet.Concat(packet).ToArray());
+                    Assert.True(ProgramHost.WaitFor(() => parser.MessageCount.Text == "3"));
                 }
             }
             finally
