@@ -98,7 +98,8 @@ namespace RadioManager
 
         /// <summary>
         /// The first character decides the result, as in BinaryValue: "1", "T", "Y" or "O" in
-        /// either case is true. Writing stores "1" or "0".
+        /// either case is true, except that "Of" at the start, as in "Off", is false. Writing
+        /// stores "1" or "0".
         /// </summary>
         [XmlIgnore()]
         public bool ListedBinaryVal
@@ -112,6 +113,7 @@ namespace RadioManager
                 }
 
                 sortstr = this.Value[0].ToString();
+                if ((sortstr == "O" || sortstr == "o") && Value.Length > 1 && (Value[1] == 'f' || Value[1] == 'F')) { return false; }
 
                 try
                 {
@@ -153,6 +155,7 @@ namespace RadioManager
             }
 
             sortstr = this.Value[0].ToString();
+            if ((sortstr == "O" || sortstr == "o") && Value.Length > 1 && (Value[1] == 'f' || Value[1] == 'F')) { return false; }
 
             try
             {
