@@ -20,7 +20,7 @@ namespace RadioManager.Tests
     {
         private static Manager M => ProgramHost.Manager;
 
-        // Job 2 and 6: manager.ini, written when the window closes, is what the next start loads.
+        // manager.ini, written when the window closes, is what the next start loads.
         [Fact]
         public void ManagerIniWrittenWhenTheWindowClosesIsLoadedByTheNextStart()
         {
@@ -55,7 +55,7 @@ namespace RadioManager.Tests
             }
         }
 
-        // Job 4 and 6: View > Expert shows the expert menus and features, File > Exit keeps the
+        // View > Expert shows the expert menus and features, File > Exit keeps the
         // choice in RadioManagerApp.xml for the next start, View > Basic hides them again.
         [Fact]
         public void ExpertViewShowsExpertItemsAndFileExitKeepsItForTheNextStart()
@@ -120,7 +120,7 @@ namespace RadioManager.Tests
             return shown;
         }
 
-        // Job 1: a setup read from the radio, saved by File > Save Radio Setup, and loaded by
+        // A setup read from the radio, saved by File > Save Radio Setup, and loaded by
         // File > Load Radio Setup into a new start shows the same values.
         [Fact]
         public void SetupReadFromTheRadioSavedAndLoadedIntoANewStartShowsTheSameValues()
@@ -171,7 +171,7 @@ namespace RadioManager.Tests
             }
         }
 
-        // Job 5: View > Settings Comparison compares a setup file with what the last Read got
+        // View > Settings Comparison compares a setup file with what the last Read got
         // from the radio.
         [Fact]
         public void SettingsComparisonShowsTheFileAndWhatTheRadioHolds()
@@ -213,7 +213,7 @@ namespace RadioManager.Tests
             return r == null ? null : r.Cells["fileSetting"].Value + "|" + r.Cells["radioSetting"].Value;
         }
 
-        // Job 3: File > Load Configuration loads the chosen manager .ini.
+        // File > Load Configuration loads the chosen manager .ini.
         [Fact]
         public void FileLoadConfigurationAppliesTheChosenIni()
         {
