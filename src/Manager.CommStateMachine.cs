@@ -101,9 +101,9 @@ namespace RadioManager
 				case Declarations.csSTATE.WAIT4COMMAND_MODE:
 					// A serial port gets 1.5 s to answer "+++". A TCP link gets 5 s, because the
 					// network adds delay.
-					if (this.MyCommPipe.MyCommMethod == CommunicationPipe.CommunicationMethod.COMport && (double)Declarations.ComTimer > 1.5)
+					if (this.MyCommPipe.MyCommMethod == CommunicationPipe.CommunicationMethod.COMport && Declarations.ComTimer > Declarations.PPP_WAIT)
 						Declarations.ComState = Declarations.csSTATE.FAILED_ENTERING;
-					else if ((double)Declarations.ComTimer > 5.0)
+					else if (Declarations.ComTimer > Declarations.PPPTCP_WAIT)
 						Declarations.ComState = Declarations.csSTATE.FAILED_ENTERING;
 					// This is checked after the timeout test, so an OK that arrives on the same
 					// tick as the timeout still moves on to the password wait.
@@ -127,7 +127,7 @@ namespace RadioManager
 				case Declarations.csSTATE.WAIT4PASSWORDPROMPT:
 					// If no password prompt arrives within 0.5 s, the radio is treated as having
 					// no password, and the OK that entered command mode is accepted.
-					if ((double)Declarations.ComTimer > 0.5)
+					if (Declarations.ComTimer > Declarations.PASS_WAIT)
 						Declarations.ComState = Declarations.csSTATE.OK_PASSWORD_STATE;
 					if (Declarations.NewComms.GotPASSprompt)
 					{
@@ -168,20 +168,20 @@ namespace RadioManager
 					}
 					// The user has 30 s to enter the password before the attempt counts as a
 					// failed entry.
-					if ((double)Declarations.ComTimer > 30.0)
+					if (Declarations.ComTimer > Declarations.MAX_PASS_WAIT)
 					{
 						Declarations.ComState = Declarations.csSTATE.FAILED_ENTERING;
 						MyProject.Forms.PassWordForm.Close();
 					}
 					break;
 				case Declarations.csSTATE.SENDPASSWORD_STATE:
-					if ((double)Declarations.ComTimer > 1.5)
+					if (Declarations.ComTimer > Declarations.ENTERED_PASS_WAIT)
 						Declarations.ComState = Declarations.csSTATE.FAILED_ENTERING;
 					if (Declarations.NewComms.Response == Declarations.RadioResponses.GotOK)
 						Declarations.ComState = Declarations.csSTATE.OK_PASSWORD_STATE;
 				    break;
 				case Declarations.csSTATE.OK_PASSWORD_STATE:
-					if ((double)Declarations.ComTimer > 0.5)
+					if (Declarations.ComTimer > Declarations.PASS_WAIT)
 						Declarations.ComState = Declarations.csSTATE.FAILED_ENTERING;
 					if (Declarations.NewComms.Response == Declarations.RadioResponses.GotOK)
 					{
@@ -531,7 +531,7 @@ namespace RadioManager
                 case Declarations.csSTATE.WAIT4RESPONSE:
                     // The checks run in this order, so a reply beats the 1.5 s timeout on the same
                     // tick, and leaving command mode overrides everything.
-                    if (Declarations.ComTimer > 1.5)
+                    if (Declarations.ComTimer > Declarations.COMAND_WAIT)
                         Declarations.ComState = Declarations.csSTATE.NO_RESPONSE;
                     if (Declarations.NewComms.Response == Declarations.RadioResponses.GotOK)
                         Declarations.ComState = Declarations.csSTATE.VALID_RESPONSE;
@@ -543,7 +543,7 @@ namespace RadioManager
                         Declarations.ComState = Declarations.csSTATE.GOING_TO_IDLE;
                     break;
 				case Declarations.csSTATE.WAIT4PINGANSWER:
-					if ((double)Declarations.ComTimer > 5.0)
+					if (Declarations.ComTimer > Declarations.COMAND_WAIT_PING)
 					{
 						Declarations.ComState = Declarations.csSTATE.NO_RESPONSE;
 						if (PingResult.Visible)
