@@ -170,11 +170,11 @@ namespace RadioManager
         /// <summary>
         /// 201 slots, so indices 0 to maxQUEUE are all valid.
         /// </summary>
-        public static QueueItems[] CommandQueue = new QueueItems[201];
+        public static QueueItems[] CommandQueue = new QueueItems[maxQUEUE + 1];
         
         // these big buffers never get purged, they accumulate lines and characters
         // until a new command is sent
-        public static string[] Lines = new string[201];
+        public static string[] Lines = new string[maxCOMMANDLINES + 1];
         // a new interface
         public static string ManagerCommMode;
         /// <summary>

@@ -1105,7 +1105,7 @@ public static void PutInCommandQueue(string Comd, string Parm = "")
         return;
     }
 
-    while (Declarations.CommandQueue[c].EntryInQueue & c < 200)
+    while (Declarations.CommandQueue[c].EntryInQueue & c < Declarations.maxQUEUE)
         c = c + 1;
 
     // The displayed size is the slot just taken. Since RemovedFromQueue keeps entries packed from
@@ -1125,7 +1125,7 @@ public static void FlushQueue()
 
     int c = new int();
 
-    for (c = 1; c <= 200; c++)
+    for (c = 1; c <= Declarations.maxQUEUE; c++)
     {
         Declarations.CommandQueue[c].EntryInQueue = false;
         Declarations.CommandQueue[c].CommandToSend = "";
@@ -1148,7 +1148,7 @@ public static void RemovedFromQueue()
     int c = new int();
     int LastC = new int();
 
-    for (c = 1; c < 200; c++)
+    for (c = 1; c < Declarations.maxQUEUE; c++)
     {
 
         Declarations.CommandQueue[c] = Declarations.CommandQueue[c + 1];
@@ -1160,10 +1160,10 @@ public static void RemovedFromQueue()
         }
     }
 
-    Declarations.CommandQueue[200].EntryInQueue = false;
-    Declarations.CommandQueue[200].CommandToSend = "";
-    Declarations.CommandQueue[200].ParameterToSend = "";
-    Declarations.CommandQueue[200].Status = Declarations.RadioResponses.NothingYet;
+    Declarations.CommandQueue[Declarations.maxQUEUE].EntryInQueue = false;
+    Declarations.CommandQueue[Declarations.maxQUEUE].CommandToSend = "";
+    Declarations.CommandQueue[Declarations.maxQUEUE].ParameterToSend = "";
+    Declarations.CommandQueue[Declarations.maxQUEUE].Status = Declarations.RadioResponses.NothingYet;
 
     Forms.Manager.QueueSize.Text = Conversion.Str(LastC);
 }
@@ -1191,7 +1191,7 @@ public static void ClearMyComData()
         Declarations.Lines[c] = "";
         c = c + 1;
     }
-    while (!(c > 200));
+    while (!(c > Declarations.maxCOMMANDLINES));
 }
 
 /// <summary>
@@ -1206,7 +1206,7 @@ public static void ParseRepeaterTable()
 
     int TL = Declarations.NewComms.TotalLines;
 
-    if (TL < 200)
+    if (TL < Declarations.maxCOMMANDLINES)
     {
         for (l = 1; l <= TL; l++)
         {
@@ -1253,7 +1253,7 @@ public static void ParseRPRresponse(ref int FromID, ref string RPRtext)
 
     int TL = Declarations.NewComms.TotalLines;
 
-    if (TL < 200)
+    if (TL < Declarations.maxCOMMANDLINES)
     {
 
         BogieStart = -1;
@@ -1503,7 +1503,7 @@ public static void ParseFrequencies()
 
     int TL = Declarations.NewComms.TotalLines;
 
-    if (TL < 200)
+    if (TL < Declarations.maxCOMMANDLINES)
     {
         for (l = 1; l <= TL; l++)
         {
