@@ -467,12 +467,12 @@ namespace RadioManager
                         FreqTree.Nodes[index].Nodes.Add("RX");
                         FreqTree.Nodes[index].Nodes.Add("TX");
                         FreqTree.Nodes[index].Nodes[0].Text = channel.RXfreq.ToString();
-                        FreqTree.Nodes[index].Nodes[0].ImageIndex = FreqTree.ImageList.Images.IndexOfKey("IMG_RX");
-                        FreqTree.Nodes[index].Nodes[0].SelectedImageIndex = FreqTree.ImageList.Images.IndexOfKey("IMG_RX");
+                        FreqTree.Nodes[index].Nodes[0].ImageIndex = FreqTree.ImageList.Images.IndexOfKey(Declarations.IMG_RX);
+                        FreqTree.Nodes[index].Nodes[0].SelectedImageIndex = FreqTree.ImageList.Images.IndexOfKey(Declarations.IMG_RX);
                         FreqTree.Nodes[index].Nodes[0].Checked = false;
                         FreqTree.Nodes[index].Nodes[1].Text = channel.TXfreq.ToString();
-                        FreqTree.Nodes[index].Nodes[1].ImageIndex = FreqTree.ImageList.Images.IndexOfKey("IMG_TX");
-                        FreqTree.Nodes[index].Nodes[1].SelectedImageIndex = FreqTree.ImageList.Images.IndexOfKey("IMG_TX");
+                        FreqTree.Nodes[index].Nodes[1].ImageIndex = FreqTree.ImageList.Images.IndexOfKey(Declarations.IMG_TX);
+                        FreqTree.Nodes[index].Nodes[1].SelectedImageIndex = FreqTree.ImageList.Images.IndexOfKey(Declarations.IMG_TX);
                         FreqTree.Nodes[index].Nodes[1].Checked = false;
                         if (ch.IFprogrammable & MyAppSettings.ViewMode == viewMODES.EXPERT)
                         {
@@ -500,8 +500,8 @@ namespace RadioManager
                             }
 
                             FreqTree.Nodes[index].Nodes[2].Text = bw;
-                            FreqTree.Nodes[index].Nodes[2].ImageIndex = FreqTree.ImageList.Images.IndexOfKey("IMG_BANDWIDTH");
-                            FreqTree.Nodes[index].Nodes[2].SelectedImageIndex = FreqTree.ImageList.Images.IndexOfKey("IMG_BANDWIDTH");
+                            FreqTree.Nodes[index].Nodes[2].ImageIndex = FreqTree.ImageList.Images.IndexOfKey(Declarations.IMG_BANDWIDTH);
+                            FreqTree.Nodes[index].Nodes[2].SelectedImageIndex = FreqTree.ImageList.Images.IndexOfKey(Declarations.IMG_BANDWIDTH);
                             FreqTree.Nodes[index].Nodes[2].Checked = false;
                         }
 

@@ -987,12 +987,12 @@ namespace RadioManager
                 // Image keys such as IMG_CH are how tree nodes pick their icons; renaming a key
                 // breaks the icons that use it.
                 var FI = new ImageList();
-                FI.Images.Add("IMG_CH", (Image)RadioManager.My.Resources.Resources.ch);
-                FI.Images.Add("IMG_RX", (Image)RadioManager.My.Resources.Resources.rx);
-                FI.Images.Add("IMG_TX", (Image)RadioManager.My.Resources.Resources.tx);
-                FI.Images.Add("IMG_WIDE", (Image)RadioManager.My.Resources.Resources.wide);
-                FI.Images.Add("IMG_NARROW", (Image)RadioManager.My.Resources.Resources.narrow);
-                FI.Images.Add("IMG_BANDWIDTH", (Image)RadioManager.My.Resources.Resources.bandwidth);
+                FI.Images.Add(Declarations.IMG_CH, RadioManager.My.Resources.Resources.ch);
+                FI.Images.Add(Declarations.IMG_RX, RadioManager.My.Resources.Resources.rx);
+                FI.Images.Add(Declarations.IMG_TX, RadioManager.My.Resources.Resources.tx);
+                FI.Images.Add(Declarations.IMG_WIDE, RadioManager.My.Resources.Resources.wide);
+                FI.Images.Add(Declarations.IMG_NARROW, RadioManager.My.Resources.Resources.narrow);
+                FI.Images.Add(Declarations.IMG_BANDWIDTH, RadioManager.My.Resources.Resources.bandwidth);
                 FreqTree.ImageList = FI;
                 AutoDetect.Checked = false;
                 // Port and baud defaults are set before the ini file is read, so saved values can

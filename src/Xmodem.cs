@@ -273,7 +273,7 @@ namespace RadioManager
 	{
 	try {
 	lock (BytesIn)
-	if (BytesIn.Count < 200000) {
+	if (BytesIn.Count < MAX_BYTE_BUFF) {
 	BytesIn.Add(ch);
 	TotalBytesIn = checked(TotalBytesIn + 1);
 	}
@@ -437,7 +437,7 @@ namespace RadioManager
 	string text = "";
 	bool flag = false;
 	DateTime now = DateAndTime.Now;
-	while (!(flag | DateAndTime.Now.Subtract(now).TotalSeconds > 2.0)) {
+	while (!(flag | DateAndTime.Now.Subtract(now).TotalSeconds > XMODEM_RESPONSE_TIMEOUT)) {
 	lock (BytesIn)
 	while (BytesIn.Count > 0) {
 	text = Conversions.ToString(text) + Conversions.ToString(Strings.Chr(BytesIn[0]));
