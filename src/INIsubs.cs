@@ -399,7 +399,7 @@ namespace RadioManager
             XMLsaver XMLhandler = new XMLsaver();
             try
             {                //use .NET to save the object
-                object obj = (object)rd;
+                object obj = rd;
                 Type objType = rd.GetType();
                 // The runtime type of rd is passed, so a derived instance is saved with its own
                 // type; an error while saving is shown to the user.

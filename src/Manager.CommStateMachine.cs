@@ -434,7 +434,7 @@ namespace RadioManager
 							Subs.PutInCommandQueue ("ATVR", "");
 						// The switch is offset by one from the Ops values, so case 0 is the Ops
 						// member whose value is 1, and so on. NONE falls through with no action.
-						switch ((int)Declarations.CurrentOperation - 1)
+						switch (Declarations.CurrentOperation - 1)
 						{
 							case 0:
 							{

@@ -537,7 +537,7 @@ namespace RadioManager
                     lTerm = Declarations.CurrentRadio.GPSfeatures.TrigBits.Count - 1;
                     for (int iTerm = 0; iTerm <= lTerm; iTerm++)
                     {
-                        if (((long)Math.Round(Math.Pow(2, iTerm)) & (long)ipv) == 0L)
+                        if (((long)Math.Round(Math.Pow(2, iTerm)) & ipv) == 0L)
                             Declarations.CurrentRadio.GPSfeatures.TrigBits[iTerm].value = BITFUNCTION.NOTUSED;
                         else
                             Declarations.CurrentRadio.GPSfeatures.TrigBits[iTerm].value = BITFUNCTION.ACTIVEHIGH;
@@ -556,7 +556,7 @@ namespace RadioManager
                     lTerm = Declarations.CurrentRadio.GPSfeatures.TrigBits.Count - 1;
                     for (int iTerm = 0; iTerm <= lTerm; iTerm++)
                     {
-                        if (((long)Math.Round(Math.Pow(2, iTerm)) & (long)ipv) > 0L)
+                        if (((long)Math.Round(Math.Pow(2, iTerm)) & ipv) > 0L)
                             Declarations.CurrentRadio.GPSfeatures.TrigBits[iTerm].value = BITFUNCTION.EXCEPTION;
                     }
                     ShowTrigBitInfo(ref Declarations.CurrentRadio);
@@ -582,7 +582,7 @@ namespace RadioManager
                     lTerm = Declarations.CurrentRadio.GPSfeatures.TrigBits.Count - 1;
                     for (int iTerm = 0; iTerm <= lTerm; iTerm++)
                     {
-                        if (((long)Math.Round(Math.Pow(2, iTerm)) & (long)ipv) > 0L)
+                        if (((long)Math.Round(Math.Pow(2, iTerm)) & ipv) > 0L)
                             Declarations.CurrentRadio.GPSfeatures.TrigBits[iTerm].value = BITFUNCTION.ACTIVELOW;
                     }
                     ShowTrigBitInfo(ref Declarations.CurrentRadio);

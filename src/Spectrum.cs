@@ -1148,7 +1148,7 @@ namespace RadioManager
 					// SpecAnTimer counts configured interval milliseconds, not wall time, so the
 					// 100 limit matches MAX_RQ_WAIT only as a tick count times Interval. On
 					// timeout the slot keeps its previous reading and the sweep advances.
-					if ((double)this.SpecAnTimer > 100.0)
+					if (this.SpecAnTimer > 100.0)
 					{
 						this.SAdisplay[this.CurrentReadingIndex].Requesed = false;
 						this.CurrentReadingIndex++;

@@ -505,7 +505,7 @@ namespace RadioManager
                                     // Trims the received chunk to exactly k bytes, so the reader
                                     // sees only what arrived. For k = 5 the copy keeps bytes 0
                                     // through 4.
-                                    ms = (byte[])Utils.CopyArray((System.Array)ms, new byte[k - 1 + 1]);
+                                    ms = (byte[])Utils.CopyArray(ms, new byte[k - 1 + 1]);
                                     lock (InQ.SyncRoot)
                                     {
                                         InQ.Enqueue(ms);

@@ -283,7 +283,7 @@ namespace RadioManager
                 string serverstr = MyServerIP.ToString();
                 if (ServerSocket is null)
                 {
-                    ServerSocket = new TcpListener(MyServerIP, (int)Conversions.ToInteger(MyServerPort));
+                    ServerSocket = new TcpListener(MyServerIP, Conversions.ToInteger(MyServerPort));
                 }
             }
             catch (Exception ex)
@@ -468,14 +468,14 @@ namespace RadioManager
                                 string serverstr = MyServerIP.ToString();
                                 if (ServerSocket is null)
                                 {
-                                    ServerSocket = new TcpListener(MyServerIP, (int)Conversions.ToInteger(MyServerPort));
+                                    ServerSocket = new TcpListener(MyServerIP, Conversions.ToInteger(MyServerPort));
                                 }
                                 else
                                 {
                                     // A new listener is created on every cycle because a listener
                                     // whose socket was closed cannot be restarted.
                                     ServerSocket.Stop();
-                                    ServerSocket = new TcpListener(MyServerIP, (int)Conversions.ToInteger(MyServerPort));
+                                    ServerSocket = new TcpListener(MyServerIP, Conversions.ToInteger(MyServerPort));
                                 }
 
                                 // ReuseAddress is set before Start so the port can be bound again
