@@ -434,21 +434,21 @@ namespace RadioManager
 	/// </summary>
 	private string WaitForResponse()
 	{
-	string text = "";
-	bool flag = false;
+	string response = "";
+	bool done = false;
 	DateTime now = DateAndTime.Now;
-	while (!(flag | DateAndTime.Now.Subtract(now).TotalSeconds > XMODEM_RESPONSE_TIMEOUT)) {
+	while (!(done | DateAndTime.Now.Subtract(now).TotalSeconds > XMODEM_RESPONSE_TIMEOUT)) {
 	lock (BytesIn)
 	while (BytesIn.Count > 0) {
-	text = Conversions.ToString(text) + Conversions.ToString(Strings.Chr(BytesIn[0]));
+	response = Conversions.ToString(response) + Conversions.ToString(Strings.Chr(BytesIn[0]));
 	BytesIn.RemoveAt(0);
 	}
-	if (Strings.InStr(text, "+WDWL: 0", CompareMethod.Binary) > 0 | Strings.InStr(text, "OK", CompareMethod.Binary) > 0 | Strings.InStr(text, "ERROR", CompareMethod.Binary) > 0) {
+	if (Strings.InStr(response, "+WDWL: 0", CompareMethod.Binary) > 0 | Strings.InStr(response, "OK", CompareMethod.Binary) > 0 | Strings.InStr(response, "ERROR", CompareMethod.Binary) > 0) {
 	TotalResponsesIn = checked(TotalResponsesIn + 1);
-	flag = true;
+	done = true;
 	}
 	}
-	return text;
+	return response;
 	}
 
 	/// <summary>
@@ -459,58 +459,58 @@ namespace RadioManager
 	public byte[] XModemReceive(bool useCRC)
 	{
 	MemoryStream memoryStream = new MemoryStream();
-	int num = 1;
-	int num2 = 0;
+	int expectedBlock = 1;
+	int errorCount = 0;
 	if (useCRC)
 	writeByte(C_pad);
 	else
 	writeByte(NAK);
-	while (num2 < 16 & !CancelTransfer) {
-	int num4;
+	while (errorCount < 16 & !CancelTransfer) {
+	int startByte;
 	try {
 	int waitMS = 100;
-	num4 = GetIntCharIn(ref waitMS);
+	startByte = GetIntCharIn(ref waitMS);
 	} catch (Exception ex) {
 	ProjectData.SetProjectError(ex);
-	num4 = 0;
+	startByte = 0;
 	ProjectData.ClearProjectError();
 	}
-	if (num4 == SOH || num4 == STX) {
-	num2 = 0;
+	if (startByte == SOH || startByte == STX) {
+	errorCount = 0;
 	bufsz = 128;
-	if (num4 == STX)
+	if (startByte == STX)
 	bufsz = 1024;
 	// Reads the block number, its complement, the data, and one checksum byte or two CRC bytes
 	// into xbuff from index 1.
-	xbuff[0] = checked((byte)num4);
-	int num5 = 0;
-	int num6 = bufsz;
-	int num7;
-	num7 = ((!useCRC) ? 0 : 1);
-	for (int i = num5; i <= checked(num6 + num7 + 3 - 1); i = checked(i + 1)) {
+	xbuff[0] = checked((byte)startByte);
+	int firstIndex = 0;
+	int blockSize = bufsz;
+	int crcExtraByte;
+	crcExtraByte = ((!useCRC) ? 0 : 1);
+	for (int i = firstIndex; i <= checked(blockSize + crcExtraByte + 3 - 1); i = checked(i + 1)) {
 	xbuff[checked(i + 1)] = GetByteIn();
 	}
 	// The block is accepted only when the number matches its complement and the expected sequence,
 	// and the check bytes verify. A repeat of the previous block is acknowledged again but not stored.
-	if (xbuff[1] == (byte)(~xbuff[2]) && xbuff[1] == num && check(useCRC, xbuff, 3, bufsz)) {
+	if (xbuff[1] == (byte)(~xbuff[2]) && xbuff[1] == expectedBlock && check(useCRC, xbuff, 3, bufsz)) {
 	memoryStream.Write(xbuff, 3, bufsz);
 	writeByte(ACK);
 	EventHandler packetReceivedEvent = PacketReceivedEvent;
 	if (packetReceivedEvent != null)
 	packetReceivedEvent(this, null);
-	num = checked(num + 1);
+	expectedBlock = checked(expectedBlock + 1);
 	// Sequence wraps 255 to 0 to match the one-byte block number.
-	if (num >= 256)
-	num = 0;
-	} else if (xbuff[1] == (byte)(~xbuff[2]) && xbuff[1] == unchecked((byte)(num - 1)) && check(useCRC, xbuff, 3, bufsz))
+	if (expectedBlock >= 256)
+	expectedBlock = 0;
+	} else if (xbuff[1] == (byte)(~xbuff[2]) && xbuff[1] == unchecked((byte)(expectedBlock - 1)) && check(useCRC, xbuff, 3, bufsz))
 	writeByte(ACK);
 	else
 	writeByte(NAK);
-	} else if (num4 == EOT) {
+	} else if (startByte == EOT) {
 	DiscardInBuffer();
 	writeByte(ACK);
 	return memoryStream.ToArray();
-	} else if (num4 == CAN) {
+	} else if (startByte == CAN) {
 	// A single CAN is ignored; two in a row end the transfer.
 	if (GetIntCharIn() == CAN) {
 	DiscardInBuffer();
@@ -518,7 +518,7 @@ namespace RadioManager
 	return null;
 	}
 	} else {
-	num2 = checked(num2 + 1);
+	errorCount = checked(errorCount + 1);
 	DiscardInBuffer();
 	writeByte((useCRC && memoryStream.Length == 0) ? C_pad : NAK);
 	}
@@ -537,18 +537,18 @@ namespace RadioManager
 	private bool check(bool isCRC, byte[] buf, int index, int sz)
 	{
 	if (isCRC) {
-	ushort num = (ushort)CRC16A(buf, index, sz);
-	ushort num2 = unchecked((ushort)((buf[checked(sz + index)] << 8) + buf[checked(sz + index + 1)]));
-	if (num == num2)
+	ushort computedCrc = (ushort)CRC16A(buf, index, sz);
+	ushort receivedCrc = unchecked((ushort)((buf[checked(sz + index)] << 8) + buf[checked(sz + index + 1)]));
+	if (computedCrc == receivedCrc)
 	return true;
 	} else {
-	byte b = 0;
-	int num3 = 0;
-	int num4 = checked(sz - 1);
-	for (int i = num3; i <= num4; i = checked(i + 1)) {
-	b = unchecked((byte)(b + buf[checked(i + index)]));
+	byte checksum = 0;
+	int firstIndex = 0;
+	int lastIndex = checked(sz - 1);
+	for (int i = firstIndex; i <= lastIndex; i = checked(i + 1)) {
+	checksum = unchecked((byte)(checksum + buf[checked(i + index)]));
 	}
-	if (b == buf[checked(sz + index)])
+	if (checksum == buf[checked(sz + index)])
 	return true;
 	}
 	return false;
@@ -560,7 +560,7 @@ namespace RadioManager
 	/// </summary>
 	public int XmodemTransmitThreadSub()
 	{
-	int num = 0;
+	int result = 0;
 	TransferInProgress = true;
 	StatusText = "Handshake wait.";
 	UseCRC = -1;
@@ -580,7 +580,7 @@ namespace RadioManager
 	if (OneK)
 	ProtocolText += " 1k";
 	StatusText = "Begin File Transfer (CRC).";
-	num = startTrans();
+	result = startTrans();
 	TransferInProgress = false;
 	break;
 	}
@@ -591,7 +591,7 @@ namespace RadioManager
 	if (OneK)
 	ProtocolText += " 1k";
 	TotalNAKcount = checked(TotalNAKcount + 1);
-	num = startTrans();
+	result = startTrans();
 	TransferInProgress = false;
 	break;
 	}
@@ -600,7 +600,7 @@ namespace RadioManager
 	writeByte(ACK);
 	DiscardInBuffer();
 	TransferInProgress = false;
-	num = -1;
+	result = -1;
 	break;
 	}
 	}
@@ -611,14 +611,14 @@ namespace RadioManager
 	writeByte(CAN);
 	DiscardInBuffer();
 	TransferInProgress = false;
-	num = -2;
+	result = -2;
 	break;
 	}
 	retry = checked(retry + 1);
 	}
 	while (retry <= 15);
 	if (retry <= 15)
-	return num;
+	return result;
 	StatusText = "Timeout. Cancelled";
 	writeByte(CAN);
 	writeByte(CAN);
@@ -755,15 +755,15 @@ namespace RadioManager
 
 	private void writeBuffer(byte[] xbuff, int size)
 	{
-	int num = 0;
+	int index = 0;
 	try {
 	if (ByteArrayWriteFunction != null) {
 	ByteArrayWriteFunction(ref xbuff, ref size);
 	return;
 	}
-	while (num < size) {
-	ByteWriteFunction(ref xbuff[num]);
-	num = checked(num + 1);
+	while (index < size) {
+	ByteWriteFunction(ref xbuff[index]);
+	index = checked(index + 1);
 	}
 	} catch (Exception ex) {
 	ProjectData.SetProjectError(ex);
@@ -818,23 +818,23 @@ namespace RadioManager
 	/// </summary>
 	public long CRC16A(byte[] Buffer, int index, int len)
 	{
-	long num = 0L;
-	long num2 = (long)index;
-	long num3 = checked((long)index + (long)len - 1);
-	for (long num4 = num2; num4 <= num3; num4 = checked(num4 + 1)) {
-	long num5 = checked((long)unchecked((uint)Buffer[checked((int)num4)]) * 256);
-	num ^= num5;
-	int num6 = 0;
+	long crc = 0L;
+	long first = (long)index;
+	long last = checked((long)index + (long)len - 1);
+	for (long pos = first; pos <= last; pos = checked(pos + 1)) {
+	long shiftedByte = checked((long)unchecked((uint)Buffer[checked((int)pos)]) * 256);
+	crc ^= shiftedByte;
+	int bit = 0;
 	do {
-	if ((num & 0x8000) != 0)
-	num = (checked(num * 2) ^ 0x1021) & 0xFFFF;
+	if ((crc & 0x8000) != 0)
+	crc = (checked(crc * 2) ^ 0x1021) & 0xFFFF;
 	else
-	num = (checked(num * 2) & 0xFFFF);
-	num6 = checked(num6 + 1);
+	crc = (checked(crc * 2) & 0xFFFF);
+	bit = checked(bit + 1);
 	}
-	while (num6 <= 7);
+	while (bit <= 7);
 	}
-	return num & 0xFFFF;
+	return crc & 0xFFFF;
 	}
 
 	[SpecialName]
