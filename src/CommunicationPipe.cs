@@ -194,7 +194,7 @@ namespace RadioManager
 		public bool ConnectPipe()
 		{
 			bool result = default;
-			bool b = false;
+			bool connected = false;
 			try
 			{
 				StatusText = "";
@@ -212,7 +212,7 @@ namespace RadioManager
 							RS232Port = port;
 							if (opened)
 							{
-								b = true;
+								connected = true;
 								StatusText = "Connected to " + COMport;
 							}
 							else
@@ -231,7 +231,7 @@ namespace RadioManager
 							}
 							else
 							{
-								b = true;
+								connected = true;
 								StatusText = "Connected to server." + HostIP + ":" + Conversions.ToString(HostPort);
 							}
 
@@ -241,7 +241,7 @@ namespace RadioManager
 					case CommunicationMethod.TCPserver:
 						{
 							// Start Server Listening To Any Connection
-							b = StartTheServer();
+							connected = StartTheServer();
 							StatusText = "Server listening on" + HostIP + ":" + Conversions.ToString(HostPort);
 							break;
 						}
@@ -252,7 +252,7 @@ namespace RadioManager
 			}
 
 			// Returns true when the chosen link was opened or started; StatusText describes the outcome.
-			result = b;
+			result = connected;
 			return result;
 		}
 		public object Shutdown()
