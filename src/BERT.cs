@@ -872,7 +872,7 @@ namespace RadioManager
 
 		public BERT()
 		{
-			Load += Form1_Load;
+			Load += BERT_Load;
 			FormClosing += BERT_FormClosing;
 			Running = false;
 			LastWasCR = false;
@@ -1554,7 +1554,7 @@ namespace RadioManager
 			Hide();
 		}
 
-		private void Form1_Load(object sender, EventArgs e)
+		private void BERT_Load(object sender, EventArgs e)
 		{
 			PacketBytes = new ArrayList();
 			B_StartStop.Text = "Start";
