@@ -84,10 +84,9 @@ namespace RadioManager
             Declarations.CommandCount = checked(Declarations.CommandCount + 1);
             // The receive frequency read back (MHz with a point, else Hz) is kept in Hz for the band scope.
             if (Cmd == "ATFR" && ParmLen > 0) Declarations.LastRXfreq = ParmS.Contains(".") ? Conversion.Val(ParmS) * 1000000.0 : Conversion.Val(ParmS);
-            string _v1 = Cmd;
             // MODEL must be tested before any branch that reads Declarations.CurrentRadio. The
             // next test dereferences it, so the first reply before a model is known must be MODEL.
-            if (Operators.CompareString(_v1, "MODEL", false) == 0)
+            if (Operators.CompareString(Cmd, "MODEL", false) == 0)
             {
 
 
@@ -110,7 +109,7 @@ namespace RadioManager
                 if (!(Declarations.CurrentRadio == null))
                     BuildFeatureTabs(Declarations.CurrentRadio);
             }
-            else if (Operators.CompareString(_v1, Declarations.CurrentRadio.BANDRange.Command.ToUpper(), false) == 0)
+            else if (Operators.CompareString(Cmd, Declarations.CurrentRadio.BANDRange.Command.ToUpper(), false) == 0)
             {
                 if (ParmLen > 0)
                 {
@@ -136,7 +135,7 @@ namespace RadioManager
                     BandFreqLabel.Visible = false;
                 }
             }
-            else if (Operators.CompareString(_v1, "PING", false) == 0)
+            else if (Operators.CompareString(Cmd, "PING", false) == 0)
             {
                 int M = 0;
                 string X = "";
@@ -145,7 +144,7 @@ namespace RadioManager
                 if (!Declarations.PingTimeOut)
                     PingResult.Text = "OK. From " + M + " (" + X + "dBm)";
             }
-            else if (Operators.CompareString(_v1, "ATSL", false) == 0)
+            else if (Operators.CompareString(Cmd, "ATSL", false) == 0)
             {
                 if (ParmLen > 0)
                 {
@@ -159,7 +158,7 @@ namespace RadioManager
                     Declarations.CurrentRadio.SerialNumber.Value = Conversions.ToString(-1);
                 }
             }
-            else if (Operators.CompareString(_v1, Declarations.CurrentRadio.CommandIFBW.ToUpper(), false) == 0)
+            else if (Operators.CompareString(Cmd, Declarations.CurrentRadio.CommandIFBW.ToUpper(), false) == 0)
             {
                 if (ParmLen > 0)
                 {
@@ -175,14 +174,14 @@ namespace RadioManager
                     }
                 }
             }
-            else if (Operators.CompareString(_v1, "ATSM", false) == 0)
+            else if (Operators.CompareString(Cmd, "ATSM", false) == 0)
             {
                 string val = ipv.ToString();
                 // ChangeValue takes the value by ref. Here the result is not read back, unlike the
                 // OTA baud and GPS branches.
                 Declarations.CurrentRadio.SleepModes.ChangeValue(ref val);
             }
-            else if (Operators.CompareString(_v1, "ATVR", false) == 0)
+            else if (Operators.CompareString(Cmd, "ATVR", false) == 0)
             {
                 if (ParmLen > 0)
                 {
@@ -195,7 +194,7 @@ namespace RadioManager
                     Declarations.CurrentRadio.FirmwareVersion.Value = "";
                 }
             }
-            else if (Operators.CompareString(_v1, "ATHP", false) == 0)
+            else if (Operators.CompareString(Cmd, "ATHP", false) == 0)
             {
                 if (ParmLen > 0)
                 {
@@ -203,7 +202,7 @@ namespace RadioManager
                     Declarations.CurrentRadio.Channel.Value = ipv;
                 }
             }
-            else if (Operators.CompareString(_v1, "ATBD", false) == 0)
+            else if (Operators.CompareString(Cmd, "ATBD", false) == 0)
             {
                 if (ParmLen > 0)
                 {
@@ -216,7 +215,7 @@ namespace RadioManager
                     Serial1BaudList.SelectedIndex = 0;
                 }
             }
-            else if (Operators.CompareString(_v1, "ATR2", false) == 0)
+            else if (Operators.CompareString(Cmd, "ATR2", false) == 0)
             {
                 // This bound allows ipv to equal Items.Count. The ATIO branch below uses Count -
                 // 1.
@@ -234,22 +233,22 @@ namespace RadioManager
                         Subs.PositionCombo(OB_OTABaudList, Declarations.CurrentRadio.OTAbaud.Descr);
                 }
             }
-            else if (Operators.CompareString(_v1, "ATBC", false) == 0)
+            else if (Operators.CompareString(Cmd, "ATBC", false) == 0)
             {
                 if (ParmLen > 0)
                     BCLcheck.Checked = B;
             }
-            else if (Operators.CompareString(_v1, "ATCH", false) == 0)
+            else if (Operators.CompareString(Cmd, "ATCH", false) == 0)
             {
                 if (ParmLen > 0)
                     HW_Flow_Control.Checked = B;
             }
-            else if (Operators.CompareString(_v1, "ATNS", false) == 0)
+            else if (Operators.CompareString(Cmd, "ATNS", false) == 0)
             {
                 if (ParmLen > 0)
                     StopBitsUD.Value = Convert.ToDecimal(ipv);
             }
-            else if (Operators.CompareString(_v1, "ATND", false) == 0)
+            else if (Operators.CompareString(Cmd, "ATND", false) == 0)
             {
                 // Values outside the control's Minimum..Maximum are ignored here, because a
                 // NumericUpDown throws when Value is set out of range. The branches without this
@@ -259,14 +258,14 @@ namespace RadioManager
                     Convert.ToDecimal(ipv) <= NumDataBits.Maximum)
                     NumDataBits.Value = Convert.ToDecimal(ipv);
             }
-            else if (Operators.CompareString(_v1, "ATGP", false) == 0)
+            else if (Operators.CompareString(Cmd, "ATGP", false) == 0)
             {
                 if (ParmLen > 0 & 
                     Convert.ToDecimal(ipv) >= GroupNum.Minimum & 
                     Convert.ToDecimal(ipv) <= GroupNum.Maximum)
                     GroupNum.Value = Convert.ToDecimal(ipv);
             }
-            else if (Operators.CompareString(_v1, "ATNB", false) == 0)
+            else if (Operators.CompareString(Cmd, "ATNB", false) == 0)
             {
                 if (ParmLen > 0)
                 {
@@ -274,14 +273,14 @@ namespace RadioManager
                         ComParity.SelectedIndex = ipv;
                 }
             }
-            else if (Operators.CompareString(_v1, "ATF", false) == 0)
+            else if (Operators.CompareString(Cmd, "ATF", false) == 0)
             {
                 if (ParmLen > 0)
                     Subs.ParseFrequencies();
                 // The channel count is read, but nothing uses it.
                 int FreqCount = Declarations.CurrentRadio.Channels.Count;
             }
-            else if (Operators.CompareString(_v1, "ATMY", false) == 0)
+            else if (Operators.CompareString(Cmd, "ATMY", false) == 0)
             {
                 if (ParmLen > 0)
                 {
@@ -290,20 +289,20 @@ namespace RadioManager
                     Declarations.CurrentRadio.MyID.Value = ParmS;
                 }
             }
-            else if (Operators.CompareString(_v1, "SLOTNUM", false) == 0)
+            else if (Operators.CompareString(Cmd, "SLOTNUM", false) == 0)
             {
                 // This accepts slot numbers from 1 to 9999. Zero or a blank reply leaves the
                 // control unchanged.
                 if (ParmLen > 0 & ipv > 0 & ipv <= 9999)
                     SlotNumber.Value =Convert.ToDecimal(ipv);
             }
-            else if (Operators.CompareString(_v1, "SLOTQTY", false) == 0)
+            else if (Operators.CompareString(Cmd, "SLOTQTY", false) == 0)
             {
                 // This accepts slot quantities from 1 to 99.
                 if (ParmLen > 0 & ipv > 0 & ipv <= 99)
                     SlotQty.Value =Convert.ToDecimal(ipv);
             }
-            else if (Operators.CompareString(_v1, "ATDT", false) == 0)
+            else if (Operators.CompareString(Cmd, "ATDT", false) == 0)
             {
                 // The same box also receives the TOID reply below, so whichever arrives last is
                 // the one shown.
@@ -311,7 +310,7 @@ namespace RadioManager
                     TOIDbox.Text = ParmS;
             }
 
-            else if (Operators.CompareString(_v1, "ATMK", false) == 0)
+            else if (Operators.CompareString(Cmd, "ATMK", false) == 0)
             {
                 if (ParmLen > 0)
                 {
@@ -320,7 +319,7 @@ namespace RadioManager
                     Declarations.CurrentRadio.IDMask.Value = ParmS;
                 }
             }
-            else if (Operators.CompareString(_v1, "TOID", false) == 0)
+            else if (Operators.CompareString(Cmd, "TOID", false) == 0)
             {
                 if (ParmLen > 0)
                 {
@@ -328,7 +327,7 @@ namespace RadioManager
                     TOIDbox.Text = ParmS;
                 }
             }
-            else if (Operators.CompareString(_v1, "ATX", false) == 0)
+            else if (Operators.CompareString(Cmd, "ATX", false) == 0)
             {
                 //{Entry, Line #, Receive-Freq, Transmit-Frequency, PL, tx power, operational flag}
                 //For ATX multi-line responses
@@ -349,22 +348,22 @@ namespace RadioManager
                     MyAppSettings.ViewMode = Manager.viewMODES.EXPERT;
                 }
             }
-            else if (Operators.CompareString(_v1, "ATX1", false) == 0)
+            else if (Operators.CompareString(Cmd, "ATX1", false) == 0)
             {
                 if (ParmLen > 0)
                     Subs.ParseRepeaterEntry(1, ParmS);
             }
-            else if (Operators.CompareString(_v1, "ATX2", false) == 0)
+            else if (Operators.CompareString(Cmd, "ATX2", false) == 0)
             {
                 if (ParmLen > 0)
                     Subs.ParseRepeaterEntry(2, ParmS);
             }
-            else if (Operators.CompareString(_v1, "ATIO", false) == 0)
+            else if (Operators.CompareString(Cmd, "ATIO", false) == 0)
             {
                 if (ipv <= IOModeCombo.Items.Count - 1 & ParmLen > 0)
                     IOModeCombo.SelectedIndex = ipv;
             }
-            else if (Operators.CompareString(_v1, "ATXR", false) == 0)
+            else if (Operators.CompareString(Cmd, "ATXR", false) == 0)
             {
                 if (ParmLen > 0)
                 {
@@ -372,12 +371,12 @@ namespace RadioManager
                         Declarations.CurrentRadio.Repeater.Enabled = B;
                 }
             }
-            else if (Operators.CompareString(_v1, "ATL", false) == 0)
+            else if (Operators.CompareString(Cmd, "ATL", false) == 0)
             {
                 if (ParmLen > 0)
                     Declarations.CurrentRadio.LEDmodes.ChangeValue(ref ParmS);
             }
-            else if (Operators.CompareString(_v1, "ATPO", false) == 0)
+            else if (Operators.CompareString(Cmd, "ATPO", false) == 0)
             {
                 if (ParmLen > 0 & 
                     Convert.ToDecimal(ipv) >= PowerOutputSetting.Minimum & 
@@ -385,12 +384,12 @@ namespace RadioManager
                     PowerOutputSetting.Value =Convert.ToDecimal(ipv);
 
             }
-            else if (Operators.CompareString(_v1, "ATR3", false) == 0)
+            else if (Operators.CompareString(Cmd, "ATR3", false) == 0)
             {
                 if (ParmLen > 0)
                     SerTimeout.Value =Convert.ToDecimal(ipv);
             }
-            else if (Operators.CompareString(_v1, "ATRV", false) == 0)
+            else if (Operators.CompareString(Cmd, "ATRV", false) == 0)
             {
                 if (ParmLen > 0)
                 {
@@ -399,7 +398,7 @@ namespace RadioManager
                 }
 
             }
-            else if (Operators.CompareString(_v1, "NMEAOUT", false) == 0)
+            else if (Operators.CompareString(Cmd, "NMEAOUT", false) == 0)
             {
                 if (ParmLen > 0)
                 {
@@ -408,7 +407,7 @@ namespace RadioManager
                     Declarations.CurrentRadio.GPSfeatures.NMEAout.SetBinaryOneValue(ref B);
                 }
             }
-            else if (Operators.CompareString(_v1, "ATTT", false) == 0)
+            else if (Operators.CompareString(Cmd, "ATTT", false) == 0)
             {
                 if (ParmLen > 0)
                 {
@@ -416,13 +415,13 @@ namespace RadioManager
                         Declarations.CurrentRadio.MaxPacketSize.Value = ipv;
                 }
             }
-            else if (Operators.CompareString(_v1, "STAT3", false) == 0)
+            else if (Operators.CompareString(Cmd, "STAT3", false) == 0)
             {
                 if (ParmLen > 0)
                     CompileDate.Text = ParmS;
             }
 
-            else if (Operators.CompareString(_v1, "GPS", false) == 0)
+            else if (Operators.CompareString(Cmd, "GPS", false) == 0)
             {
                 // GPS is processed even with an empty reply, in which case ipv is 0.
                 string val = Conversions.ToString(ipv);
@@ -430,7 +429,7 @@ namespace RadioManager
                 ipv = Conversions.ToInteger(val);
                 Subs.PositionCombo(GPSmode, Declarations.CurrentRadio.GPSfeatures.GPSmodes.Descr);
             }
-            else if (Operators.CompareString(_v1, "MANDOWN", false) == 0)
+            else if (Operators.CompareString(Cmd, "MANDOWN", false) == 0)
             {
                 if (ParmLen > 0)
                 {
@@ -438,31 +437,31 @@ namespace RadioManager
                 }
                 else ManDownTimer.Value = 0;
             }
-            else if (Operators.CompareString(_v1, "SLOTTIME", false) == 0)
+            else if (Operators.CompareString(Cmd, "SLOTTIME", false) == 0)
             {       
                 if (ParmLen > 0 & 
                     Convert.ToDecimal(ipv) >= SlotTimeBox.Minimum & 
                     Convert.ToDecimal(ipv) <= SlotTimeBox.Maximum)               
                     SlotTimeBox.Value = Convert.ToDecimal(ipv);
             }
-            else if (Operators.CompareString(_v1, "NMEARATE", false) == 0)
+            else if (Operators.CompareString(Cmd, "NMEARATE", false) == 0)
             {
                 if (ParmLen > 0 & 
                     Convert.ToDecimal(ipv) >= NMEArateUD.Minimum & 
                     Convert.ToDecimal(ipv) <= NMEArateUD.Maximum)
                     NMEArateUD.Value = Convert.ToDecimal(ipv);
             }
-            else if (Operators.CompareString(_v1, "DATAMUTE", false) == 0)
+            else if (Operators.CompareString(Cmd, "DATAMUTE", false) == 0)
             {
                 if (ParmLen > 0)
                     DataMuteCheck.Checked = B;
             }
-            else if (Operators.CompareString(_v1, "TDMATIME", false) == 0)
+            else if (Operators.CompareString(Cmd, "TDMATIME", false) == 0)
             {
                 if (ParmLen > 0)
                     FrameTime.Value =Convert.ToDecimal(ipv);
             }
-            else if (Operators.CompareString(_v1, "TXRATE", false) == 0)
+            else if (Operators.CompareString(Cmd, "TXRATE", false) == 0)
             {
                 if (ParmLen > 0)
                 {
@@ -473,7 +472,7 @@ namespace RadioManager
                     TXrateUD = upDown;
                 }
             }
-            else if (Operators.CompareString(_v1, "ATSV", false) == 0)
+            else if (Operators.CompareString(Cmd, "ATSV", false) == 0)
             {
                 if (ParmLen > 0)
                 {
@@ -482,7 +481,7 @@ namespace RadioManager
                     Declarations.ConnectedInCommandMode = false;
                 }
             }
-            else if (Operators.CompareString(_v1, "PREFIX", false) == 0)
+            else if (Operators.CompareString(Cmd, "PREFIX", false) == 0)
             {
                 if (ParmLen > 0)
                 {
@@ -490,7 +489,7 @@ namespace RadioManager
                 }
             }
 
-            else if (Operators.CompareString(_v1, "IDLERATE", false) == 0)
+            else if (Operators.CompareString(Cmd, "IDLERATE", false) == 0)
             {
                 if (ParmLen > 0)
                 {
@@ -499,7 +498,7 @@ namespace RadioManager
                     IdleRate = upDown;
                 }
             }
-            else if (Operators.CompareString(_v1, "TRIGDX", false) == 0)
+            else if (Operators.CompareString(Cmd, "TRIGDX", false) == 0)
             {
                 if (ParmLen > 0)
                 {
@@ -508,7 +507,7 @@ namespace RadioManager
                     TrigDXbox = upDown;
                 }
             }
-            else if (Operators.CompareString(_v1, "TRIGSPEED", false) == 0)
+            else if (Operators.CompareString(Cmd, "TRIGSPEED", false) == 0)
             {
                 if (ParmLen > 0)
                 {
@@ -517,7 +516,7 @@ namespace RadioManager
                     TrigSpeedUD = upDown;
                 }
             }
-            else if (Operators.CompareString(_v1, "PROX", false) == 0)
+            else if (Operators.CompareString(Cmd, "PROX", false) == 0)
             {
                 if (ParmLen > 0)
                 {
@@ -526,7 +525,7 @@ namespace RadioManager
                     ProxTrigger = upDown;
                 }
             }
-            else if (Operators.CompareString(_v1, "TRIGBITS", false) == 0)
+            else if (Operators.CompareString(Cmd, "TRIGBITS", false) == 0)
             {
                 // Bit n of the reply maps to trigger bit n. For example, 5 (binary 101) sets bits
                 // 0 and 2 to ACTIVEHIGH and all the others to NOTUSED. Any bit beyond those the
@@ -545,7 +544,7 @@ namespace RadioManager
                     ShowTrigBitInfo(ref Declarations.CurrentRadio);
                 }
             }
-            else if (Operators.CompareString(_v1, "TRIGEX", false) == 0)
+            else if (Operators.CompareString(Cmd, "TRIGEX", false) == 0)
             {
                 // TRIGEX and TRIGPOL only overwrite the bits that are set, so they have to come
                 // after TRIGBITS. Whichever of the two comes last wins for a bit set in both.
@@ -562,7 +561,7 @@ namespace RadioManager
                     ShowTrigBitInfo(ref Declarations.CurrentRadio);
                 }
             }
-            else if (Operators.CompareString(_v1, "KEYPHRASE", false) == 0)
+            else if (Operators.CompareString(Cmd, "KEYPHRASE", false) == 0)
             {
                 // A key phrase must be longer than one character to be shown. Loading it also
                 // ticks Update7, so the next write sends it back.
@@ -574,7 +573,7 @@ namespace RadioManager
                 else
                     KeyPhrase.Text = "";
             }
-            else if (Operators.CompareString(_v1, "TRIGPOL", false) == 0)
+            else if (Operators.CompareString(Cmd, "TRIGPOL", false) == 0)
             {
                 if (ParmLen > 0)
                 {
@@ -588,7 +587,7 @@ namespace RadioManager
                     ShowTrigBitInfo(ref Declarations.CurrentRadio);
                 }
             }
-            else if (Operators.CompareString(_v1, "ATR9", false) == 0)
+            else if (Operators.CompareString(Cmd, "ATR9", false) == 0)
             {
                 if (ParmLen > 0)
                     Balance.Value = Convert.ToDecimal(ipv);
@@ -596,43 +595,43 @@ namespace RadioManager
                 // reply is blank.
                 Balance.Enabled = true;
             }
-            else if (Operators.CompareString(_v1, "ATRL", false) == 0)
+            else if (Operators.CompareString(Cmd, "ATRL", false) == 0)
             {
                 if (ParmLen > 0)
                     LowBalance.Value =Convert.ToDecimal(ipv);
                 LowBalance.Enabled = true;
             }
-            else if (Operators.CompareString(_v1, "ATRH", false) == 0)
+            else if (Operators.CompareString(Cmd, "ATRH", false) == 0)
             {
                 if (ParmLen > 0)
                     HighBalance.Value = Convert.ToDecimal(ipv);
                 HighBalance.Enabled = true;
             }
-            else if (Operators.CompareString(_v1, "AT$P", false) == 0)
+            else if (Operators.CompareString(Cmd, "AT$P", false) == 0)
             {
                 if (ParmLen > 0)
                     PowerCalibration.Value = Convert.ToDecimal(ipv);
                 PowerCalibration.Enabled = true;
             }
-            else if (Operators.CompareString(_v1, "ATR0", false) == 0)
+            else if (Operators.CompareString(Cmd, "ATR0", false) == 0)
             {
                 if (ParmLen > 0)
                     modulation.Value = Convert.ToDecimal(ipv);
                 modulation.Enabled = true;
             }
-            else if (Operators.CompareString(_v1, "ATRA", false) == 0)
+            else if (Operators.CompareString(Cmd, "ATRA", false) == 0)
             {
                 if (ParmLen > 0)
                     CarrierDetectThreshold.Value =Convert.ToDecimal(ipv);
                 CarrierDetectThreshold.Enabled = true;
             }
-            else if (Operators.CompareString(_v1, "ATR8", false) == 0)
+            else if (Operators.CompareString(Cmd, "ATR8", false) == 0)
             {
                 if (ParmLen > 0)
                     FreqOffset.Value = Convert.ToDecimal(ipv);
                 FreqOffset.Enabled = true;
             }
-            else if (Operators.CompareString(_v1, "ATRQ", false) == 0)
+            else if (Operators.CompareString(Cmd, "ATRQ", false) == 0)
             {
                 if (ParmLen > 0)
                 {
@@ -642,11 +641,11 @@ namespace RadioManager
                     RSSIval.Enabled = true;
                 }
             }
-            else if (Operators.CompareString(_v1, "+++", false) == 0)
+            else if (Operators.CompareString(Cmd, "+++", false) == 0)
             {
                 //Exiting command mode
             }
-            else if (Operators.CompareString(_v1, "CALVALUE", false) == 0)
+            else if (Operators.CompareString(Cmd, "CALVALUE", false) == 0)
             {
                 My.MyProject.Forms.TechTable.AddDefaultValueRow(ParmS);
             }
