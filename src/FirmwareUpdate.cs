@@ -45,7 +45,6 @@ namespace RadioManager
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception exception = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -135,7 +134,6 @@ namespace RadioManager
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception exception = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -151,7 +149,6 @@ namespace RadioManager
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception exception = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -234,7 +231,6 @@ namespace RadioManager
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception exception = ex;
 				ProjectData.ClearProjectError();
 			}
 
@@ -264,7 +260,6 @@ namespace RadioManager
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception exception = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -289,7 +284,6 @@ namespace RadioManager
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception exception = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -308,7 +302,6 @@ namespace RadioManager
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception exception = ex;
 				Interaction.MsgBox("Error. Could not read firmware file " + fname, MsgBoxStyle.OkOnly, null);
 				ProjectData.ClearProjectError();
 			}
@@ -377,7 +370,6 @@ namespace RadioManager
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception exception = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -392,7 +384,6 @@ namespace RadioManager
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception exception = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -406,7 +397,6 @@ namespace RadioManager
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception exception = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -430,7 +420,6 @@ namespace RadioManager
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception exception = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -453,7 +442,6 @@ namespace RadioManager
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception exception = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -469,7 +457,6 @@ namespace RadioManager
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception exception = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -522,7 +509,6 @@ namespace RadioManager
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception exception = ex;
 				ProjectData.ClearProjectError();
 			}
 		}

@@ -21,7 +21,6 @@ namespace RadioManager
 	Text = T;
 	} catch (Exception ex) {
 	ProjectData.SetProjectError(ex);
-	Exception ex2 = ex;
 	ProjectData.ClearProjectError();
 	}
 	}

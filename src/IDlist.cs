@@ -214,7 +214,6 @@ namespace RadioManager
             catch (Exception exc)
             {
                 ProjectData.SetProjectError(exc);
-                Exception ex = exc;
                 ProjectData.ClearProjectError();
             }
         }
@@ -235,7 +234,6 @@ namespace RadioManager
             catch (Exception exc)
             {
                 ProjectData.SetProjectError(exc);
-                Exception ex = exc;
                 ProjectData.ClearProjectError();
             }
         }
@@ -250,7 +248,6 @@ namespace RadioManager
             catch (Exception exc)
             {
                 ProjectData.SetProjectError(exc);
-                Exception ex = exc;
                 fValue = 0;
                 ProjectData.ClearProjectError();
             }

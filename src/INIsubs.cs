@@ -24,7 +24,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception e = ex;
                 ProjectData.ClearProjectError();
             }
 
@@ -65,7 +64,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exc4 = ex;
                 FileSystem.FileClose(2);
                 ProjectData.ClearProjectError();
             }
@@ -147,7 +145,6 @@ namespace RadioManager
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception exc9 = ex;
                     Interaction.MsgBox("Unsupported model: " + Strings.Trim(Conversions.ToString(GetCSWord(AL, 2))), MsgBoxStyle.OkOnly, null);
                     ProjectData.ClearProjectError();
                 }
@@ -187,7 +184,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception e = ex;
                 FileSystem.FileClose(2);
 
                 if (Interaction.MsgBox("Critical Error!  Manager.ini file is corrupt or missing. Line:" + Conversion.Str(i) + " " + ts + "\rRecreate it?", MsgBoxStyle.YesNo, null) == MsgBoxResult.Yes)
@@ -409,7 +405,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception e = ex;
                 Interaction.MsgBox("Error saving setup: " + ex.Message);
                 ProjectData.ClearProjectError();
             }

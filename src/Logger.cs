@@ -45,7 +45,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception e = ex;
                 ProjectData.ClearProjectError();
             }
 
@@ -76,7 +75,6 @@ namespace RadioManager
             catch (Exception ex1)
             {
                 ProjectData.SetProjectError(ex1);
-                Exception e2 = ex1;
                 ProjectData.ClearProjectError();
             }
             UpdateForm();
@@ -186,7 +184,6 @@ namespace RadioManager
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception e = ex;
                     ProjectData.ClearProjectError();
                 }
             }
@@ -260,7 +257,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception e = ex;
                 ProjectData.ClearProjectError();
             }
         }
@@ -276,7 +272,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception e = ex;
                 ProjectData.ClearProjectError();
             }
 
@@ -294,7 +289,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ey = ex;
                 ProjectData.ClearProjectError();
             }
             xs = null;
@@ -409,7 +403,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception e = ex;
                 ProjectData.ClearProjectError();
             }
         }

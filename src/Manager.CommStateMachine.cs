@@ -86,7 +86,6 @@ namespace RadioManager
 						catch (Exception ex10)
                         {
                             ProjectData.SetProjectError(ex10);
-                            var exception = ex10;
 
 
                             ProjectData.ClearProjectError();
@@ -118,7 +117,6 @@ namespace RadioManager
 						catch (Exception ex4)
                         {
                             ProjectData.SetProjectError(ex4);
-                            var exception = ex4;
 
                             ProjectData.ClearProjectError();
 						}
@@ -148,7 +146,6 @@ namespace RadioManager
 						catch (Exception ex5)
                         {
                             ProjectData.SetProjectError(ex5);
-                            var exception = ex5;
 
                             ProjectData.ClearProjectError();
 						}
@@ -199,7 +196,6 @@ namespace RadioManager
 						catch (Exception ex6)
                         {
                             ProjectData.SetProjectError(ex6);
-                            var exception = ex6;
 
 
                             ProjectData.ClearProjectError();
@@ -509,7 +505,6 @@ namespace RadioManager
 									catch (Exception ex3)
                                     {
                                         ProjectData.SetProjectError(ex3);
-                                        var exception = ex3;
 
                                         ProjectData.ClearProjectError();
 									}
@@ -774,7 +769,6 @@ namespace RadioManager
 			catch (Exception ex8)
             {
                 ProjectData.SetProjectError(ex8);
-                Exception exception = ex8;
 
                 ProjectData.ClearProjectError();
 			}

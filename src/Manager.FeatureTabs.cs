@@ -487,7 +487,6 @@ namespace RadioManager
                     catch (Exception ex)
                     {
                         ProjectData.SetProjectError(ex);
-                        var e = ex;
                         ProjectData.ClearProjectError();
                     }
                 }
@@ -840,7 +839,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var dummyEx = ex;
                 ProjectData.ClearProjectError();
             }
         }

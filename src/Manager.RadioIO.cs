@@ -81,7 +81,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception unusedEx = ex;
                 ProjectData.ClearProjectError();
             }
         }

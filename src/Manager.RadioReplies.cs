@@ -101,7 +101,6 @@ namespace RadioManager
                 catch (Exception ex2)
                 {
                     ProjectData.SetProjectError(ex2);
-                    var ex = ex2;
                     ProjectData.ClearProjectError();
                 }
                 // The feature tabs can be built a second time here after a successful build inside
@@ -727,7 +726,6 @@ namespace RadioManager
             catch (Exception ex2)
             {
                 ProjectData.SetProjectError(ex2);
-                var ex = ex2;
                 ProjectData.ClearProjectError();
             }
         }
@@ -797,7 +795,6 @@ namespace RadioManager
                 catch (Exception ex2)
                 {
                     ProjectData.SetProjectError(ex2);
-                    Exception ex = ex2;
                     ProjectData.ClearProjectError();
                 }
 

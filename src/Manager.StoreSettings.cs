@@ -31,7 +31,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exc = ex;
                 ProjectData.ClearProjectError();
             }
         }
@@ -49,7 +48,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exc = ex;
                 ProjectData.ClearProjectError();
             }
         }
@@ -78,7 +76,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exc = ex;
                 ProjectData.ClearProjectError();
             }
         }
@@ -112,7 +109,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exc = ex;
                 ProjectData.ClearProjectError();
             }
 
@@ -137,7 +133,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exc = ex;
                 Declarations.CurrentRadio = Declarations.MyRadios[0];
                 ModelNumBox.SelectedItem = 0;
                 ProjectData.ClearProjectError();
@@ -159,7 +154,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exc = ex;
                 ProjectData.ClearProjectError();
             }
 
@@ -274,7 +268,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exc = ex;
                 ProjectData.ClearProjectError();
             }
         }
@@ -355,7 +348,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exc = ex;
                 ProjectData.ClearProjectError();
             }
         }
@@ -373,7 +365,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exc = ex;
                 ProjectData.ClearProjectError();
             }
         }
@@ -465,7 +456,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exc = ex;
                 ProjectData.ClearProjectError();
             }
         }
@@ -527,7 +517,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exc = ex;
                 ProjectData.ClearProjectError();
             }
         }
@@ -555,7 +544,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exc = ex;
                 ProjectData.ClearProjectError();
             }
         }
@@ -575,7 +563,6 @@ namespace RadioManager
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception exc = ex;
                     ProjectData.ClearProjectError();
                 }
 
@@ -600,7 +587,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exc = ex;
                 ProjectData.ClearProjectError();
             }
         }
@@ -625,7 +611,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exc = ex;
                 ProjectData.ClearProjectError();
             }
         }
@@ -736,7 +721,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exc = ex;
                 TXrateUD.Value = FrameTime.Value;
                 ProjectData.ClearProjectError();
             }
@@ -752,7 +736,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exc = ex;
                 ProjectData.ClearProjectError();
             }
         }
@@ -795,7 +778,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exc = ex;
                 ProjectData.ClearProjectError();
             }
 

@@ -830,7 +830,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
         }
@@ -850,7 +849,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
 
@@ -879,7 +877,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
 
@@ -944,7 +941,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
 
@@ -969,7 +965,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
 
@@ -1047,7 +1042,6 @@ namespace RadioManager
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception ex2 = ex;
                     ProjectData.ClearProjectError();
                 }
 
@@ -1063,7 +1057,6 @@ namespace RadioManager
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception ex1 = ex;
                     Microsoft.VisualBasic.Interaction.MsgBox("Error.  Cannot create RadioManger data directory: " + Declarations.ManagerDataDir);
                     ProjectData.ClearProjectError();
                 }
@@ -1089,7 +1082,6 @@ namespace RadioManager
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception ex1 = ex;
                     Microsoft.VisualBasic.Interaction.MsgBox("Error.  Cannot create RadioManger . ini settings file in: " + Declarations.ManagerConfigFile);
                     ProjectData.ClearProjectError();
                 }
@@ -1108,7 +1100,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
 
@@ -1152,7 +1143,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
 
@@ -1166,7 +1156,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
         }

@@ -28,7 +28,6 @@ namespace RadioManager
             catch (Exception exception1)
             {
                 ProjectData.SetProjectError(exception1);
-                Exception exception = exception1;
                 ProjectData.ClearProjectError();
             }
         }
@@ -51,7 +50,6 @@ namespace RadioManager
             catch (Exception exception1)
             {
                 ProjectData.SetProjectError(exception1);
-                Exception exception = exception1;
                 ProjectData.ClearProjectError();
             }
         }
@@ -73,7 +71,6 @@ namespace RadioManager
             catch (Exception exception1)
             {
                 ProjectData.SetProjectError(exception1);
-                Exception exception = exception1;
                 ProjectData.ClearProjectError();
             }
         }
@@ -120,7 +117,6 @@ namespace RadioManager
             catch (Exception exception1)
             {
                 ProjectData.SetProjectError(exception1);
-                Exception exception = exception1;
                 ProjectData.ClearProjectError();
             }
         }

@@ -83,7 +83,6 @@ namespace RadioManager
             catch (Exception exception1)
             {
                 ProjectData.SetProjectError(exception1);
-                Exception exception = exception1;
                 ProjectData.ClearProjectError();
             }
         }

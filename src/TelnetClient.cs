@@ -70,7 +70,6 @@ namespace RadioManager
                 catch (Exception exc)
                 {
                     ProjectData.SetProjectError(exc);
-                    Exception ex = exc;
                     ProjectData.ClearProjectError();
                 }
                 return functionReturnValue;
@@ -99,7 +98,6 @@ namespace RadioManager
                 catch (Exception exc)
                 {
                     ProjectData.SetProjectError(exc);
-                    Exception ex = exc;
                     ProjectData.ClearProjectError();
                 }
                 return functionReturnValue;
@@ -140,7 +138,6 @@ namespace RadioManager
                 catch (Exception exc)
                 {
                     ProjectData.SetProjectError(exc);
-                    Exception ex = exc;
                     ProjectData.ClearProjectError();
                 }
                 return functionReturnValue;
@@ -164,7 +161,6 @@ namespace RadioManager
                 catch (Exception exc)
                 {
                     ProjectData.SetProjectError(exc);
-                    Exception ex = exc;
                     ProjectData.ClearProjectError();
                 }
                 return functionReturnValue;
@@ -184,7 +180,6 @@ namespace RadioManager
                 catch (Exception exc)
                 {
                     ProjectData.SetProjectError(exc);
-                    Exception ex = exc;
                     ProjectData.ClearProjectError();
                 }
                 return functionReturnValue;
@@ -207,7 +202,6 @@ namespace RadioManager
                 catch (Exception exc)
                 {
                     ProjectData.SetProjectError(exc);
-                    Exception ex = exc;
                     ProjectData.ClearProjectError();
                 }
                 return functionReturnValue;
@@ -229,7 +223,6 @@ namespace RadioManager
                 catch (Exception exc)
                 {
                     ProjectData.SetProjectError(exc);
-                    Exception ex = exc;
                     ProjectData.ClearProjectError();
                     return false;
                 }
@@ -250,7 +243,6 @@ namespace RadioManager
                 catch (Exception exc)
                 {
                     ProjectData.SetProjectError(exc);
-                    Exception ex = exc;
                     ProjectData.ClearProjectError();
                     return false;
                 }
@@ -284,7 +276,6 @@ namespace RadioManager
                 catch (Exception exc)
                 {
                     ProjectData.SetProjectError(exc);
-                    Exception ex = exc;
                     ProjectData.ClearProjectError();
                 }
             }
@@ -300,7 +291,6 @@ namespace RadioManager
                 catch (Exception exc)
                 {
                     ProjectData.SetProjectError(exc);
-                    Exception ex = exc;
                     ProjectData.ClearProjectError();
                 }
             }
@@ -335,7 +325,6 @@ namespace RadioManager
                 catch (Exception exc)
                 {
                     ProjectData.SetProjectError(exc);
-                    Exception ex = exc;
                     ProjectData.ClearProjectError();
                 }
 
@@ -376,7 +365,6 @@ namespace RadioManager
                                 catch (Exception exc)
                                 {
                                     ProjectData.SetProjectError(exc);
-                                    Exception ex2 = exc;
                                     ProjectData.ClearProjectError();
                                 }
 
@@ -467,7 +455,6 @@ namespace RadioManager
                                             catch (Exception exc)
                                             {
                                                 ProjectData.SetProjectError(exc);
-                                                Exception ex3 = exc;
                                                 try
                                                 {
                                                     // Closing the socket ends the inner loop. The outer
@@ -478,7 +465,6 @@ namespace RadioManager
                                                 catch (Exception exc2)
                                                 {
                                                     ProjectData.SetProjectError(exc2);
-                                                    Exception ex4 = exc2;
                                                     ProjectData.ClearProjectError();
                                                 }
                                                 ProjectData.ClearProjectError();
@@ -532,7 +518,6 @@ namespace RadioManager
                         catch (Exception exc)
                         {
                             ProjectData.SetProjectError(exc);
-                            Exception ex5 = exc;
                             try
                             {
                                 // Closing the socket lets the outer loop build a new connection.
@@ -551,7 +536,6 @@ namespace RadioManager
                 catch (Exception exc)
                 {
                     ProjectData.SetProjectError(exc);
-                    Exception ex = exc;
                     ProjectData.ClearProjectError();
                 }
                 return;

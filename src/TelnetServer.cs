@@ -74,7 +74,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception e = ex;
                 ProjectData.ClearProjectError();
             }
             return result;
@@ -116,7 +115,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception e = ex;
                 ProjectData.ClearProjectError();
             }
             return result;
@@ -160,7 +158,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception e = ex;
                 ProjectData.ClearProjectError();
             }
             return 0;
@@ -177,7 +174,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception e = ex;
                 ProjectData.ClearProjectError();
             }
             return 0;
@@ -203,7 +199,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception e = ex;
                 ProjectData.ClearProjectError();
             }
             return result;
@@ -231,7 +226,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception e = ex;
                 ProjectData.ClearProjectError();
             }
             return result;
@@ -252,7 +246,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception e = ex;
                 ProjectData.ClearProjectError();
             }
             return result;
@@ -276,7 +269,6 @@ namespace RadioManager
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception er = ex;
                     ProjectData.ClearProjectError();
                 }
 
@@ -289,7 +281,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception e = ex;
                 bool result = false;
                 ProjectData.ClearProjectError();
                 return result;
@@ -320,7 +311,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception e = ex;
                 bool result = false;
                 ProjectData.ClearProjectError();
                 return result;
@@ -387,7 +377,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception e = ex;
                 ProjectData.ClearProjectError();
             }
         }
@@ -452,7 +441,6 @@ namespace RadioManager
                             catch (Exception ex)
                             {
                                 ProjectData.SetProjectError(ex);
-                                Exception e = ex;
                                 ProjectData.ClearProjectError();
                             }
                             System.Threading.Thread.Sleep(300);
@@ -494,7 +482,6 @@ namespace RadioManager
                                 catch (Exception ex)
                                 {
                                     ProjectData.SetProjectError(ex);
-                                    Exception e = ex;
                                     ProjectData.ClearProjectError();
                                 }
 
@@ -558,7 +545,6 @@ namespace RadioManager
                                             catch (Exception ex)
                                             {
                                                 ProjectData.SetProjectError(ex);
-                                                Exception e = ex;
                                                 try
                                                 {
                                                     // A failed write closes the client, which clears
@@ -570,7 +556,6 @@ namespace RadioManager
                                                 catch (Exception exi)
                                                 {
                                                     ProjectData.SetProjectError(exi);
-                                                    Exception ei = exi;
                                                     ProjectData.ClearProjectError();
                                                 }
 
@@ -583,7 +568,6 @@ namespace RadioManager
                             catch (Exception ex)
                             {
                                 ProjectData.SetProjectError(ex);
-                                Exception e = ex;
                                 ProjectData.ClearProjectError();
                             }
 
@@ -649,7 +633,6 @@ namespace RadioManager
                     catch (Exception ex)
                     {
                         ProjectData.SetProjectError(ex);
-                        Exception e = ex;
                         ProjectData.ClearProjectError();
                     }
                 }
@@ -657,7 +640,6 @@ namespace RadioManager
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception e = ex;
                 ProjectData.ClearProjectError();
             }
         }

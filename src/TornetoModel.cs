@@ -84,7 +84,6 @@ namespace RadioManager
             catch (Exception exception1)
             {
                 ProjectData.SetProjectError(exception1);
-                Exception exception = exception1;
                 ProjectData.ClearProjectError();
             }
         }
@@ -136,7 +135,6 @@ namespace RadioManager
                 catch (Exception exception1)
                 {
                     ProjectData.SetProjectError(exception1);
-                    Exception exception = exception1;
                     ProjectData.ClearProjectError();
                 }
             }
@@ -225,7 +223,6 @@ namespace RadioManager
                         catch (Exception exception4)
                         {
                             ProjectData.SetProjectError(exception4);
-                            Exception exception = exception4;
                             ProjectData.ClearProjectError();
                         }
                     }
@@ -347,7 +344,6 @@ namespace RadioManager
             catch (Exception exception7)
             {
                 ProjectData.SetProjectError(exception7);
-                Exception exception = exception7;
                 ProjectData.ClearProjectError();
             }
         }
@@ -497,7 +493,6 @@ namespace RadioManager
             catch (Exception exception1)
             {
                 ProjectData.SetProjectError(exception1);
-                Exception exception = exception1;
                 ProjectData.ClearProjectError();
             }
             return false;
@@ -767,7 +762,6 @@ namespace RadioManager
             catch (Exception exception2)
             {
                 ProjectData.SetProjectError(exception2);
-                Exception exception = exception2;
                 ProjectData.ClearProjectError();
             }
         }
@@ -804,7 +798,6 @@ namespace RadioManager
             catch (Exception exception1)
             {
                 ProjectData.SetProjectError(exception1);
-                Exception exception = exception1;
                 ProjectData.ClearProjectError();
             }
             return false;
@@ -840,7 +833,6 @@ namespace RadioManager
             catch (Exception exception1)
             {
                 ProjectData.SetProjectError(exception1);
-                Exception exception = exception1;
                 ProjectData.ClearProjectError();
             }
             return false;

@@ -73,7 +73,6 @@ namespace RadioManager
 	}
 	} catch (Exception ex) {
 	ProjectData.SetProjectError(ex);
-	Exception ex2 = ex;
 	ProjectData.ClearProjectError();
 	}
 	}

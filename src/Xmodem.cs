@@ -388,7 +388,6 @@ namespace RadioManager
 	BytesIn.Clear();
 	} catch (Exception ex) {
 	ProjectData.SetProjectError(ex);
-	Exception ex2 = ex;
 	ProjectData.ClearProjectError();
 	}
 	}
@@ -780,7 +779,6 @@ namespace RadioManager
 	chWriteFunction(ref c);
 	} catch (Exception ex) {
 	ProjectData.SetProjectError(ex);
-	Exception ex2 = ex;
 	ProjectData.ClearProjectError();
 	}
 	}
