@@ -887,25 +887,25 @@ namespace RadioManager
 			{
 				pen.Width = 4f;
 			}
-			float num = MaxAmplitued - MinAmplitude;
+			float amplitudeRange = MaxAmplitued - MinAmplitude;
 			checked
 			{
 				// Pixels per 10 dB grid line, from the dB range printed on the labels. With -50
 				// and -130 that is 8 divisions, so 163 px gives about 20 px each.
-				int num2 = (int)Math.Round(Display.Height / ((Conversion.Val(MaxLabel.Text) - Conversion.Val(MinLabel.Text)) / 10.0));
+				int rowHeight = (int)Math.Round(Display.Height / ((Conversion.Val(MaxLabel.Text) - Conversion.Val(MinLabel.Text)) / 10.0));
 				VertScale.Text = Conversion.Str(10) + "dB/";
-				int num3 = Convert.ToInt32(decimal.Divide(new decimal(Display.Width), NumberOfFreq.Value));
+				int barSpacing = Convert.ToInt32(decimal.Divide(new decimal(Display.Width), NumberOfFreq.Value));
 				// kHz per pixel across the usable width. The 8 px trimmed from the panel width
 				// keep the end bars off the border.
-				float num4 = Convert.ToSingle(decimal.Divide(Span.Value, new decimal(Display.Width - 8)));
+				float khzPerPixel = Convert.ToSingle(decimal.Divide(Span.Value, new decimal(Display.Width - 8)));
 				// Ten vertical divisions, matching the "kHz/div" text, which is Span / 10.
-				int num5 = (int)Math.Round(Display.Width / 10.0);
+				int columnWidth = (int)Math.Round(Display.Width / 10.0);
 				point.X = 0;
 				point2.X = Display.Width;
 				point2.Y = 0;
 				while (point2.Y < Display.Height)
 				{
-					point2.Y += num2;
+					point2.Y += rowHeight;
 					point.Y = point2.Y;
 					graphics.DrawLine(pen2, point, point2);
 				}
@@ -914,13 +914,13 @@ namespace RadioManager
 				point2.X = 0;
 				while (point2.X < Display.Width)
 				{
-					point2.X += num5;
+					point2.X += columnWidth;
 					point.X = point2.X;
 					graphics.DrawLine(pen2, point, point2);
 				}
-				int num6 = 0;
-				int num7 = Convert.ToInt32(decimal.Subtract(NumberOfFreq.Value, decimal.One));
-				for (int i = num6; i <= num7; i++)
+				int firstBar = 0;
+				int lastBar = Convert.ToInt32(decimal.Subtract(NumberOfFreq.Value, decimal.One));
+				for (int i = firstBar; i <= lastBar; i++)
 				{
 					point.Y = Display.Height - 1;
 					try
@@ -936,7 +936,7 @@ namespace RadioManager
 							// The offset from the centre in MHz is converted to kHz, then to
 							// pixels, then shifted so the centre frequency sits mid-panel.
 							// Frequencies beyond the span fall off the panel edge.
-							point.X = (int)Math.Round(Conversion.Int((SAdisplay[i].Frequency - Conversion.Val(this.CenterFreq.Text)) * 1000.0 / (double)num4) + (double)Display.Width / 2.0);
+							point.X = (int)Math.Round(Conversion.Int((SAdisplay[i].Frequency - Conversion.Val(this.CenterFreq.Text)) * 1000.0 / (double)khzPerPixel) + (double)Display.Width / 2.0);
 						}
 					}
 					catch
@@ -946,7 +946,7 @@ namespace RadioManager
 					// Maps dBm to pixels with the floor at the bottom edge and the top of the
 					// range at the top edge. Readings above the range give negative Y and are
 					// clipped by the panel.
-					point2.Y = (int)Math.Round((double)Display.Height + (double)Display.Height * (double)(MinAmplitude - SAdisplay[i].LastRead) / (double)num);
+					point2.Y = (int)Math.Round((double)Display.Height + (double)Display.Height * (double)(MinAmplitude - SAdisplay[i].LastRead) / (double)amplitudeRange);
 					graphics.DrawLine(pen, point, point2);
 					// Stores each bar's screen X so a mouse click can pick the nearest bar as the
 					// marker. Until the first paint every X is 0.
@@ -973,9 +973,9 @@ namespace RadioManager
 				}
 				// Max-hold bars are drawn in a second pass over the live bars, so the thin red
 				// line stays visible on top of the thick blue one.
-				int num8 = 0;
-				int num9 = Convert.ToInt32(decimal.Subtract(NumberOfFreq.Value, decimal.One));
-				for (int i = num8; i <= num9; i++)
+				int firstMaxBar = 0;
+				int lastMaxBar = Convert.ToInt32(decimal.Subtract(NumberOfFreq.Value, decimal.One));
+				for (int i = firstMaxBar; i <= lastMaxBar; i++)
 				{
 					point.Y = Display.Height - 1;
 					try
@@ -986,7 +986,7 @@ namespace RadioManager
 						}
 						else
 						{
-							point.X = (int)Math.Round(Conversion.Int((SAdisplay[i].Frequency - Conversion.Val(this.CenterFreq.Text)) * 1000.0 / (double)num4) + (double)Display.Width / 2.0);
+							point.X = (int)Math.Round(Conversion.Int((SAdisplay[i].Frequency - Conversion.Val(this.CenterFreq.Text)) * 1000.0 / (double)khzPerPixel) + (double)Display.Width / 2.0);
 						}
 					}
 					catch
@@ -995,7 +995,7 @@ namespace RadioManager
 						ProjectData.ClearProjectError();
 					}
 					point2.X = point.X;
-					point2.Y = (int)Math.Round((double)Display.Height + (double)Display.Height * (double)(MinAmplitude - SAdisplay[i].MaxRead) / (double)num);
+					point2.Y = (int)Math.Round((double)Display.Height + (double)Display.Height * (double)(MinAmplitude - SAdisplay[i].MaxRead) / (double)amplitudeRange);
 					try
 					{
 						graphics.DrawLine(pen3, point, point2);
