@@ -834,32 +834,32 @@ namespace RadioManager
 		private void Display_MouseClick(object sender, MouseEventArgs e)
 		{
 			int x = e.Location.X;
-			int num = -1;
-			int num2 = 9999;
-			decimal num3 = decimal.Zero;
+			int nearestSlot = -1;
+			int nearestDistance = 9999;
+			decimal firstSlot = decimal.Zero;
 			// Searches only the slots currently in use. With no click near any bar, the closest
 			// one still wins, because the starting distance of 9999 is larger than any panel
 			// width.
-			decimal value = NumberOfFreq.Value - decimal.One;
-			decimal num4 = num3;
+			decimal lastSlot = NumberOfFreq.Value - decimal.One;
+			decimal slot = firstSlot;
 			checked
 			{
-				while (decimal.Compare(num4, value) <= 0)
+				while (decimal.Compare(slot, lastSlot) <= 0)
 				{
-					int xposition = this.SAdisplay[Convert.ToInt32(num4)].Xposition;
+					int xposition = this.SAdisplay[Convert.ToInt32(slot)].Xposition;
 					Point location = e.Location;
-					if (Math.Abs(xposition - location.X) < num2)
+					if (Math.Abs(xposition - location.X) < nearestDistance)
 					{
-						num = Convert.ToInt32(num4);
-						int xposition2 = this.SAdisplay[Convert.ToInt32(num4)].Xposition;
+						nearestSlot = Convert.ToInt32(slot);
+						int xposition2 = this.SAdisplay[Convert.ToInt32(slot)].Xposition;
 						location = e.Location;
-						num2 = Math.Abs(xposition2 - location.X);
+						nearestDistance = Math.Abs(xposition2 - location.X);
 					}
-					num4 = decimal.Add(num4, decimal.One);
+					slot = decimal.Add(slot, decimal.One);
 				}
-				if (num >= 0)
+				if (nearestSlot >= 0)
 				{
-					this.Marker = num;
+					this.Marker = nearestSlot;
 				}
 			}
 		}
