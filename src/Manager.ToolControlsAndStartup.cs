@@ -841,10 +841,10 @@ namespace RadioManager
         /// </summary>
         public void LoadAppSettings(string Fname, ref object rd)
         {
-            XMLsaver XMLsaver = new XMLsaver();
+            XMLsaver saver = new XMLsaver();
             try
             {
-                XMLsaver.RestoreXMLobject(Fname, ref rd);
+                saver.RestoreXMLobject(Fname, ref rd);
             }
             catch (Exception ex)
             {
@@ -852,7 +852,7 @@ namespace RadioManager
                 ProjectData.ClearProjectError();
             }
 
-            XMLsaver = null;
+            saver = null;
         }
 
         /// <summary>
@@ -862,11 +862,11 @@ namespace RadioManager
         /// </summary>
         public void SaveAppSettings(string Fname, ref Manager.AppSettings rd)
         {
-            var XMLsaver = new XMLsaver();
+            var saver = new XMLsaver();
             try
             {
                 {
-                    ref var withBlock = ref XMLsaver;
+                    ref var withBlock = ref saver;
                     var argrd2 = (object)rd;
                     withBlock.SaveObjectToXML(Fname, ref argrd2);
                     // The cast throws if the serializer hands back another type; the catch below
@@ -880,7 +880,7 @@ namespace RadioManager
                 ProjectData.ClearProjectError();
             }
 
-            XMLsaver = null;
+            saver = null;
         }
 
         private void Manager_KeyPress(object sender, KeyPressEventArgs e)

@@ -343,17 +343,17 @@ namespace RadioManager
             // first load my Saved things
             MyCommands = new List<GridRowValue>();
             {
-                XMLsaver @ThisXMLsaver = null;
+                XMLsaver saver = null;
                 // now restore the saved state
                 int HighRowNumber = 0;
                 try
                 {
                     if (My.MyProject.Computer.FileSystem.FileExists(GricValFname))
                     {
-                        @ThisXMLsaver = new XMLsaver();
+                        saver = new XMLsaver();
                         object Obj = MyCommands;
 
-                        @ThisXMLsaver.RestoreXMLobject(GricValFname, ref Obj);
+                        saver.RestoreXMLobject(GricValFname, ref Obj);
                         MyCommands = (List<GridRowValue>)Obj; // restore it
 
                         // Rows.Clear runs only on this path, so an empty saved list leaves any
@@ -361,10 +361,10 @@ namespace RadioManager
                         if (MyCommands.Count > 0) // check for empty list
                         {
                             // get max used rows
-                            foreach (var @ThisCommand in MyCommands)
+                            foreach (var command in MyCommands)
                             {
-                                if (@ThisCommand.RowNumber > HighRowNumber)
-                                    HighRowNumber = @ThisCommand.RowNumber;
+                                if (command.RowNumber > HighRowNumber)
+                                    HighRowNumber = command.RowNumber;
                             }
 
                             // add more rows if we need to 
@@ -379,16 +379,16 @@ namespace RadioManager
                             }
 
                             // now fill
-                            foreach (var @ThisRowVal in MyCommands)
+                            foreach (var rowValue in MyCommands)
                             {
                                 // Nulls read back from the file become "" before they go into the
                                 // cells.
-                                if (@ThisRowVal.CommandText == null)
-                                    @ThisRowVal.CommandText = "";
-                                if (@ThisRowVal.ParamText == null)
-                                    @ThisRowVal.ParamText = "";
-                                ValuesGrid.Rows[@ThisRowVal.RowNumber].Cells[0].Value = @ThisRowVal.CommandText;
-                                ValuesGrid.Rows[@ThisRowVal.RowNumber].Cells[1].Value = @ThisRowVal.ParamText;
+                                if (rowValue.CommandText == null)
+                                    rowValue.CommandText = "";
+                                if (rowValue.ParamText == null)
+                                    rowValue.ParamText = "";
+                                ValuesGrid.Rows[rowValue.RowNumber].Cells[0].Value = rowValue.CommandText;
+                                ValuesGrid.Rows[rowValue.RowNumber].Cells[1].Value = rowValue.ParamText;
                             }
                         }
                     }
@@ -428,16 +428,16 @@ namespace RadioManager
                     ValuesGrid.Rows.Add();
                     // Count - 2 is the row just added, because the grid's new-row entry stays
                     // last.
-                    DataGridViewRow @ThisRow = ValuesGrid.Rows[ValuesGrid.Rows.Count - 2];
+                    DataGridViewRow row = ValuesGrid.Rows[ValuesGrid.Rows.Count - 2];
 
                     // get first parameter in row and put in parameter column
-                    @ThisRow.Cells["Parameter"].Value = INIsubs.GetWordInString(R, 1);
+                    row.Cells["Parameter"].Value = INIsubs.GetWordInString(R, 1);
 
                     // get second parameter in row and put in value column
-                    @ThisRow.Cells["Value"].Value = INIsubs.GetWordInString(R, 2);
+                    row.Cells["Value"].Value = INIsubs.GetWordInString(R, 2);
 
                     // put "send" in 3rd column
-                    @ThisRow.Cells["Send"].Value = "Send";
+                    row.Cells["Send"].Value = "Send";
                 }
                 catch (System.Exception ex)
                 {
@@ -632,11 +632,11 @@ namespace RadioManager
                 if (MyCommands.Count > 0)
                 {
                     // The file is written only when at least one row was collected.
-                    XMLsaver @ThisXMLsaver = new XMLsaver();
+                    XMLsaver saver = new XMLsaver();
                     try
                     {
                         {
-                            XMLsaver withBlock = @ThisXMLsaver;
+                            XMLsaver withBlock = saver;
                             object Obj = MyCommands;
                             System.Type ObjType = MyCommands.GetType();
                             withBlock.SaveToXML(GricValFname, ref Obj, ref ObjType);
@@ -650,7 +650,7 @@ namespace RadioManager
                     {
                     }
 
-                    @ThisXMLsaver = null;
+                    saver = null;
                 }
             }
         }
