@@ -634,7 +634,7 @@ namespace RadioManager
             TestChannel.Minimum = ChannelNumber.Minimum;
             TestChannel.Maximum = ChannelNumber.Maximum;
             int i = Convert.ToInt32(TestChannel.Value);
-            if (i >= FreqTree.Nodes.Count)
+            if (i > FreqTree.Nodes.Count)
             {
                 return;
             }

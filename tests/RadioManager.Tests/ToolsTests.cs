@@ -494,6 +494,7 @@ namespace RadioManager.Tests
                     Assert.Equal("1", radio.Get("ATTD"));
                     ProgramHost.Ui(() => M.UnkeyButton.PerformClick());
                     Assert.True(ProgramHost.WaitFor(() => radio.Get("ATTD") == "0", 5000), "unkey");
+                    Assert.False(Declarations.RadioIsTransmitting);
                     ProgramHost.Ui(() => M.CWbutton.PerformClick());
                     Assert.True(ProgramHost.WaitForQueue(5000), "queue");
                     Assert.Equal("7", radio.Get("ATTD"));
@@ -538,6 +539,10 @@ namespace RadioManager.Tests
                     });
                     Assert.True(ProgramHost.WaitForQueue(5000), "queue");
                     Assert.Equal("-90", radio.Get("ATRA"));
+
+                    // The last channel of the frequency list can be tested too.
+                    ProgramHost.Ui(() => M.TestChannel.Value = M.FreqTree.Nodes.Count);
+                    Assert.Equal(ProgramHost.Ui(() => "RX  " + M.FreqTree.Nodes[M.FreqTree.Nodes.Count - 1].Nodes[0].Text), ProgramHost.Ui(() => M.RXfreq.Text));
                 }
                 finally
                 {
