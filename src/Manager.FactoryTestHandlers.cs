@@ -305,7 +305,8 @@ namespace RadioManager
                 RepeaterWarningBox.Visible = false;
                 RepeaterGrid.Enabled = false;
                 RepeatCaption.Enabled = false;
-                RepeaterGrid.CurrentCell.Selected = false;
+                if (RepeaterGrid.CurrentCell != null)
+                    RepeaterGrid.CurrentCell.Selected = false;
             }
 
             Update9.Checked = true;
