@@ -19,8 +19,8 @@ namespace RadioManager
 
 	/// <summary>
 	/// Serializes obj with a serializer built from its runtime type. Serialization failures are
-	/// swallowed after closing the writer, so a partial file can remain; a failure opening fname is
-	/// not caught.
+	/// rethrown after closing the writer, so the caller learns that the file is not whole; a
+	/// failure opening fname is not caught.
 	/// </summary>
 	public void SaveObjectToXML(string fname, ref object obj)
 	{
@@ -34,12 +34,13 @@ namespace RadioManager
 	Exception ex2 = ex;
 	streamWriter.Close();
 	ProjectData.ClearProjectError();
+	throw;
 	}
 	}
 
 	/// <summary>
 	/// Same as SaveObjectToXML but the serializer uses the caller's type t, so obj must be of t or
-	/// a type t's serializer accepts, and serialization failures are rethrown after closing the writer.
+	/// a type t's serializer accepts.
 	/// </summary>
 	public void SaveToXML(string fname, ref object obj, ref Type t)
 	{
