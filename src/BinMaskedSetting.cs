@@ -72,8 +72,8 @@ namespace RadioManager
         }
 
         /// <summary>
-        /// Only the first entry with bit number bt is changed. Value is not recomputed here, and on
-        /// a match the check list is not redrawn because the method returns before UpdateCLB.
+        /// Only the first entry with bit number bt is changed; then Value is recomputed and the check
+        /// list is redrawn.
         /// </summary>
         public bool ChangeValue(ref int bt, ref bool V)
         {
@@ -84,6 +84,8 @@ namespace RadioManager
                     if (s.BitNum == bt)
                     {
                         s.Value = V;
+                        ComputeMask();
+                        UpdateCLB();
                         return true;
                     }
                 }
