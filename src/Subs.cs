@@ -428,8 +428,8 @@ public static bool InitializeCheckboxFeature(ref CheckBox cb, ref Feature ft, re
 }
 
 /// <summary>
-/// Both branches bind ValueProp, so inverted only affects the checked state given to a missing
-/// feature.
+/// Both branches bind ValueProp; when inverted is true the binding shows and writes the opposite,
+/// so the box is checked when the value is false. A missing feature gets the inverted state.
 /// </summary>
 public static bool SetCheckboxBinFeature(ref CheckBox cb, ref BinaryFeature ft, ref bool inverted)
 {
@@ -446,7 +446,8 @@ public static bool SetCheckboxBinFeature(ref CheckBox cb, ref BinaryFeature ft, 
         else
         {
             b = new System.Windows.Forms.Binding("Checked", ft, "ValueProp", false, DataSourceUpdateMode.OnPropertyChanged);
-           
+            b.Format += (s, e) => e.Value = !(bool)e.Value;
+            b.Parse += (s, e) => e.Value = !(bool)e.Value;
         }
 
         if (ft==null)
